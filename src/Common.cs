@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Rendering;
 using System.Runtime.CompilerServices;
 using Parameters;
 using Frame;

@@ -5,19 +5,8 @@ using Common;
 using System.Drawing;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using MyExcelNS;
 using Frame;
-using MyVehicleCompanySellProtocolRPT;
-using Frame.MyTable;
-using Frame.Classes;
-using Frame.FrmBasic;
-using Frame.ExLedger.BaseInfo;
-using Frame.ExLedger.Documents;
-using Frame.聚合服务;
 
-using 业务逻辑网络传输服务;
-using Frame.Util;
-using 金标;
 namespace Common
 {
     public partial class FrmD_InputCustomer_P : FrmBaseDialog

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Frame;
-using RightManage;
 using Parameters;
 using Frame.MyControls;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Frame;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using RightManage;
 using Parameters;
 
 namespace Common

@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using RightManage;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Rendering;
 
 namespace Common
 {

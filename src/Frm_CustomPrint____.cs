@@ -4,7 +4,6 @@ using System.Drawing;
 using Common;
 using System.Data;
 using Frame.Library;
-using Frame.Module;
 using Frame.Database;
 
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.IO;
 using Parameters;
-using RightManage;
 
 namespace Common
 {

@@ -5,7 +5,6 @@ using Parameters;
 using Frame;
 using System.IO;
 using System.Drawing;
-using RightManage;
 
 namespace Common
 {

@@ -6,7 +6,6 @@ using grproLib;
 using Frame;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using RightManage;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using System.Text.RegularExpressions;

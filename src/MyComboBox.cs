@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
-using DevComponents.Editors.IntegerAdv;
 using Parameters;
 using Frame;
 

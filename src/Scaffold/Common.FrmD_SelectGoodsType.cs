@@ -1,0 +1,10 @@
+// Scaffold: compile-only declaration, replaced by the real type.
+using System; using System.Collections.Generic; using System.ComponentModel; using System.Data; using System.Drawing; using System.Windows.Forms; using Parameters; using Frame; using Frame.Database;
+namespace Common
+{
+    public partial class FrmD_SelectGoodsType : Frame.FrmBaseDialog
+    {
+        public bool _CheckBoxes;
+        public o_GoodsType _oGoodsType;
+    }
+}

@@ -1,0 +1,11 @@
+// Scaffold: compile-only declaration, replaced by the real type.
+using System; using System.Collections.Generic; using System.ComponentModel; using System.Data; using System.Drawing; using System.Windows.Forms; using Frame; using Frame.Database;
+namespace Parameters
+{
+    public static class biz_CustomerType
+    {
+        public static os_CustomerType QueryAll() { throw new NotImplementedException(); }
+        public static o_CustomerType Query_oByCond(string a0) { throw new NotImplementedException(); }
+        public static o_CustomerType Query_oByID(string a0) { throw new NotImplementedException(); }
+    }
+}

@@ -1,0 +1,10 @@
+// Scaffold: compile-only declaration, replaced by the real type.
+using System; using System.Collections.Generic; using System.ComponentModel; using System.Data; using System.Drawing; using System.Windows.Forms; using Frame; using Frame.Database;
+namespace Parameters
+{
+    public partial class o_Enterprise
+    {
+        public string 药品分类IDs { get; set; }
+        public DateTime 营业执照有效期 { get; set; }
+    }
+}

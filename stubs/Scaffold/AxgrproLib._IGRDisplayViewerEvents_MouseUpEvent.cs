@@ -1,0 +1,11 @@
+// Scaffold: compile-only declaration, replaced by the real type.
+using System; using System.Collections.Generic; using System.ComponentModel; using System.Data; using System.Drawing; using System.Windows.Forms;
+namespace AxgrproLib
+{
+    public partial class _IGRDisplayViewerEvents_MouseUpEvent
+    {
+        public grproLib.GRMouseButton button;
+        public int xPos;
+        public int yPos;
+    }
+}

@@ -1,0 +1,11 @@
+// Scaffold: compile-only declaration, replaced by the real type.
+using System; using System.Collections.Generic; using System.ComponentModel; using System.Data; using System.Drawing; using System.Windows.Forms;
+namespace DevComponents.DotNetBar
+{
+    public partial class LabelX : Label
+    {
+        public DevComponents.DotNetBar.ElementStyle BackgroundStyle;
+        public StringAlignment TextAlignment;
+        public bool WordWrap;
+    }
+}

@@ -1,0 +1,10 @@
+// Scaffold: compile-only declaration, replaced by the real type.
+using System; using System.Collections.Generic; using System.ComponentModel; using System.Data; using System.Drawing; using System.Windows.Forms;
+namespace DevComponents.DotNetBar
+{
+    public partial class TabsCollection
+    {
+        public int Add(DevComponents.DotNetBar.TabItem a0) { throw new NotImplementedException(); }
+        public int Count;
+    }
+}

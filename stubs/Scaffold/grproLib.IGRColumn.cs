@@ -1,0 +1,11 @@
+// Scaffold: compile-only declaration, replaced by the real type.
+using System; using System.Collections.Generic; using System.ComponentModel; using System.Data; using System.Drawing; using System.Windows.Forms;
+namespace grproLib
+{
+    public interface IGRColumn
+    {
+        string Name { get; set; }
+        string Tag { get; set; }
+        bool Visible { get; set; }
+    }
+}

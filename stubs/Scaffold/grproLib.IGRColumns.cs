@@ -1,0 +1,10 @@
+// Scaffold: compile-only declaration, replaced by the real type.
+using System; using System.Collections.Generic; using System.ComponentModel; using System.Data; using System.Drawing; using System.Windows.Forms;
+namespace grproLib
+{
+    public interface IGRColumns
+    {
+        int Count { get; set; }
+        grproLib.IGRColumn this[int i] { get; }
+    }
+}
