@@ -1,0 +1,45 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using Frame.Database;
+using Xunit;
+
+// Forms and the shared connection are not for parallel use.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Common.Tests
+{
+    /// <summary>Test helpers: rows on the real database, and closing the message boxes a path shows.</summary>
+    public static class Db
+    {
+        public static int Exec(string sql, params object[] args) { return base_db.dbFunction.Execute(sql, args); }
+        public static object Scalar(string sql, params object[] args) { return base_db.dbFunction.ExecuteScalar(sql, args); }
+
+        /// <summary>Runs action while a timer closes every message box it opens; returns their texts.</summary>
+        public static System.Collections.Generic.List<string> CloseBoxes(Action action, DialogResult answer = DialogResult.OK)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        texts.Add(string.Join(" ", Texts(f)));
+                        f.DialogResult = answer;
+                        f.Close();
+                        break;
+                    }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        static System.Collections.Generic.IEnumerable<string> Texts(Control c)
+        {
+            if (!string.IsNullOrEmpty(c.Text)) yield return c.Text;
+            foreach (Control k in c.Controls) foreach (string t in Texts(k)) yield return t;
+        }
+    }
+}
