@@ -146,7 +146,7 @@ namespace Common
                 }
                 files.FileID = num;
                 oReport.FileID = files.FileID.ToString();
-                if (!biz_CustomReport.Modify(oReport, "文件id"))
+                if (!biz_CustomReport.Modify(oReport, "FileID"))
                 {
                     throw new Exception("错误：设置自定义报表记录文件ID字段失败！");
                 }

@@ -174,7 +174,7 @@ namespace Common
                 return;
             }
             string reportPath = Frame.global_Set.ReportPath + @"\" + _reportList[reportName];
-            string defaultPath = Frame.global_Set.ReportPath + @"\" + _reportList[reportName];
+            string defaultPath = Frame.global_Set.ReportPath + @"\Default\" + _reportList[reportName];
             if (!File.Exists(reportPath))
             {
                 MessageBox.Show("未找到报表:" + reportPath);

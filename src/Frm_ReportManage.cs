@@ -111,7 +111,7 @@ namespace Common
                 MessageBox.Show("请选择报表再进行打开!");
                 return;
             }
-            string filePath= global_Set.ReportPath + @"\" + oReport.FileID + ".xls";
+            string filePath= global_Set.ReportPath + @"\" + oReport.FileID + ".frx";
             if (!File.Exists(filePath))
             {
                 Frm_自定义报表管理.do_下载报表到本地(oReport.ReportID);

@@ -130,7 +130,7 @@ namespace Common
             Parameters.o_CustomReport o = Parameters.biz_CustomReport.Query_oByID(int_ReportID.ToString());
             if (o == null) return "没有找到指定编号的报表" + int_ReportID;
 
-            Parameters.o_Files o2 = Parameters.biz_Files.Query_oByID("[" + o.FileID.ToString() + "[");
+            Parameters.o_Files o2 = Parameters.biz_Files.Query_oByID(o.FileID.ToString());
             if (o2 == null) return "没有找到指定编号的报表文件" + o.FileID;
 
             try
@@ -218,7 +218,7 @@ namespace Common
                 return;
             }
 
-            string path = global_Set.ReportPath + "\\报表模版" + o.FileID + ".frx";
+            string path = global_Set.ReportPath + "\\" + o.FileID + ".frx";
             if (!System.IO.File.Exists(path))
             {
                 btn_下载报表.PerformClick();
