@@ -96,7 +96,7 @@ namespace Common
             string sqlcmd = _oCustomReport.明细网格sql.Replace("zy_line", "\r\n");
             sqlcmd = sqlcmd.Replace(Sql_Where_For_Common_Date_Begin, dtp_日期._BeginDate.ToString(Format.Format_Date_Normal));
             sqlcmd = sqlcmd.Replace(Sql_Where_For_Common_Date_End, dtp_日期._EndDate.ToString(Format.Format_Date_Normal));
-            sqlcmd = sqlcmd.Replace(Sql_Where_For_机构编号, this.m_oOperator.机构编号);
+            sqlcmd = sqlcmd.Replace(Sql_Where_For_机构编号, this._oOperator.机构编号);
             // getWhere() 为 "(  and 条件 … [or 条件 …])"，接在 1=1 之后
             sqlcmd = "select * from (" + sqlcmd + ") t where (1=1" + magicQuery_Report1.getWhere().Substring(1);
 

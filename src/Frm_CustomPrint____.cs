@@ -85,7 +85,7 @@ namespace Common
             // strings and the 机构编号 go straight into the command.
             sqlcmd = sqlcmd.Replace(Sql_Where_For_Common_Date_Begin, dtp_日期._BeginDate.ToString(Format.Format_Date_Normal));
             sqlcmd = sqlcmd.Replace(Sql_Where_For_Common_Date_End, dtp_日期._EndDate.ToString(Format.Format_Date_Normal));
-            sqlcmd = sqlcmd.Replace(Sql_Where_For_机构编号, this.m_oOperator.机构编号);
+            sqlcmd = sqlcmd.Replace(Sql_Where_For_机构编号, this._oOperator.机构编号);
 
             //得到数据
             DataSet dsDetail = base_db.dbFunction.GetDataSet(sqlcmd, "", false);

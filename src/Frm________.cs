@@ -236,12 +236,14 @@ namespace Common
                 if (o.报表类型 == MapTypes.表格报表.ToString())
                 {
                     Frm_CustomPrint frm = new Frm_CustomPrint();
+                    frm._oOperator = Parameters.biz_Operator.Query_oByID(global_Set.sNowOperatorID);
                     frm._oCustomReport = o;
                     frm.ShowDialog();
                 }
                 else
                 {
                     Frm_CustomPrint_曲线图 frm = new Frm_CustomPrint_曲线图();
+                    frm._oOperator = Parameters.biz_Operator.Query_oByID(global_Set.sNowOperatorID);
                     frm._oCustomReport = o;
                     frm.ShowDialog();
                 }

@@ -22,6 +22,8 @@ create table if not exists Operator (
     操作员ID serial primary key, 姓名 varchar(50), 密码 varchar(50) default '', 作废 int not null default 0,
     门店ID int not null default 0, 机构编号 varchar(50) default '', reportIDs text default '');
 create table if not exists 商品资料字段别名 (序号 int primary key, 别名 varchar(50));
+-- The table the sample SQL of FrmD_录入SQL reads.
+create table if not exists tb_precheckitem_info_hz (refvalue varchar(100), cnt int, conclusion varchar(50));
 -- The operator the example signs in with.
 insert into Operator (操作员ID, 姓名, 密码, 机构编号, reportIDs)
     select 1, '管理员', '', '0001', '' where not exists (select 1 from Operator where 操作员ID = 1);
