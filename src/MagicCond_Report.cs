@@ -51,7 +51,14 @@ namespace Common
             set
             {
                 this._is_OR = value;
-                if (value) this.lb_列名.Text = "或";
+                if (value)
+                {
+                    // 分隔只有列名那么宽，删除按钮移到左边
+                    this.lb_列名.Text = "或";
+                    this.btn_删除.Location = new Point(0, 0);
+                    this.btn_删除.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                    this.btn_删除.BringToFront();
+                }
                 this.cb_符号.Visible = !value;
                 this.txt_条件值.Visible = !value;
             }
