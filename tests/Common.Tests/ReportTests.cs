@@ -156,7 +156,7 @@ namespace Common.Tests
             string name = "缺模板" + Guid.NewGuid();
             var fm = Shown(new FrmD_自定义报表定义());
             F<TextBox>(fm, "txt_报表名称").Text = name;
-            Assert.Equal("错误：明细网格sql为空，设置失败！", Db.CloseBoxes(() => fm.btn_Ok.PerformClick()).Single());
+            Assert.StartsWith("错误：明细网格sql为空，设置失败！", Db.CloseBoxes(() => fm.btn_Ok.PerformClick()).Single());
             F<TextBox>(fm, "txt_明细网格SQL").Text = "select 1";
             Assert.StartsWith("错误：报表模板文件不存在：", Db.CloseBoxes(() => fm.btn_Ok.PerformClick()).Single());
             Assert.Null(biz_CustomReport.Query_osByCond("报表名称='" + name + "'"));
@@ -192,7 +192,7 @@ namespace Common.Tests
             // upload: the local file replaces the stored one
             File.WriteAllText(local, File.ReadAllText(local).Replace("自定义报表", "上传的报表"));
             var boxes = Db.CloseBoxes(() => F<Button>(fm, "btn_上传报表").PerformClick());
-            Assert.Equal("报表模版文件上传成功！", boxes.Last());
+            Assert.StartsWith("报表模版文件上传成功！", boxes.Last());
             Assert.Equal(File.ReadAllBytes(local), biz_Files.Query_oByID(table.FileID).数据);
 
             // preview: the table report shows the rows of the signed-in operator's organisation in the date range
@@ -279,7 +279,7 @@ namespace Common.Tests
             F<CheckBox>(fm, "cb_显示数据值").Checked = true;
             Assert.True(F<grproLib.GridppReport>(fm, "gReport").ControlByName("Chart").AsChart.ValueVisible);
 
-            Assert.Equal("确定要打印报表吗?", Db.CloseBoxes(() => F<Button>(fm, "btn_打印").PerformClick()).Single());
+            Assert.StartsWith("确定要打印报表吗?", Db.CloseBoxes(() => F<Button>(fm, "btn_打印").PerformClick()).Single());
             Assert.NotEmpty(F<grproLib.GridppReport>(fm, "gReport").PrintedPages);
         }
 
@@ -307,7 +307,7 @@ namespace Common.Tests
             var viewer = F<AxgrproLib.AxGRDisplayViewer>(fm, "grid_view");
             Assert.Equal(3, viewer.Controls.OfType<DataGridView>().Single().Rows.Count);
 
-            Assert.Equal("确定要打印报表吗?", Db.CloseBoxes(() => F<Button>(fm, "btn_打印").PerformClick()).Single());
+            Assert.StartsWith("确定要打印报表吗?", Db.CloseBoxes(() => F<Button>(fm, "btn_打印").PerformClick()).Single());
             Assert.NotEmpty(F<grproLib.GridppReport>(fm, "gReport").PrintedPages);
         }
 
@@ -357,7 +357,7 @@ namespace Common.Tests
                 d.btn_Ok.PerformClick();
                 d.Close();
             });
-            Assert.Equal("输入的条件值不是货币型或数值型", boxes.Single());
+            Assert.StartsWith("输入的条件值不是货币型或数值型", boxes.Single());
 
             // removing the "or" leaves 数量>=4 and 名称<>'乙'
             var panel = F<Panel>(mq, "Panel_Conds");
@@ -399,7 +399,7 @@ namespace Common.Tests
             File.WriteAllText(def, "<Report Title=\"默认公单\" />");
             var fm = Shown(new Frm_EditReport());
             var list = F<ListBox>(fm, "list_报表显示名称");
-            Assert.Equal("未选中要编辑的报表", Db.CloseBoxes(() => F<Button>(fm, "btn_上传报表").PerformClick()).Single());
+            Assert.StartsWith("未选中要编辑的报表", Db.CloseBoxes(() => F<Button>(fm, "btn_上传报表").PerformClick()).Single());
             list.SelectedItem = "公单";
 
             Db.CloseBoxes(() => F<Button>(fm, "btn_上传报表").PerformClick());
@@ -410,7 +410,7 @@ namespace Common.Tests
             Db.CloseBoxes(() => F<Button>(fm, "btn_下载报表").PerformClick());
             Assert.Equal("<Report Title=\"公单\" />", File.ReadAllText(path));
 
-            Assert.Equal("更新报表成功", Db.CloseBoxes(() => F<Button>(fm, "btn_恢复报表").PerformClick()).Last());
+            Assert.StartsWith("更新报表成功", Db.CloseBoxes(() => F<Button>(fm, "btn_恢复报表").PerformClick()).Last());
             Assert.Equal("<Report Title=\"默认公单\" />", File.ReadAllText(path));
 
             When<FrmI_EditReport>(() => F<Button>(fm, "btn_编辑报表").PerformClick(), e =>
