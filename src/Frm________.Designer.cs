@@ -123,7 +123,6 @@ namespace Common
             this.btn_下载报表.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btn_下载报表.TabIndex = 0;
             this.btn_下载报表.Text = "下载报表";
-            this.btn_下载报表.Visible = false;
             this.btn_下载报表.Click += new System.EventHandler(this.btn_下载报表_Click);
             // 
             // dgv_Main

@@ -113,7 +113,7 @@ namespace Common.Tests
             var d = Shown(new FrmD_录入SQL());
             F<Button>(d, "btn_柱状图语句").PerformClick();
             string sample = F<TextBox>(d, "txt_SQL").Text;
-            d.btn_Ok.PerformClick();
+            Assert.Empty(Db.CloseBoxes(() => d.btn_Ok.PerformClick()));
             Assert.Equal(DialogResult.OK, d.DialogResult);
             Assert.Equal(sample, d._str_SQL);
 
@@ -194,6 +194,18 @@ namespace Common.Tests
             var boxes = Db.CloseBoxes(() => F<Button>(fm, "btn_上传报表").PerformClick());
             Assert.StartsWith("报表模版文件上传成功！", boxes.Last());
             Assert.Equal(File.ReadAllBytes(local), biz_Files.Query_oByID(table.FileID).数据);
+
+            // edit the definition, and the layout of the downloaded template
+            When<FrmD_自定义报表定义>(() => F<Button>(fm, "btn_编辑报表").PerformClick(), d =>
+            {
+                F<TextBox>(d, "txt_备注").Text = "从列表改";
+                d.btn_Ok.PerformClick();
+            });
+            Assert.Equal("从列表改", biz_CustomReport.Query_oByID(table.ReportID.ToString()).备注);
+            FrmI_EditReport editor = null;
+            Select(dgv, table.ReportID);
+            When<FrmI_EditReport>(() => F<Button>(fm, "btn_编辑报表样式").PerformClick(), e => { editor = e; e.Close(); });
+            Assert.Equal(dir + "\\" + table.FileID + ".frx", editor._reportPath);
 
             // preview: the table report shows the rows of the signed-in operator's organisation in the date range
             When<Frm_CustomPrint>(() => F<Button>(fm, "btn_打印预览").PerformClick(), p =>
@@ -416,7 +428,7 @@ namespace Common.Tests
             When<FrmI_EditReport>(() => F<Button>(fm, "btn_编辑报表").PerformClick(), e =>
             {
                 Assert.Equal("编辑报表：公单", e.Text);
-                Assert.Equal(path, e._reportPath);
+                Assert.Equal(dir + @"\公单.rpt", e._reportPath);
                 e.Close();
             });
         }
