@@ -30,5 +30,134 @@ do $$ begin perform setval(pg_get_serial_sequence('operator', '操作员id'), gr
 -- ===== Master data =====
 
 -- ===== Stock, prices, promotions, tickets, busy state =====
+-- Stock rows. The code reads and writes them as NowLib (the view below), which adds the warehouse attributes
+-- (from Lib), 店铺ID for 门店ID, and the names the serial lookup (FrmD_用序列号选商品) uses for the same columns.
+create table if not exists 库存 (
+    库存ID serial primary key, 商品ID int not null default 0, 仓库ID int not null default 0, 门店ID int not null default 0,
+    供应商ID int not null default 0, 批号 varchar(50) not null default '', 数量 numeric(18,4) not null default 0,
+    实际进价 numeric(18,4) not null default 0, 有效期 timestamp, 货位 varchar(50) not null default '', 锁定 int not null default 0);
+create or replace view NowLib as
+select k.库存ID, k.商品ID, k.仓库ID, k.门店ID, k.供应商ID, k.批号, k.数量, k.实际进价, k.有效期, k.货位, k.锁定,
+    k.门店ID as 店铺ID,
+    coalesce((select l.对客禁销 from Lib l where l.仓库ID = k.仓库ID), 0) as 对客禁销,
+    coalesce((select l.当前 from Lib l where l.仓库ID = k.仓库ID), 0) as 当前,
+    coalesce((select l.标记 from Lib l where l.仓库ID = k.仓库ID), 0) as 标记,
+    k.库存ID as указатель, k.批号 as partiya, k.商品ID as obj, k.仓库ID as reg_ckgl_id, k.供应商ID as Reg_Clients_id,
+    k.实际进价 as PPP
+from 库存 k;
+-- Serial numbers (xlh) of goods in stock; read as NowLib_serial, obj being the goods.
+create table if not exists 库存序列号 (
+    序列号ID serial primary key, xlh varchar(100) not null, 商品ID int not null default 0, 仓库ID int not null default 0,
+    进价 numeric(18,4) not null default 0);
+create or replace view NowLib_serial as select s.序列号ID, s.xlh, s.商品ID, s.仓库ID, s.进价, s.商品ID as obj from 库存序列号 s;
+-- The serial lookup's goods, warehouses and suppliers.
+create or replace view reg_Tovari_review as select 商品ID as указатель from Goods;
+create or replace view reg_ckgl as select 仓库ID as страт, 仓库名称 as nazvanie from Lib;
+create or replace view reg_Clients as select 供应商ID as страт, 名称 as nazvanie from Supplier;
+-- Split packs (拆零).
+create table if not exists ChaiLing (
+    拆零ID serial primary key, 库存ID int, 产品ID int, 仓库ID int, 门店ID int, 批号 varchar(50), 有效期 timestamp,
+    货位 varchar(50), 进价 numeric(18,4), 原库存量 numeric(18,4), 拆前数量 numeric(18,4), 拆后产品ID int, 拆后仓库ID int,
+    拆后货位 varchar(50), 拆后包装 int, 拆后单位 varchar(20), 拆后规格 varchar(100), 拆后进价 numeric(18,4),
+    拆后数量 numeric(18,4), 拆零比率 numeric(18,4), 拆零日期 timestamp, 拆零时间 timestamp, 拆零备注 varchar(200),
+    操作员 varchar(50), 审核人 varchar(50));
+
+-- Prices.
+create table if not exists GoodsPrice_L (
+    价格ID serial primary key, 商品ID int not null, 店铺ID int not null default 0, 零售价 numeric(18,4) not null default 0,
+    会员价1 numeric(18,4) not null default 0, 会员价2 numeric(18,4) not null default 0,
+    会员价3 numeric(18,4) not null default 0, 会员价4 numeric(18,4) not null default 0);
+create table if not exists GoodsPrice_P (
+    批次价ID serial primary key, 商品ID int not null, 批号 varchar(50) not null default '', 价格小于等于 numeric(18,4) not null default 0,
+    批发价 numeric(18,4) not null default 0, 无税批发价 numeric(18,4) not null default 0,
+    批发限价 numeric(18,4) not null default 0, 无税批发限价 numeric(18,4) not null default 0);
+create table if not exists HistoryPrice (
+    历史价ID serial primary key, 商品ID int not null, 顾客ID int not null, 销售类型 varchar(10) not null default '批发',
+    购买价格 numeric(18,4) not null default 0);
+create table if not exists PriceLimit (商品ID int primary key, 限价价格 numeric(18,4) not null default 0);
+create table if not exists SalePolicy (
+    政策ID serial primary key, 商品ID int not null, 销售顾客ID int not null default 0,
+    行政级别 varchar(50) not null default '', 客户机构 varchar(50) not null default '');
+-- 活动日: 1 = the row applies on member days, 100 = on other days.
+create table if not exists Rebate (
+    折扣ID serial primary key, 会员等级 int not null default 0, 折扣等级 int not null default 0, 活动日 int not null default 100,
+    是否启用 varchar(2) not null default '是', 折扣 numeric(8,4) not null default 1, 是否积分 int not null default 1);
+-- Points per discount class (积分金额 yuan make one point), read under the rule 按折扣分类积分规则.
+create table if not exists 折扣分类积分 (折扣分类ID int primary key, 积分金额 numeric(18,4) not null default 1);
+
+-- Promotions.
+create table if not exists Marketing_Item (
+    促销项ID serial primary key, 促销项名称 varchar(100) not null default '', 是否启用 varchar(2) not null default '是',
+    会员等级 int not null default -1, 开始时段 timestamp not null default '2000-01-01 00:00:00',
+    结束时段 timestamp not null default '2000-01-01 23:59:59', 是否积分 varchar(2) not null default '是',
+    最低票金额 numeric(18,4) not null default 0, 票金额是否含特价 int not null default 1, 票金额是否含折扣 int not null default 1,
+    单日买赠次数限制 int not null default 0);
+create table if not exists Marketing_BuyGive (
+    买赠ID serial primary key, 促销项ID int not null, 商品ID int not null, 买品或赠品 varchar(4) not null default '买品',
+    数量 numeric(18,4) not null default 1, 促销售价 numeric(18,4) not null default 0);
+create table if not exists Marketing_Promote (
+    特价ID serial primary key, 促销项ID int not null, 商品ID int not null, 批号 varchar(50) not null default '',
+    进价 numeric(18,4) not null default 0, 特价 numeric(18,4) not null default 0, 单日购买数量限制 numeric(18,4) not null default 0);
+create table if not exists Marketing_Shop (营销店ID serial primary key, 促销项ID int not null, 店铺ID int not null);
+create table if not exists Marketing_Date (促销日期ID serial primary key, 促销项ID int not null, 促销日期 date not null);
+-- Per-goods sale limit: one sale, or one ID card within 限定天数 days.
+create table if not exists Marketing_Count (
+    商品ID int primary key, 最大销售上限 numeric(18,4) not null default 0, 限定天数 int not null default 1);
+-- Special prices with what the query filters on: 等级 (the promotion's 会员等级) and 店铺ID.
+create or replace view View_Marketing_特价 as
+select p.促销项ID, p.商品ID, p.批号, p.进价, p.特价, i.是否积分, i.是否启用, i.会员等级 as 等级, s.店铺ID, i.开始时段, i.结束时段
+from Marketing_Promote p join Marketing_Item i on i.促销项ID = p.促销项ID join Marketing_Shop s on s.促销项ID = p.促销项ID;
+
+-- Sale tickets: drafts (_Edit), history, orders. Lines: 促销标记 holds a Type_销售标识 name, type_销售标示 its number.
+create table if not exists Piao_Out_Edit (
+    销售票ID serial primary key, 顾客ID int not null default 0, 客户人员ID int not null default 0,
+    是否带票 varchar(2) not null default '否', 身份证号 varchar(30) not null default '', 销售总额 numeric(18,4) not null default 0,
+    批发or零售 varchar(10) not null default '零售', 日期 timestamp);
+create table if not exists Zhang_Out_Edit (
+    销售帐ID serial primary key, 销售票ID int not null, 序号 int not null default 0, 商品ID int not null, 库存ID int not null default 0,
+    批号 varchar(50) not null default '', 数量 numeric(18,4) not null default 0, 实际进价 numeric(18,4) not null default 0,
+    实际售价 numeric(18,4) not null default 0, 折前售价 numeric(18,4) not null default 0, 促销项ID int not null default 0,
+    促销标记 varchar(30) not null default '', 是否积分 int not null default 0, type_销售标示 int not null default 0);
+create table if not exists Piao_Out (
+    销售票ID serial primary key, 顾客ID int not null default 0, 客户人员ID int not null default 0,
+    是否带票 varchar(2) not null default '否', 身份证号 varchar(30) not null default '', 销售总额 numeric(18,4) not null default 0,
+    批发or零售 varchar(10) not null default '零售', 日期 timestamp);
+create table if not exists Zhang_Out (
+    销售帐ID serial primary key, 销售票ID int not null, 序号 int not null default 0, 商品ID int not null, 库存ID int not null default 0,
+    批号 varchar(50) not null default '', 数量 numeric(18,4) not null default 0, 实际进价 numeric(18,4) not null default 0,
+    实际售价 numeric(18,4) not null default 0, 折前售价 numeric(18,4) not null default 0, 促销项ID int not null default 0,
+    促销标记 varchar(30) not null default '', 是否积分 int not null default 0, type_销售标示 int not null default 0);
+create table if not exists Piao_Out_Order (
+    订单票ID serial primary key, 顾客ID int not null default 0, 客户人员ID int not null default 0, 是否带票 varchar(2) not null default '否');
+create table if not exists Zhang_Out_Order (
+    订单帐ID serial primary key, 订单票ID int not null, 商品ID int not null, 数量 numeric(18,4) not null default 0,
+    售价 numeric(18,4) not null default 0, 未完成数量 numeric(18,4) not null default 0);
+-- The numbers of Parameters.Type_销售标识, one column per name (the given SQL compares type_销售标示 with a bare name).
+create or replace view Type_销售标识 as
+select 0 as 零售价, 1 as 零售_零售价, 2 as 零售_折扣价, 3 as 限时特价促销_特价, 4 as 买赠_买品, 5 as 买赠_赠品;
+-- Sold lines with their ticket, for the per-day counts.
+create or replace view View_Zhang_Out as
+select z.*, p.顾客ID, p.客户人员ID, p.身份证号, p.批发or零售, p.日期,
+    case z.type_销售标示 when t.买赠_买品 then '买品' when t.买赠_赠品 then '赠品' else '' end as 买品或赠品, t.*
+from Zhang_Out z join Piao_Out p on p.销售票ID = z.销售票ID cross join Type_销售标识 t;
+-- Quantity of a goods/batch/cost sold to a customer from 开始 to 结束 (dates); called as T-SQL calls a procedure.
+create or replace function over_销售帐明细档(开始 text, 结束 text, 商品ID text, 顾客ID text, 零售或批发 text, 批号 text, 进价 text)
+    returns numeric language sql stable as $$
+    select coalesce(sum(数量), 0) from View_Zhang_Out
+    where 日期 >= cast($1 as date) and 日期 < cast($2 as date) + 1 and 商品ID = cast($3 as int) and 顾客ID = cast($4 as int)
+      and 批发or零售 = $5 and 批号 = $6 and 实际进价 = cast($7 as numeric) $$;
+
+-- Purchase tickets and transfer tickets.
+create table if not exists Piao_In_Order (采购票ID serial primary key, 供应商ID int not null default 0, 供货方人员ID int not null default 0);
+create table if not exists Piao_In_Edit (采购票ID serial primary key, 供应商ID int not null default 0, 供货方人员ID int not null default 0);
+create table if not exists Piao_In (采购票ID serial primary key, 供应商ID int not null default 0, 供货方人员ID int not null default 0);
+create table if not exists Zhang_In_Order (采购帐ID serial primary key, 采购票ID int not null, 商品ID int not null);
+create table if not exists Zhang_In_Edit (采购帐ID serial primary key, 采购票ID int not null, 商品ID int not null);
+create table if not exists Zhang_In (采购帐ID serial primary key, 采购票ID int not null, 商品ID int not null);
+create table if not exists Piao_To_Edit (调库票ID serial primary key, 调出仓库ID int not null default 0, 调入仓库ID int not null default 0);
+create table if not exists Zhang_To_Edit (调库帐ID serial primary key, 调库票ID int not null, 商品ID int not null);
+
+-- Busy state: one row per ticket function (Parameters.BusyState_功能) with the ticket it holds (0 = free) and its holder.
+create table if not exists BusyState (功能 int primary key, 票ID int not null default 0, 操作员ID varchar(20) not null default '', 时间 timestamp);
 
 -- ===== Other screens =====
