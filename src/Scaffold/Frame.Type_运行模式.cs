@@ -1,6 +1,0 @@
-// Scaffold: compile-only declaration, replaced by the real type.
-using System; using System.Collections.Generic; using System.ComponentModel; using System.Data; using System.Drawing; using System.Windows.Forms; using Parameters; using Frame.Database;
-namespace Frame
-{
-    public enum Type_运行模式 { 医疗器械 }
-}
