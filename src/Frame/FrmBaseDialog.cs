@@ -86,6 +86,7 @@ namespace Frame
             lb_Caption = new Label();
             panel_Close = new PanelEx();
             btn_Close = 按钮("btn_Close", "关闭", new Point(3, 7), 0);
+            btn_Close.Size = new Size(90, 26);
             panel_Main = new PanelEx();
 
             panel_Close.Name = "panel_Close";
