@@ -28,6 +28,97 @@ insert into Operator (操作员ID, 姓名, 密码, 机构编号, reportIDs)
 do $$ begin perform setval(pg_get_serial_sequence('operator', '操作员id'), greatest((select max(操作员ID) from Operator), 1)); end $$;
 
 -- ===== Master data =====
+create table if not exists Supplier (
+    供应商ID serial primary key, 名称 varchar(100), 输入码 varchar(50), 备注 text, 地址 varchar(200), 住所 varchar(200),
+    法人 varchar(50), 公司电话 varchar(50), 备案凭证编号 varchar(50), 供方编号 varchar(50), 建档时间 timestamp,
+    生产经营类别 varchar(20), 许企业地址 varchar(200), 许负责人 varchar(50), 组织机构代码证 varchar(50),
+    组织机构代码证有效期 timestamp, 开户行 varchar(100), 帐号 varchar(50), 联系电话 varchar(50), 联系人 varchar(50),
+    税号 varchar(50), 邮政编码 varchar(20), 委托书有效期 timestamp, 许可证编号 varchar(50), 许可证有效期 timestamp,
+    器械许可证有效期 timestamp, 营业执照编号 varchar(50), 营业执照有效期 timestamp, 质保协议有效期 timestamp,
+    质保协议起始日期 timestamp, 质量机构负责人 varchar(50), 质量机构联系方式 varchar(50), 质量机构人数 int not null default 0,
+    质量认证情况 varchar(200), 是否审核 varchar(10), 品种控制 int not null default 0,
+    可经营冷藏品 int not null default 0, 质管停用 int not null default 0, 首营企业ID int not null default 0,
+    所属门店IDs text default '', 药品分类IDs text default '', 应付额 numeric(18,4) not null default 0,
+    应收额 numeric(18,4) not null default 0, 预付款 numeric(18,4) not null default 0);
+-- 关联类型 = biz_Supplier.Supplier ('供应商') for a supplier's pictures; 数据 is the picture as PNG.
+create table if not exists Supplier_Picture (
+    PIC_ID serial primary key, 关联类型 varchar(20), 关联ID int not null default 0, 明细类型 varchar(50),
+    图片格式 varchar(10), 数据 bytea);
+create table if not exists G_Supplier (首营企业ID serial primary key, 编号 varchar(50), 生产经营类别 varchar(20));
+create table if not exists Supplier_Goods (
+    ID serial primary key, 供应商ID int not null default 0, 商品ID int not null default 0, 供应商人员ID int not null default 0);
+create table if not exists Customer_P (
+    顾客ID serial primary key, 顾客名称 varchar(100), 品种控制 int not null default 0, 药品分类IDs text default '',
+    质管停用 int not null default 0, 财务停用 int not null default 0, 认证证书有效期 timestamp, 营业执照有效期 timestamp,
+    质保协议有效期 timestamp, 委托书有效期 timestamp, 器械许可证有效期 timestamp, 所属区域 varchar(50) default '',
+    客户机构 varchar(50) default '');
+create table if not exists Customer_P_goods (
+    ID serial primary key, 顾客ID int not null default 0, 商品ID int not null default 0, 客户人员ID int not null default 0);
+create table if not exists Customer_L (
+    顾客ID serial primary key, 是否默认顾客 int not null default 0, 会员等级 int not null default 0);
+-- id is 类型ID under the name Biz_销售策略 queries by ("id=").
+create table if not exists CustomerType (
+    类型ID serial primary key, 类型名称 varchar(50), 会员等级 varchar(50), 等级 int not null default 0,
+    会员价 varchar(20) default '', 是否积分 int not null default 0, id int generated always as (类型ID) stored);
+-- Qualified persons: supplier persons (关联类型 '供应商', 关联ID = 供应商ID) and customer persons.
+create table if not exists ZiZhi (
+    人员ID serial primary key, 关联类型 varchar(20), 关联ID int not null default 0, 姓名 varchar(50), 职务 varchar(50),
+    身份证号 varchar(30), 资格证号 varchar(50), 药品分类IDs text default '', 授权商品范围 varchar(200),
+    授权区域 varchar(100), 授权起始日期 timestamp, 授权结束日期 timestamp, 备案结束日期 timestamp, 授权人 varchar(50),
+    查询核实人 varchar(50), 查询日期 timestamp, 审核人 varchar(50), 审核日期 timestamp, 人员备注 text, 审核备注 text,
+    品种控制 int not null default 0, 质管停用 int not null default 0);
+create table if not exists Enterprise (企业ID serial primary key, 药品分类IDs text default '', 营业执照有效期 timestamp);
+create table if not exists Operator_FanWei (操作员ID int primary key, 药品分类IDs text default '');
+create table if not exists Operator_Right (
+    RightID serial primary key, 操作员ID int not null, 模块 varchar(50) not null, 权限 varchar(50) not null);
+-- 商品分类ID is the 医疗器械经营科目ID; 药品分类ID and ID_商品 are 商品分类ID and 商品ID under the names some
+-- given SQL uses. 助记符 holds the barcodes as '码1。码2' (biz_Goods.toConvertMoreCode).
+create table if not exists Goods (
+    商品ID serial primary key, 品名 varchar(200), 输入码 varchar(100), 规格 varchar(100), 单位 varchar(20),
+    包装 int not null default 0, 条码 text default '', 条码规则 varchar(500) default '', 产品注册证 varchar(200),
+    自编码字段 varchar(100), 英文名 varchar(200), 有效期限 varchar(50), 注册商标 varchar(100), GMP认证 varchar(100),
+    功能分类 varchar(50), 折扣分类ID int not null default 0, 商品分类ID int not null default 0, 分类编号 varchar(50),
+    首营品种ID int not null default 0, 默认仓库ID int not null default 0, 默认货位 varchar(50),
+    储存条件 varchar(20) default '', 商品备注 text, 商品说明 text, 暂停使用 varchar(10), 启用序列号 int not null default 0,
+    是否重点养护 int not null default 0, 是否冷藏品 int not null default 0, 不生成采购计划 int not null default 0,
+    预警上限 int not null default 0, 预警下限 int not null default 0, 型号 varchar(100), 技术标准编号 varchar(100),
+    电源分类 varchar(50), 是否无菌 varchar(10), 是否一次性 varchar(10), 售后期限 int not null default 0,
+    批件有效期 timestamp, 生产厂家 varchar(200), 生产厂家许可证号 varchar(100), 自定义1 varchar(200),
+    自定义2 varchar(200), 自定义3 varchar(200), 自定义4 varchar(200), 税率 numeric(18,4) not null default 0,
+    最新进价 numeric(18,4) not null default 0, 协议售价 numeric(18,4) not null default 0,
+    零售价 numeric(18,4) not null default 0, 批发价 numeric(18,4) not null default 0,
+    无税批发价 numeric(18,4) not null default 0, 会员价1 numeric(18,4) not null default 0,
+    会员价2 numeric(18,4) not null default 0, 会员价3 numeric(18,4) not null default 0,
+    会员价4 numeric(18,4) not null default 0, 统一批发价限价 numeric(18,4) not null default 0,
+    统一无税批发价限价 numeric(18,4) not null default 0, 拆后ID int not null default 0,
+    拆零比率 numeric(18,4) not null default 0, 助记符 text,
+    药品分类ID int generated always as (商品分类ID) stored, ID_商品 int generated always as (商品ID) stored);
+-- The codes CommonBiz's goods search reads. Code_国标编码 / Code_批准文号 hold what SQLCond_商品产品注册证 /
+-- SQLCond_自编码 look for (产品注册证 / 自编码字段); the goods have no 五笔 code.
+create or replace view View_S_Goods as
+    select 商品ID, 条码 as Code_多用途码, 产品注册证 as Code_国标编码, 自编码字段 as Code_批准文号, 输入码 as Code_拼音,
+        cast(null as varchar(100)) as Code_五笔, 产品注册证 as Code_注册证, 商品说明 as Code_说明书, 品名 as Code_品名, 助记符
+    from Goods;
+create table if not exists G_Goods (首营品种ID serial primary key, 商品分类ID int not null default 0);
+create table if not exists GoodsType (分类ID serial primary key, 名称 varchar(100), 分类编号 varchar(50));
+create table if not exists Lib (
+    仓库ID serial primary key, 仓库名称 varchar(50), 储存条件 varchar(20) default '', 系统级别 int not null default 0,
+    当前 int not null default 0, 标记 int not null default 0, 对客禁销 int not null default 0);
+create table if not exists HuoWei (货位ID serial primary key, 仓库ID int not null default 0, 货位 varchar(50));
+create table if not exists Shop (
+    门店ID serial primary key, 名称 varchar(100), 门店类型 int not null default 0, 活动日 varchar(100) default '',
+    结帐状态 varchar(20) default '', 连锁标记 int default 0, 药品分类IDs text default '');
+create table if not exists Employee (
+    职员ID serial primary key, 姓名 varchar(50), 作废 int not null default 0, 门店ID int not null default 0,
+    会员推荐人 int not null default 0);
+create table if not exists Dept (类型ID serial primary key, 名称 varchar(50), 适用类型 varchar(50));
+-- 类别名称 is 类别 under the name MyComboBox queries by.
+create table if not exists 小票类别 (
+    MainID serial primary key, 序号 int not null default 0, 名称 varchar(100), 类别 varchar(50),
+    类别名称 varchar(50) generated always as (类别) stored);
+create table if not exists Finance_ZiChan (
+    MainID serial primary key, 名称 varchar(100), 预付款 int not null default 0, 支付类型 int not null default 0,
+    作废 int not null default 0);
 
 -- ===== Stock, prices, promotions, tickets, busy state =====
 

@@ -1,9 +1,0 @@
-// Scaffold: compile-only declaration, replaced by the real type.
-using System; using System.Collections.Generic; using System.ComponentModel; using System.Data; using System.Drawing; using System.Windows.Forms; using Frame; using Frame.Database;
-namespace Parameters
-{
-    public partial class os_Goods
-    {
-        public o_Goods[] objs;
-    }
-}
