@@ -24,12 +24,11 @@ namespace Parameters
 
     public static class biz_Right
     {
-        /// <summary>当前登录操作员（global_Set.sNowOperatorID）的权限；没有登录时为 null。</summary>
+        /// <summary>当前登录操作员（global_Set.sNowOperatorID）的权限，每次读取时从库中取；没有登录时没有任何权限。</summary>
         public static os_Right os_NowOperatorRights
         {
             get
             {
-                if (global_Set.sNowOperatorID == "") return null;
                 return new os_Right
                 {
                     objs = Table<o_Right>.FromTable(base_db.dbFunction.GetDataTable(

@@ -111,7 +111,7 @@ create table if not exists Shop (
 create table if not exists Employee (
     职员ID serial primary key, 姓名 varchar(50), 作废 int not null default 0, 门店ID int not null default 0,
     会员推荐人 int not null default 0);
-create table if not exists Dept (类型ID serial primary key, 名称 varchar(50), 适用类型 varchar(50));
+create table if not exists Dept (类型ID serial primary key, 名称 varchar(50), 适用类型 int not null default 0);
 -- 类别名称 is 类别 under the name MyComboBox queries by.
 create table if not exists 小票类别 (
     MainID serial primary key, 序号 int not null default 0, 名称 varchar(100), 类别 varchar(50),
