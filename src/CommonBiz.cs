@@ -341,7 +341,7 @@ namespace Common
                 }
 
                 string sql = "(a.商品ID=" + zhang.商品ID;
-                sql = sql + "　or b.助记符 like '%" + Frame.global_Set.iShopID.ToString();
+                sql = sql + "　or b.助记符 like '%" + Frame.global_Set.iShopID.ToString() + "%')";
 
                 db_NowLib oDb_NowLib = new db_NowLib();
 
@@ -1460,12 +1460,12 @@ namespace Common
 				// input must match from the start of one field. For example, with fields "ABC" and
 				// "XYZ" the text is "。ABC。XYZ。": "XY" matches, but "BC" does not, because no '。'
 				// comes right before it.
-				str="商品ID in (select 商品ID from View_S_Goods where '。' + convert(varchar(100),Isnull(Code_多用途码,'')) + '。' + convert(varchar(100),Isnull(Code_国标编码,'')) + '。' + convert(varchar(100),Isnull(Code_批准文号,'')) + '。'  like '%。"+strBianMa+"%'";
+				str="商品ID in (select 商品ID from View_S_Goods where ('。' + convert(varchar(100),Isnull(Code_多用途码,'')) + '。' + convert(varchar(100),Isnull(Code_国标编码,'')) + '。' + convert(varchar(100),Isnull(Code_批准文号,'')) + '。'  like '%。"+strBianMa+"%'";
 				
 				str+= " or '。' + convert(varchar(100),Isnull(Code_拼音,'')) + '。' + convert(varchar(100),Isnull(Code_五笔,'')) + '。' + convert(varchar(100),Isnull(Code_注册证,'')) + '。' + convert(varchar(100),Isnull(Code_说明书,'')) + '。'  like '%。"+strBianMa+"%'";
 				// With UseMultiCode, one further match runs over all codes joined together,
 				// including 助记符. Otherwise 助记符 is tried on its own. Either branch ends the
-				// condition by closing the subquery.
+				// condition by closing the group of matches and the subquery.
 				if (Frame.global_Set.UseMultiCode)
 				{
 					str+=" or '。' + convert(varchar(100),Isnull(Code_多用途码,'')) + '。' + convert(varchar(100),Isnull(Code_国标编码,'')) + '。' + convert(varchar(100),Isnull(Code_批准文号,'')) + '。' + convert(varchar(100),Isnull(Code_拼音,'')) + '。' + convert(varchar(100),Isnull(Code_五笔,'')) + '。' + convert(varchar(100),Isnull(Code_注册证,'')) + '。' + convert(varchar(100),Isnull(Code_说明书,'')) + '。' + convert(varchar(100),Isnull(助记符,''))+ '。'  like '%。"+strBianMa+ "%'))";
@@ -1478,7 +1478,7 @@ namespace Common
 			}
 			else
 			{
-				str="商品ID in (select 商品ID from View_S_Goods where '。' + convert(varchar(100),Isnull(Code_多用途码,'')) + '。' + convert(varchar(100),Isnull(Code_国标编码,'')) + '。' + convert(varchar(100),Isnull(Code_批准文号,'')) + '。'  like '%。"+strBianMa+"%'";
+				str="商品ID in (select 商品ID from View_S_Goods where ('。' + convert(varchar(100),Isnull(Code_多用途码,'')) + '。' + convert(varchar(100),Isnull(Code_国标编码,'')) + '。' + convert(varchar(100),Isnull(Code_批准文号,'')) + '。'  like '%。"+strBianMa+"%'";
 
 				str+= " or '。' + convert(varchar(100),Isnull(Code_拼音,'')) + '。' + convert(varchar(100),Isnull(Code_五笔,'')) + '。' + convert(varchar(100),Isnull(Code_注册证,'')) + '。' + convert(varchar(100),Isnull(Code_说明书,'')) + '。'  like '%。"+strBianMa+"%'";
 				if (Frame.global_Set.UseMultiCode)
@@ -1628,7 +1628,7 @@ namespace Common
 				// Same '。'-delimited prefix match as in SQLCond_商品输入码_条码. Each field is wrapped so
 				// the input must match from the start of one of the codes, not from the middle of
 				// one.
-				cond="商品ID in (select 商品ID from View_S_Goods where '。' + convert(varchar(100),Isnull(Code_多用途码,'')) + '。' + convert(varchar(100),Isnull(Code_国标编码,'')) + '。' + convert(varchar(100),Isnull(Code_批准文号,'')) + '。'  like '%。"+strBianMa+"%'";
+				cond="商品ID in (select 商品ID from View_S_Goods where ('。' + convert(varchar(100),Isnull(Code_多用途码,'')) + '。' + convert(varchar(100),Isnull(Code_国标编码,'')) + '。' + convert(varchar(100),Isnull(Code_批准文号,'')) + '。'  like '%。"+strBianMa+"%'";
 				cond+= " or '。' + convert(varchar(100),Isnull(Code_拼音,'')) + '。' + convert(varchar(100),Isnull(Code_五笔,'')) + '。' + convert(varchar(100),Isnull(Code_注册证,'')) + '。' + convert(varchar(100),Isnull(Code_说明书,'')) + '。'  like '%。"+strBianMa+"%'";
 				if (Frame.global_Set.UseMultiCode)
 				{
@@ -1642,7 +1642,7 @@ namespace Common
 			}
 			else
 			{
-				cond="商品ID in (select 商品ID from View_S_Goods where '。' + convert(varchar(100),Isnull(Code_多用途码,'')) + '。' + convert(varchar(100),Isnull(Code_国标编码,'')) + '。' + convert(varchar(100),Isnull(Code_批准文号,'')) + '。'  like '%。"+strBianMa+"%'";
+				cond="商品ID in (select 商品ID from View_S_Goods where ('。' + convert(varchar(100),Isnull(Code_多用途码,'')) + '。' + convert(varchar(100),Isnull(Code_国标编码,'')) + '。' + convert(varchar(100),Isnull(Code_批准文号,'')) + '。'  like '%。"+strBianMa+"%'";
 				cond+= " or '。' + convert(varchar(100),Isnull(Code_拼音,'')) + '。' + convert(varchar(100),Isnull(Code_五笔,'')) + '。' + convert(varchar(100),Isnull(Code_注册证,'')) + '。' + convert(varchar(100),Isnull(Code_说明书,'')) + '。'  like '%。"+strBianMa+"%'";
 				if (Frame.global_Set.UseMultiCode)
 				{

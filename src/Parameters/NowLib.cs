@@ -37,14 +37,14 @@ namespace Parameters
     {
         /// <summary>
         /// 门店的商品及其库存批次（a 为 NowLib，b 为 View_S_Goods）。
-        /// sql 是调用者开头的条件 "(a.商品ID=… or b.助记符 like '%关键字"，这里补上 "%')" 收尾。
+        /// sql 是调用者的条件，如 "(a.商品ID=… or b.助记符 like '%关键字%')"。
         /// </summary>
         public DataSet Get_商品及库存(string sql, int int_门店ID, Type_库存查询条件 type_条件, bool is_禁用显示数量)
         {
             string s = "select a.库存ID, a.商品ID, g.品名, g.规格, a.批号, a.有效期, a.仓库ID, a.货位, a.实际进价, "
                 + (is_禁用显示数量 ? "null" : "a.数量") + " as 数量"
                 + " from NowLib a inner join View_S_Goods b on b.商品ID = a.商品ID inner join Goods g on g.商品ID = a.商品ID"
-                + " where a.门店ID = @p0 and " + sql + "%')";
+                + " where a.门店ID = @p0 and " + sql;
             if (type_条件 == Type_库存查询条件.批发出)
                 s += " and a.数量 > 0 and a.锁定 = 0 and a.对客禁销 = 0 and a.当前 = 0";
             return StockQuery.Get(s + " order by a.有效期, a.库存ID", int_门店ID);
