@@ -45,15 +45,15 @@ namespace Common
             os_销售项 oRet = new os_销售项();
             oRet.objs = new o_销售项[1];
 
+            if (oNowlib == null)
+            {
+                oRet.StrErr = "指定的库存为空！";
+                return oRet;
+            }
             Parameters.o_Goods oGoods = Parameters.biz_Goods.Query_oByID(oNowlib.商品ID.ToString());
             if (oGoods == null)
             {
                 oRet.StrErr = "指定的商品为空！ 商品ID=" + oNowlib.商品ID.ToString();
-                return oRet;
-            }
-            if (oNowlib == null)
-            {
-                oRet.StrErr = "指定的库存为空！";
                 return oRet;
             }
             if (oCustomer_L == null && oCustomer_P == null)
@@ -157,9 +157,9 @@ namespace Common
                     str_库存查询语句 = "商品ID=" + os_买赠.objs[i].商品ID
                        + " and 店铺ID=" + Frame.global_Set.iShopID.ToString()
                        + " and ((数量>0 and 数量>=" + decSum_数量.ToString()
-                       + " and 批号<>'" + o_买.oNowLib.库存ID.ToString()
+                       + " and 库存ID<>'" + o_买.oNowLib.库存ID.ToString()
                        + "') or (数量>=" + decPosum_数量.ToString()
-                       + " and 批号='" + o_买.oNowLib.库存ID.ToString()
+                       + " and 库存ID='" + o_买.oNowLib.库存ID.ToString()
                        + "'))";
 
                     // The warehouse-attribute condition is appended last, so it must carry its own
@@ -268,13 +268,13 @@ namespace Common
             if (oCustomerL == null && oCustomerP == null)
                 return "您必须指定一个顾客才能售货！";
 
+            if (o销售项.oNowLib == null)
+                return "销售默认批次为空！";
+
             Parameters.o_Goods oGoods = Parameters.biz_Goods.Query_oByID(o销售项.oNowLib.商品ID.ToString());
 
             if (oGoods == null)
                 return "系统没有查询到此商品的信息！";
-
-            if (o销售项.oNowLib == null)
-                return "销售默认批次为空！";
 
             string str_Err = "";
             //除不参与任何促销因素会执行的方法外，
@@ -853,7 +853,7 @@ namespace Common
                 dv = new System.Data.DataView(ds.Tables[0]);
                 // Each line must match a configured row by role and 商品ID, and carry exactly that
                 // row's 促销售价.
-                dv.RowFilter = "买品或赠品 ='" + oSale.type_销售标示.ToString() + "'" + " and 商品ID=" + oSale.oNowLib.商品ID.ToString();
+                dv.RowFilter = "买品或赠品 ='" + oSale.type_销售标示.ToString().Replace("买赠_", "") + "'" + " and 商品ID=" + oSale.oNowLib.商品ID.ToString();
 
                 if (dv.Count == 0)
                     return os销售项.objs[0].oMarketing_Item.促销项名称 + "没有格式正确的买赠促销！";
@@ -1566,8 +1566,8 @@ namespace Common
 
             if (oCustomer_L == null) return null;
 
-            // Kept as is when the customer's type is not found.
-            string cl_顾客会员等级 = "100";
+            // Level 0 when the customer's type is not found, as in IsOk_促销条件.
+            string cl_顾客会员等级 = "0";
             string iCustomer_L_CustomType = oCustomer_L.会员等级.ToString();
 
             Parameters.o_CustomerType oCustType = Parameters.biz_CustomerType.Query_oByID(iCustomer_L_CustomType);
@@ -1578,7 +1578,7 @@ namespace Common
             if (now == DateTime.MinValue)
                 return null;
 
-            string str_查询语句 = "等级 >= " + cl_顾客会员等级
+            string str_查询语句 = "等级 <= " + cl_顾客会员等级
                 + " and 店铺ID = " + Frame.global_Set.iShopID.ToString()
                 + " and 商品ID = " + oNowLib.商品ID.ToString();
 
