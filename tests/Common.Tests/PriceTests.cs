@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 using Xunit;
+using static Common.Biz_销售策略;
 
 namespace Common.Tests
 {
@@ -11,8 +12,10 @@ namespace Common.Tests
     {
         static Info_销售项_价格相关 Price(o_NowLib nl, o_Customer_L l, o_Customer_P p, bool 带票 = false, bool 非特价 = false)
         {
-            return Biz_销售策略.Get_售价(nl, Go(nl.商品ID), l, p, 带票, 非特价);
+            return Get_售价(nl, Go(nl.商品ID), l, p, 带票, 非特价);
         }
+
+        static (decimal, Type_售价来源) PS(Info_销售项_价格相关 i) { return (i._Price_售价, i._售价来源); }
 
         int Promo(int g, decimal 特价, int 等级 = -1)
         {
@@ -20,6 +23,11 @@ namespace Common.Tests
             Ins("Marketing_Promote", "促销项ID,商品ID,特价", m, g, 特价);
             Ins("Marketing_Shop", "促销项ID,店铺ID", m, shop);
             return m;
+        }
+
+        static void BuyGive(int m, int g, string role, decimal qty, decimal price)
+        {
+            Ins("Marketing_BuyGive", "促销项ID,商品ID,买品或赠品,数量,促销售价", m, g, role, qty, price);
         }
 
         static int Line(int t, int 序号, int g, int k, decimal qty, decimal price, string 标记, int 促销项ID = 0)
@@ -33,15 +41,15 @@ namespace Common.Tests
             int g = G(零售价: 20);
             var nl = NL(Stock(g, 10, 8));
             var L = CustL();
-            var os = Biz_销售策略.new_os_销售项_单品(nl, L, null, false, false);
+            var os = new_os_销售项_单品(nl, L, null, false, false);
             Assert.Equal("", os.StrErr);
             var o = os.objs.Single();
             Assert.Equal((20m, 20m, 8m, 1m, L.顾客ID, true, true), (o.deci_现价, o.deci_原价, o.deci_进价, o.deci_数量, o.ID_顾客, o.is积分, o.isAllow_销售));
             Assert.Equal((Type_销售标识.零售_零售价, Type_售价来源.零售价格_公共库), (o.type_销售标示, o.type_售价来源));
             Assert.Same(nl, o.oNowLib);
             Assert.Null(o.oMarketing_Item);
-            Assert.Equal("您必须指定一个顾客才能销售！", Biz_销售策略.new_os_销售项_单品(nl, null, null, false, false).StrErr);
-            Assert.Equal("指定的库存为空！", Biz_销售策略.new_os_销售项_单品(null, L, null, false, false).StrErr);
+            Assert.Equal("您必须指定一个顾客才能销售！", new_os_销售项_单品(nl, null, null, false, false).StrErr);
+            Assert.Equal("指定的库存为空！", new_os_销售项_单品(null, L, null, false, false).StrErr);
         }
 
         [Fact] // 16 wholesale: the price probe for a customer, and a line refused by the sale policy
@@ -50,14 +58,14 @@ namespace Common.Tests
             global_Set.ShopType = Type_Shop.批发;
             int g = G(批发价: 30, 无税批发价: 27);
             var P = CustP();
-            var o = Biz_销售策略.new_os_销售项_单品(P, Go(g));
+            var o = new_os_销售项_单品(P, Go(g));
             Assert.Equal((27m, Type_售价来源.统一_无税售价, false, true), (o.deci_现价, o.type_售价来源, o.is积分, o.isAllow_销售));
             global_Set.Is_启用历史价销售_批发 = true;
             Ins("HistoryPrice", "商品ID,顾客ID,购买价格", g, P.顾客ID, 28m);
-            Assert.Equal(28m, Biz_销售策略.new_os_销售项_单品(P, Go(g)).deci_现价);
+            Assert.Equal(28m, new_os_销售项_单品(P, Go(g)).deci_现价);
             Ins("SalePolicy", "商品ID,行政级别", g, "华北");
             P.所属区域 = "华东";
-            var os = Biz_销售策略.new_os_销售项_单品(NL(Stock(g, 5, 20)), null, P, true, true);
+            var os = new_os_销售项_单品(NL(Stock(g, 5, 20)), null, P, true, true);
             Assert.Equal(P.顾客名称 + " 的行政级别不允许销售的商品：" + Go(g).品名 + "！", os.StrErr);
             Assert.False(os.objs[0].isAllow_销售);
         }
@@ -67,7 +75,7 @@ namespace Common.Tests
         {
             int g = G(), k = Stock(g, 5, 3), m = Promo(g, 9);
             int z = Ins("Zhang_Out_Edit", "销售票ID,商品ID,库存ID,数量,实际进价,实际售价,折前售价,促销项ID,促销标记,是否积分", 0, g, k, 2m, 3m, 9m, 10m, m, "限时特价促销_特价", 1);
-            var o = Biz_销售策略.new_os_销售项_单品(biz_Zhang_Out_Edit.Query_osByCond("销售帐ID=" + z).objs[0], 77).objs.Single();
+            var o = new_os_销售项_单品(biz_Zhang_Out_Edit.Query_osByCond("销售帐ID=" + z).objs[0], 77).objs.Single();
             Assert.Equal((Type_销售标识.限时特价促销_特价, Type_售价来源.未取得, 77, true), (o.type_销售标示, o.type_售价来源, o.ID_顾客, o.is积分));
             Assert.Equal((3m, 2m, 9m, 10m), (o.deci_进价, o.deci_数量, o.deci_现价, o.deci_原价));
             Assert.Equal((k, m), (o.oNowLib.库存ID, o.oMarketing_Item.促销项ID));
@@ -79,29 +87,29 @@ namespace Common.Tests
         {
             var L = CustL();
             int a = G(零售价: 10), b = G(零售价: 4), m = Ins("Marketing_Item", "促销项名称", N());
-            Ins("Marketing_BuyGive", "促销项ID,商品ID,买品或赠品,数量,促销售价", m, a, "买品", 2m, 9m);
-            Ins("Marketing_BuyGive", "促销项ID,商品ID,买品或赠品,数量,促销售价", m, b, "赠品", 1m, 0m);
+            BuyGive(m, a, "买品", 2m, 9m);
+            BuyGive(m, b, "赠品", 1m, 0m);
             Stock(a, 10, 5); int kb = Stock(b, 3, 1);
             var item = biz_Marketing_Item.Query_oByID(m.ToString());
-            var os = Biz_销售策略.Check_单品保存_买赠(item, 3, L, null, false);
+            var os = Check_单品保存_买赠(item, 3, L, null, false);
             Assert.Equal("", os.StrErr);
             var buy = os.objs.Single(o => o.type_销售标示 == Type_销售标识.买赠_买品);
             var give = os.objs.Single(o => o.type_销售标示 == Type_销售标识.买赠_赠品);
             Assert.Equal((6m, 9m, 10m, Type_售价来源._退货价格, m), (buy.deci_数量, buy.deci_现价, buy.deci_原价, buy.type_售价来源, buy.oMarketing_Item.促销项ID));
             Assert.Equal((3m, 0m, kb), (give.deci_数量, give.deci_现价, give.oNowLib.库存ID));
-            Assert.Equal(Go(b).品名 + "的库存不足！", Biz_销售策略.Check_单品保存_买赠(item, 4, L, null, false).StrErr);
-            Assert.EndsWith("的销售数量小于等于零！", Biz_销售策略.Check_单品保存_买赠(item, 0, L, null, false).StrErr);
-            Assert.Equal("您必须指定一个顾客才能售货！", Biz_销售策略.Check_单品保存_买赠(item, 1, null, null, false).StrErr);
+            Assert.Equal(Go(b).品名 + "的库存不足！", Check_单品保存_买赠(item, 4, L, null, false).StrErr);
+            Assert.EndsWith("的销售数量小于等于零！", Check_单品保存_买赠(item, 0, L, null, false).StrErr);
+            Assert.Equal("您必须指定一个顾客才能售货！", Check_单品保存_买赠(item, 1, null, null, false).StrErr);
 
             int c = G(零售价: 10), m2 = Ins("Marketing_Item", "促销项名称", N());
-            Ins("Marketing_BuyGive", "促销项ID,商品ID,买品或赠品,数量,促销售价", m2, c, "买品", 2m, 9m);
-            Ins("Marketing_BuyGive", "促销项ID,商品ID,买品或赠品,数量,促销售价", m2, c, "赠品", 1m, 0m);
+            BuyGive(m2, c, "买品", 2m, 9m);
+            BuyGive(m2, c, "赠品", 1m, 0m);
             int kc = Stock(c, 6, 5);
             var item2 = biz_Marketing_Item.Query_oByID(m2.ToString());
-            Assert.Equal(new[] { kc, kc }, Biz_销售策略.Check_单品保存_买赠(item2, 2, L, null, false).objs.Select(o => o.oNowLib.库存ID));
-            Assert.Equal(Go(c).品名 + "的库存不足！", Biz_销售策略.Check_单品保存_买赠(item2, 3, L, null, false).StrErr);
+            Assert.Equal(new[] { kc, kc }, Check_单品保存_买赠(item2, 2, L, null, false).objs.Select(o => o.oNowLib.库存ID));
+            Assert.Equal(Go(c).品名 + "的库存不足！", Check_单品保存_买赠(item2, 3, L, null, false).StrErr);
             Db.Exec("update Marketing_Item set 是否启用='否' where 促销项ID=@p0", m2);
-            Assert.EndsWith("已经停止使用！", Biz_销售策略.Check_单品保存_买赠(biz_Marketing_Item.Query_oByID(m2.ToString()), 1, L, null, false).StrErr);
+            Assert.EndsWith("已经停止使用！", Check_单品保存_买赠(biz_Marketing_Item.Query_oByID(m2.ToString()), 1, L, null, false).StrErr);
         }
 
         [Fact] // 17 retail prices: special price first (for the customer's member level, unless forced off), the shop's own
@@ -122,7 +130,7 @@ namespace Common.Tests
             Assert.Equal(12m, Price(nl, CustL(-5), null)._Price_售价);
             Ins("GoodsPrice_L", "商品ID,店铺ID,零售价", g, shop, 18m);
             i = Price(nl, L, null, 非特价: true);
-            Assert.Equal((18m, Type_售价来源.零售价格_本地), (i._Price_售价, i._售价来源));
+            Assert.Equal((18m, Type_售价来源.零售价格_本地), PS(i));
 
             global_Set.str_会员_零售价折扣or会员价 = "折扣价格";
             Ins("Rebate", "会员等级,折扣等级,活动日,折扣,是否积分", type, g, 100, 0.9m, 0);
@@ -130,7 +138,7 @@ namespace Common.Tests
             Assert.Equal((16.2m, 18m, Type_销售标识.零售_折扣价, false), (i._Price_售价, i._Price_原价, i._type_销售标示, i._Is_积分));
             Assert.NotNull(i._oRebate);
             decimal 退货价 = 0; bool 积分 = true;
-            Biz_销售策略.Get_销售退货_售价_积分(nl, Go(g), L, null, false, ref 退货价, ref 积分);
+            Get_销售退货_售价_积分(nl, Go(g), L, null, false, ref 退货价, ref 积分);
             Assert.Equal((16.2m, false), (退货价, 积分));
             global_Set.sVipDays = global_Set.Database_Date.Day.ToString();
             Assert.Equal(18m, Price(nl, L, null, 非特价: true)._Price_售价);
@@ -151,14 +159,14 @@ namespace Common.Tests
             var P = CustP();
             var i = Price(nl, null, P, 带票: true);
             Assert.Equal((30m, Type_售价来源.统一_正常售价, false), (i._Price_售价, i._售价来源, i._Is_积分));
-            Assert.Equal((27m, Type_售价来源.统一_无税售价), (Price(nl, null, P)._Price_售价, Price(nl, null, P)._售价来源));
+            Assert.Equal((27m, Type_售价来源.统一_无税售价), PS(Price(nl, null, P)));
             Ins("GoodsPrice_P", "商品ID,批号,价格小于等于,批发价,无税批发价", g, "B7", 8m, 33m, 29m);
-            Assert.Equal((33m, Type_售价来源.去DB查_正常价_改后), (Price(nl, null, P, 带票: true)._Price_售价, Price(nl, null, P, 带票: true)._售价来源));
-            Assert.Equal((29m, Type_售价来源.去DB查_正常价_改后_无税价), (Price(nl, null, P)._Price_售价, Price(nl, null, P)._售价来源));
+            Assert.Equal((33m, Type_售价来源.去DB查_正常价_改后), PS(Price(nl, null, P, 带票: true)));
+            Assert.Equal((29m, Type_售价来源.去DB查_正常价_改后_无税价), PS(Price(nl, null, P)));
             Ins("HistoryPrice", "商品ID,顾客ID,购买价格", g, P.顾客ID, 31m);
             Assert.Equal(33m, Price(nl, null, P, 带票: true)._Price_售价);
             global_Set.Is_启用历史价销售_批发 = true;
-            Assert.Equal(31m, Biz_销售策略.Get_商品销售价_正常_decimal(nl, Go(g), true, P));
+            Assert.Equal(31m, Get_商品销售价_正常_decimal(nl, Go(g), true, P));
         }
 
         [Fact] // 18 one line before saving: passes; quantity above stock; price changed without the edit-price right; below the
@@ -167,8 +175,8 @@ namespace Common.Tests
         {
             int g = G(零售价: 20);
             var L = CustL();
-            var o = Biz_销售策略.new_os_销售项_单品(NL(Stock(g, 2, 8)), L, null, false, false).objs[0];
-            System.Func<o_销售项, string> C = x => Biz_销售策略.Check_单品保存_非买赠(x, L, null, false);
+            var o = new_os_销售项_单品(NL(Stock(g, 2, 8)), L, null, false, false).objs[0];
+            System.Func<o_销售项, string> C = x => Check_单品保存_非买赠(x, L, null, false);
             Assert.Equal("", C(o));
             o.deci_数量 = 3;
             Assert.Equal("库存量小于销售量，请刷新数据！", C(o));
@@ -178,18 +186,18 @@ namespace Common.Tests
             Ins("PriceLimit", "商品ID,限价价格", g, 25m);
             Assert.Equal(Go(g).品名 + "《低于最低限价出售》，您没有权限！", C(o));
             int g2 = G(零售价: 5);
-            Assert.EndsWith("禁止【低于进价】销售，您没有权限！", C(Biz_销售策略.new_os_销售项_单品(NL(Stock(g2, 2, 8)), L, null, false, false).objs[0]));
+            Assert.EndsWith("禁止【低于进价】销售，您没有权限！", C(new_os_销售项_单品(NL(Stock(g2, 2, 8)), L, null, false, false).objs[0]));
 
             int g3 = G(零售价: 20), m = Promo(g3, 6);
-            var s = Biz_销售策略.new_os_销售项_单品(NL(Stock(g3, 2, 8)), L, null, false, false).objs[0];
+            var s = new_os_销售项_单品(NL(Stock(g3, 2, 8)), L, null, false, false).objs[0];
             Assert.Equal((Type_销售标识.限时特价促销_特价, ""), (s.type_销售标示, C(s)));
             Db.Exec("update Marketing_Promote set 特价=7 where 促销项ID=@p0", m);
             Assert.Equal(Go(g3).品名 + "的特价价格与数据库中的不一致，请刷新商品数据！", C(s));
 
             int z = Line(0, 1, g, -1, 1, 20, "零售_零售价");
-            var gone = Biz_销售策略.new_os_销售项_单品(biz_Zhang_Out_Edit.Query_osByCond("销售帐ID=" + z).objs[0], L.顾客ID).objs[0];
+            var gone = new_os_销售项_单品(biz_Zhang_Out_Edit.Query_osByCond("销售帐ID=" + z).objs[0], L.顾客ID).objs[0];
             Assert.Equal("销售默认批次为空！", C(gone));
-            Assert.Equal("您必须指定一个顾客才能售货！", Biz_销售策略.Check_单品保存_非买赠(o, null, null, false));
+            Assert.Equal("您必须指定一个顾客才能售货！", Check_单品保存_非买赠(o, null, null, false));
         }
 
         [Fact] // 18 whole ticket before saving: problems of all lines are collected; a buy-and-gift group against its promotion; a
@@ -199,31 +207,31 @@ namespace Common.Tests
             var L = CustL();
             int g = G(零售价: 20), k = Stock(g, 5, 8);
             int a = G(), b = G(), m = Ins("Marketing_Item", "促销项名称", N());
-            Ins("Marketing_BuyGive", "促销项ID,商品ID,买品或赠品,数量,促销售价", m, a, "买品", 2m, 9m);
-            Ins("Marketing_BuyGive", "促销项ID,商品ID,买品或赠品,数量,促销售价", m, b, "赠品", 1m, 0m);
+            BuyGive(m, a, "买品", 2m, 9m);
+            BuyGive(m, b, "赠品", 1m, 0m);
             int t = Ins("Piao_Out_Edit", "顾客ID", L.顾客ID);
             int z = Line(t, 1, g, k, 2, 20, "零售_零售价");
             Line(t, 2, a, Stock(a, 4, 5), 2, 9, "买赠_买品", m);
             int zb = Line(t, 3, b, Stock(b, 4, 1), 1, 0, "买赠_赠品", m);
             var p = biz_Piao_Out_Edit.Query_oByID(t.ToString());
             string r = null;
-            Assert.Empty(Db.CloseBoxes(() => r = Biz_销售策略.Check_PiaoOutEdit(p, L, null)));
+            Assert.Empty(Db.CloseBoxes(() => r = Check_PiaoOutEdit(p, L, null)));
             Assert.Equal("", r);
 
             Db.Exec("update Zhang_Out_Edit set 实际售价=1 where 销售帐ID=@p0", zb);
-            Assert.EndsWith("商品的促销价跟数据库中的不一致！", Biz_销售策略.Check_PiaoOutEdit(p, L, null));
+            Assert.EndsWith("商品的促销价跟数据库中的不一致！", Check_PiaoOutEdit(p, L, null));
             Db.Exec("update Zhang_Out_Edit set 实际售价=0 where 销售帐ID=@p0", zb);
 
             Db.Exec("update Zhang_Out_Edit set 实际售价=19 where 销售帐ID=@p0", z);
-            Assert.Contains("的费用已经改变", Db.CloseBoxes(() => r = Biz_销售策略.Check_PiaoOutEdit(p, L, null)).Single());
+            Assert.Contains("的费用已经改变", Box(() => r = Check_PiaoOutEdit(p, L, null)));
             Assert.Equal("", r);
-            Db.CloseBoxes(() => r = Biz_销售策略.Check_PiaoOutEdit(p, L, null), DialogResult.Cancel);
+            Db.CloseBoxes(() => r = Check_PiaoOutEdit(p, L, null), DialogResult.Cancel);
             Assert.Equal("\r\n您不满意优惠售价，导致保存失败！", r);
 
             Db.Exec("update Zhang_Out_Edit set 实际售价=20, 数量=6 where 销售帐ID=@p0", z);
-            Assert.Equal(Go(g).品名 + "库存量小于销售量！\r\n", Biz_销售策略.Check_PiaoOutEdit(p, L, null));
+            Assert.Equal(Go(g).品名 + "库存量小于销售量！\r\n", Check_PiaoOutEdit(p, L, null));
             Ins("Marketing_Count", "商品ID,最大销售上限", g, 1m);
-            Assert.Contains("的销售量大于 此药品单次销售量限制：1", Biz_销售策略.Check_PiaoOutEdit(p, L, null));
+            Assert.Contains("的销售量大于 此药品单次销售量限制：1", Check_PiaoOutEdit(p, L, null));
         }
 
         [Fact] // 18 whole ticket: a special price bought by this customer today counts against the promotion's per-day limit
@@ -237,9 +245,9 @@ namespace Common.Tests
             int t = Ins("Piao_Out_Edit", "顾客ID", L.顾客ID);
             Line(t, 1, g, k, 1, 12, "限时特价促销_特价", m);
             var p = biz_Piao_Out_Edit.Query_oByID(t.ToString());
-            Assert.Equal("", Biz_销售策略.Check_PiaoOutEdit(p, L, null));
+            Assert.Equal("", Check_PiaoOutEdit(p, L, null));
             Db.Exec("update Zhang_Out_Edit set 数量=2 where 销售票ID=@p0", t);
-            Assert.Equal("\r\n" + Go(g).品名 + "此顾客还可购买 4.0000 件！您已购买 3.0000", Biz_销售策略.Check_PiaoOutEdit(p, L, null));
+            Assert.Equal("\r\n" + Go(g).品名 + "此顾客还可购买 4.0000 件！您已购买 3.0000", Check_PiaoOutEdit(p, L, null));
         }
 
         [Fact] // 19 wholesale guards: sale policy (named customer, region, organisation), floor price, cost, normal price
@@ -249,26 +257,26 @@ namespace Common.Tests
             int g = G(批发价: 30, 无税批发价: 27);
             var goods = Go(g);
             var P = new o_Customer_P { 顾客ID = -7, 顾客名称 = "丙", 所属区域 = "华东", 客户机构 = "医院" };
-            Assert.Equal("", Biz_销售策略.IsOk_销售政策条件_批发(goods, P));
+            Assert.Equal("", IsOk_销售政策条件_批发(goods, P));
             Ins("SalePolicy", "商品ID,行政级别", g, "华北");
-            Assert.Equal("丙 的行政级别不允许销售的商品：" + goods.品名 + "！", Biz_销售策略.IsOk_销售政策条件_批发(goods, P));
+            Assert.Equal("丙 的行政级别不允许销售的商品：" + goods.品名 + "！", IsOk_销售政策条件_批发(goods, P));
             Ins("SalePolicy", "商品ID,销售顾客ID", g, -7);
-            Assert.Equal("", Biz_销售策略.IsOk_销售政策条件_批发(goods, P));
+            Assert.Equal("", IsOk_销售政策条件_批发(goods, P));
             var g2 = Go(G());
             Ins("SalePolicy", "商品ID,客户机构", g2.商品ID, "诊所");
             P.所属区域 = "";
-            Assert.Equal("丙 的客户机构不允许销售商品：" + g2.品名 + "！", Biz_销售策略.IsOk_销售政策条件_批发(g2, P));
+            Assert.Equal("丙 的客户机构不允许销售商品：" + g2.品名 + "！", IsOk_销售政策条件_批发(g2, P));
 
-            Assert.StartsWith("待检查的 商品是否高于最低限价", Biz_销售策略.IsOk_高于最低限价(null, 1));
+            Assert.StartsWith("待检查的 商品是否高于最低限价", IsOk_高于最低限价(null, 1));
             Ins("PriceLimit", "商品ID,限价价格", g, 25m);
-            Assert.Equal(goods.品名 + "《低于最低限价出售》，您没有权限！", Biz_销售策略.IsOk_高于最低限价(goods, 24));
-            Assert.Equal("", Biz_销售策略.IsOk_高于最低限价(goods, 25));
-            Assert.Equal(goods.品名 + goods.品名 + "禁止【低于进价】销售，您没有权限！", Biz_销售策略.IsOk_商品售价高于进价(goods, 10, 9));
-            Assert.EndsWith("禁止【赠货】出去，您没有权限！", Biz_销售策略.IsOk_商品售价高于进价(goods, 10, 0));
-            Assert.Equal("", Biz_销售策略.IsOk_商品售价高于进价(goods, 10, 10));
+            Assert.Equal(goods.品名 + "《低于最低限价出售》，您没有权限！", IsOk_高于最低限价(goods, 24));
+            Assert.Equal("", IsOk_高于最低限价(goods, 25));
+            Assert.Equal(goods.品名 + goods.品名 + "禁止【低于进价】销售，您没有权限！", IsOk_商品售价高于进价(goods, 10, 9));
+            Assert.EndsWith("禁止【赠货】出去，您没有权限！", IsOk_商品售价高于进价(goods, 10, 0));
+            Assert.Equal("", IsOk_商品售价高于进价(goods, 10, 10));
             var nl = NL(Stock(g, 5, 8));
-            Assert.Equal(goods.品名 + "禁止【低于销售价】销售，您没有权限！", Biz_销售策略.IsOk_禁止低于售价_批发版(29, goods, nl, true, P));
-            Assert.Equal("", Biz_销售策略.IsOk_禁止低于售价_批发版(27, goods, nl, false, P));
+            Assert.Equal(goods.品名 + "禁止【低于销售价】销售，您没有权限！", IsOk_禁止低于售价_批发版(29, goods, nl, true, P));
+            Assert.Equal("", IsOk_禁止低于售价_批发版(27, goods, nl, false, P));
         }
 
         [Fact] // 20 retail per-day limit per ID card: sales within 限定天数 plus this ticket above the limit
@@ -282,15 +290,15 @@ namespace Common.Tests
             int t = Ins("Piao_Out_Edit", "身份证号", card);
             Ins("Zhang_Out_Edit", "销售票ID,商品ID,数量", t, g, 2m);
             var p = biz_Piao_Out_Edit.Query_oByID(t.ToString());
-            Assert.Equal("", Biz_销售策略.Check_商品单日销售量控制_零售(p));
+            Assert.Equal("", Check_商品单日销售量控制_零售(p));
             Db.Exec("update Zhang_Out_Edit set 数量=3 where 销售票ID=@p0", t);
-            Assert.StartsWith("身份证号为 " + card + " 的顾客 \r\n", Biz_销售策略.Check_商品单日销售量控制_零售(p));
-            Assert.Contains("限定天数范围内累计购买量大于 此药品销售量限制：5", Biz_销售策略.Check_商品单日销售量控制_零售(p));
-            Assert.StartsWith("没有有效的销售票信息", Biz_销售策略.Check_商品单日销售量控制_零售(null));
+            Assert.StartsWith("身份证号为 " + card + " 的顾客 \r\n", Check_商品单日销售量控制_零售(p));
+            Assert.Contains("限定天数范围内累计购买量大于 此药品销售量限制：5", Check_商品单日销售量控制_零售(p));
+            Assert.StartsWith("没有有效的销售票信息", Check_商品单日销售量控制_零售(null));
             p.身份证号 = "";
-            Assert.Equal("", Biz_销售策略.Check_商品单日销售量控制_零售(p));
+            Assert.Equal("", Check_商品单日销售量控制_零售(p));
             global_Set.ShopType = Type_Shop.批发;
-            Assert.Equal("", Biz_销售策略.Check_商品单日销售量控制_零售(null));
+            Assert.Equal("", Check_商品单日销售量控制_零售(null));
         }
 
         [Fact] // 21 return window: within i销售几天后不能退货 days the customer must have bought at least the returned quantity
@@ -302,15 +310,15 @@ namespace Common.Tests
             Ins("Zhang_Out", "销售票ID,商品ID,数量,批号,实际进价", s, g, 5m, "B9", 3.5m);
             var info = new Info_销售退货 { _商品ID = g, _顾客ID = c, _批号 = "B9", _进价 = 3.5m, _数量 = -2, _零售或批发 = Type_Shop.批发 };
             global_Set.i销售几天后不能退货 = 7;
-            Assert.Equal("", Biz_销售策略.Check_超期销售退货(info));
+            Assert.Equal("", Check_超期销售退货(info));
             info._数量 = -6;
-            Assert.Equal("\r\n" + 品名 + " 退货数大于销售数量！", Biz_销售策略.Check_超期销售退货(info));
+            Assert.Equal("\r\n" + 品名 + " 退货数大于销售数量！", Check_超期销售退货(info));
             int t = Ins("Piao_Out_Edit", "顾客ID,批发or零售", c, "批发");
             Ins("Zhang_Out_Edit", "销售票ID,商品ID,数量,批号,实际进价", t, g, -6m, "B9", 3.5m);
-            Assert.Equal("\r\n" + 品名 + " 退货数大于销售数量！", Biz_销售策略.Check_超期销售退货(biz_Piao_Out_Edit.Query_oByID(t.ToString())));
+            Assert.Equal("\r\n" + 品名 + " 退货数大于销售数量！", Check_超期销售退货(biz_Piao_Out_Edit.Query_oByID(t.ToString())));
             global_Set.i销售几天后不能退货 = 2;
             info._数量 = -1;
-            Assert.StartsWith("\r\n2 天内没有销售过商品：" + 品名 + "，超过销售时间！", Biz_销售策略.Check_超期销售退货(info));
+            Assert.StartsWith("\r\n2 天内没有销售过商品：" + 品名 + "，超过销售时间！", Check_超期销售退货(info));
         }
     }
 }
