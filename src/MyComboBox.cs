@@ -179,7 +179,7 @@ namespace Common
 
             if (_ContentType == EnumContentType.Libs)
             {
-                string str = "select * from " + Frame.global_SubTable_Name.lib.ToString();
+                string str = "select * from " + Frame.global_SubTable_Name.lib.ToString() + " where 1=1";
 
                 str = str + " " + CommonBiz.SQLCond_仓库属性(true, false);
 
@@ -215,7 +215,7 @@ namespace Common
 
             if (_ContentType == EnumContentType.Libs_带存储条件)
             {
-                string str = "select * from " + Frame.global_SubTable_Name.lib.ToString();
+                string str = "select * from " + Frame.global_SubTable_Name.lib.ToString() + " where 1=1";
 
                 str = str + " " + CommonBiz.SQLCond_仓库属性(true, false);
 
@@ -315,7 +315,7 @@ namespace Common
 
             if (_ContentType == EnumContentType.Shop_批发或零售)
             {
-                String str = "select * from " + Frame.global_SubTable_Name.lib.ToString() + " ";
+                String str = "select * from " + Frame.global_SubTable_Name.Shop.ToString() + " ";
 
                 if (_option != "") str = str + " Where 门店类型=" + _option + "";
 
@@ -439,13 +439,13 @@ namespace Common
                 Parameters.os_Customer_P os = biz_Customer_P.QueryAll();
 
                 this.DataSource = os != null ? os.objs : null;
-                this.DisplayMember = "客户名称";
-                this.ValueMember = "客户ID";
+                this.DisplayMember = "顾客名称";
+                this.ValueMember = "顾客ID";
             }
 
             if (_ContentType == EnumContentType.FinanceItem_银行)
             {
-                string str = "select * from " + Frame.global_SubTable_Name.Finance_ZiChan.ToString() + " where ";
+                string str = "select * from " + Frame.global_SubTable_Name.Finance_ZiChan.ToString() + " where 1=1";
 
                 // Conditions come only when prepayment is enabled. option is matched by substring,
                 // so it can match both keywords.
@@ -453,16 +453,16 @@ namespace Common
                 {
                     if (_option.Contains("零售结款"))
                     {
-                        str = str + "预付款=1";
+                        str = str + " and 预付款=1";
                     }
 
                     if (_option.Contains("卡预付款"))
                     {
                         // The payment type depends on the shop type: 8 for 批发总店 and 12 for 批发门店.
                         if (Frame.global_Set.ShopType == Frame.Type_Shop.批发总店)
-                            str = str + "支付类型=8";
+                            str = str + " and 支付类型=8";
                         if (Frame.global_Set.ShopType == Frame.Type_Shop.批发门店)
-                            str = str + "支付类型=12";
+                            str = str + " and 支付类型=12";
                     }
                 }
 
@@ -486,7 +486,7 @@ namespace Common
                     if (_option.Contains("卡预付款"))
                     {
                         if (Frame.global_Set.ShopType == Frame.Type_Shop.批发总店)
-                            str = str + "支付类型=8";
+                            str = str + " or 支付类型=8";
                     }
                 }
 
