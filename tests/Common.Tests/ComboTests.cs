@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -28,14 +29,19 @@ namespace Common.Tests
             return c;
         }
 
-        /// <summary>Items as "text|value" (value from SelectedValue; plain items give just the text).</summary>
+        /// <summary>
+        /// Items as "text|value" (value from SelectedValue; plain items give just the text). The text is the
+        /// DisplayMember's value, a null one read as "" as WinForms shows it (Mono's GetItemText shows the type name).
+        /// </summary>
         static List<string> Rows(MyComboBox c)
         {
             var l = new List<string>();
             for (int i = 0; i < c.Items.Count; i++)
             {
                 c.SelectedIndex = i;
-                l.Add(c.GetItemText(c.Items[i]) + (c.ValueMember == "" ? "" : "|" + c.SelectedValue));
+                object o = c.Items[i];
+                if (c.DisplayMember != "") o = TypeDescriptor.GetProperties(o)[c.DisplayMember].GetValue(o);
+                l.Add(Convert.ToString(o) + (c.ValueMember == "" ? "" : "|" + c.SelectedValue));
             }
             return l;
         }
