@@ -70,7 +70,7 @@ namespace Common.Tests
         /// <summary>Runs a with the own enterprise's rows (read as " 1=1") set to these values, then puts them back.</summary>
         protected static void Enterprise(string ids, DateTime? date, Action a)
         {
-            DataTable old = base_dbTable("select * from Enterprise order by 企业ID");
+            DataTable old = Frame.Database.base_db.dbFunction.GetDataTable("select * from Enterprise order by 企业ID");
             int max = old.Rows.Count == 0 ? 0 : old.Rows.Cast<DataRow>().Max(r => Convert.ToInt32(r["企业ID"]));
             if (old.Rows.Count == 0) Ins("Enterprise", "药品分类IDs", "");
             Db.Exec("update Enterprise set 药品分类IDs=@p0, 营业执照有效期=@p1", ids, date);
@@ -82,7 +82,6 @@ namespace Common.Tests
                     Db.Exec("update Enterprise set 药品分类IDs=@p0, 营业执照有效期=@p1 where 企业ID=@p2", r["药品分类IDs"], r["营业执照有效期"], r["企业ID"]);
             }
         }
-        static DataTable base_dbTable(string sql) { return Frame.Database.base_db.dbFunction.GetDataTable(sql); }
     }
 
     /// <summary>CommonBiz (jobs 1-15) and testSomething (jobs 22, 23) on the real database.</summary>
