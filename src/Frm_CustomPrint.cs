@@ -53,9 +53,10 @@ namespace Common
             this.btn_打印.Click += new EventHandler(this.btn_打印_Click);
             this.magicQuery_Report1.is显示查询按钮 = false;
             this.magicQuery_Report1.is横向 = true;
-            this.magicQuery_Report1.Location = new Point(541, 10);
+            // 条件横向排列，一行放在日期下面
+            this.magicQuery_Report1.SetBounds(6, 40, 1086, 24);
             this.grid_view.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.grid_view.SetBounds(0, 40, 1098, 382);
+            this.grid_view.SetBounds(0, 70, 1098, 352);
 
             this.panel_Main.Controls.AddRange(new Control[] { this.grid_view, this.magicQuery_Report1, this.btn_打印, this.btn_查询, this.dtp_日期, this.label2 });
             this.ClientSize = new Size(1098, 462);

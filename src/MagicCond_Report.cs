@@ -38,8 +38,8 @@ namespace Common
             this.btn_删除.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btn_删除.Click += new System.EventHandler(this.btn_删除_Click);
 
-            this.Controls.AddRange(new Control[] { this.lb_列名, this.cb_符号, this.txt_条件值, this.btn_删除 });
             this.Size = new Size(320, 24);
+            this.Controls.AddRange(new Control[] { this.lb_列名, this.cb_符号, this.txt_条件值, this.btn_删除 });
         }
 
         /// <summary>
@@ -53,11 +53,11 @@ namespace Common
                 this._is_OR = value;
                 if (value)
                 {
-                    // 分隔只有列名那么宽，删除按钮移到左边
+                    // 横向时分隔只有列名那么宽：删除按钮移到列名左边
                     this.lb_列名.Text = "或";
+                    this.lb_列名.SetBounds(23, 2, 76, 19);
                     this.btn_删除.Location = new Point(0, 0);
                     this.btn_删除.Anchor = AnchorStyles.Top | AnchorStyles.Left;
-                    this.btn_删除.BringToFront();
                 }
                 this.cb_符号.Visible = !value;
                 this.txt_条件值.Visible = !value;
