@@ -190,7 +190,7 @@ namespace Common
                 // When editing, the supplier's own row is left out so that keeping its name is not
                 // seen as a duplicate. An empty ID becomes Int32.MinValue so the condition still
                 // ends in a number.
-                if (_strOperatorType == "edit" || _strOperatorType=="new&edit" )
+                if (_strOperatorType == "edit" || _strOperatorType=="new&edit" || _strOperatorType == "修改")
                     str_where += " and 供应商ID<>" + (_ID_供应商 == "" ?   Int32.MinValue.ToString() : _ID_供应商);
                 
                 Parameters.os_Supplier os =
@@ -379,7 +379,7 @@ namespace Common
                     b_ret = Parameters.biz_Supplier.Add(_oSupplier, ref   供应商ID);
                 }
 
-                if (_strOperatorType == "edit" || _strOperatorType == "new&edit")
+                if (_strOperatorType == "edit" || _strOperatorType == "new&edit" || _strOperatorType == "修改")
                 {
                     string strUpdateField = "";
                     
@@ -462,7 +462,7 @@ namespace Common
             list_pic.Clear();
             list_del.Clear();
             // A new supplier has no stored pictures, so nothing is loaded.
-            if (_strOperatorType != "new") 
+            if (_strOperatorType != "new" && _oSupplier != null) 
             {
                 Parameters.os_Supplier_Picture ospic = Parameters.biz_Supplier_Picture.Query_osByGroupAndName("供应商", _oSupplier.供应商ID);
                 // If the query returns null, the lists stay empty.

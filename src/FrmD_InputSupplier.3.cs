@@ -240,7 +240,7 @@ namespace Common
                 txt_首营企业ID.Text = frm._oSupplier_首营企业.首营企业ID.ToString();
                 txt_首营企业编号.Text = frm._oSupplier_首营企业.编号.ToString();
 
-                set_生产经营企业(frm._oSupplier_首营企业.生产经营类别 == "生产");
+                set_生产经营企业(frm._oSupplier_首营企业.生产经营类别 == "生产企业");
             }
         }
         private void btn_清除关联首营企业_Click(object sender, EventArgs e)
@@ -266,7 +266,7 @@ namespace Common
             set_生产经营企业(false);
         }
         /// <summary>
-        /// A producer ("生产") forces variety control on and locks it, fills the drug scope from
+        /// A producer ("生产企业") forces variety control on and locks it, fills the drug scope from
         /// return_经营科目信息, and hides manual scope editing. A non-producer unlocks the checkbox but
         /// keeps its checked state and the scope text.
         /// </summary>
@@ -417,9 +417,9 @@ namespace Common
 
         private void cb_生成经营类别_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Only the exact text "生产" counts as a producer, and any other text takes the
+            // Only the exact text "生产企业" counts as a producer, and any other text takes the
             // non-producer path.
-            bool is_生产企业 = (this.cb_生成经营类别.Text == "生产");
+            bool is_生产企业 = (this.cb_生成经营类别.Text == "生产企业");
             this.set_生产经营企业(is_生产企业);
         }
 
