@@ -32,3 +32,5 @@ do $$ begin perform setval(pg_get_serial_sequence('operator', '操作员id'), gr
 -- ===== Stock, prices, promotions, tickets, busy state =====
 
 -- ===== Other screens =====
+-- supplier dialog: FrmD_Choose首营企业 lists the first-operation enterprises by 编号 and name
+alter table G_Supplier add column if not exists 名称 varchar(100);
