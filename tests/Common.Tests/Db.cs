@@ -39,6 +39,9 @@ namespace Common.Tests
         static System.Collections.Generic.IEnumerable<string> Texts(Control c)
         {
             if (!string.IsNullOrEmpty(c.Text)) yield return c.Text;
+            // Mono's message box draws its message itself: it is in a field, not in a child control.
+            var message = c.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (message != null) yield return (string)message.GetValue(c);
             foreach (Control k in c.Controls) foreach (string t in Texts(k)) yield return t;
         }
     }
