@@ -17,9 +17,9 @@ namespace Common.Tests
             return (T)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(f);
         }
 
-        static FrmD_InputSupplier Open(string op, o_Supplier s = null, bool readOnly = false, bool picturesOnly = false)
+        static FrmD_InputSupplier Open(string op, o_Supplier s = null, bool readOnly = false, bool picturesOnly = false, bool save = true, bool viewPictures = false)
         {
-            var f = new FrmD_InputSupplier { _strOperatorType = op, _oSupplier = s, is_窗口只读 = readOnly, _is_只读窗口_保存图片 = picturesOnly };
+            var f = new FrmD_InputSupplier { _strOperatorType = op, _oSupplier = s, is_窗口只读 = readOnly, _is_只读窗口_保存图片 = picturesOnly, is保存数据 = save, _is_查看图片 = viewPictures };
             f.Show();
             Application.DoEvents();
             return f;
@@ -164,6 +164,14 @@ namespace Common.Tests
             Assert.Contains("相差不能超过1年", Ok(f));
             Assert.Null(biz_Supplier.Query_osByCond("名称='" + name + "'"));
 
+            // a caller that saves itself gets the filled supplier, unchecked
+            f = Open("new", save: false);
+            C<Control>(f, "txt_地址").Text = name;
+            f.btn_Ok.PerformClick();
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.Equal(name, f._oSupplier.地址);
+            Assert.Null(biz_Supplier.Query_osByCond("地址='" + name + "'"));
+
             // other modes only need the name
             global_Set.type_运行模式 = Type_运行模式.药品;
             f = Open("new");
@@ -200,7 +208,14 @@ namespace Common.Tests
             Assert.Equal("", Ok(f));
             Assert.Equal(1, Pictures(s, "企业标志照片"));
 
-            // reopened, the picture is there; delete it and save
+            // viewed, the picture is there
+            f = Open("查看", Reload(s), viewPictures: true);
+            Assert.False(C<DevComponents.DotNetBar.TabItem>(f, "tabItem_供应商资料").Visible);
+            C<ComboBox>(f, "cb_图片类型").SelectedIndex = 2;
+            Assert.Equal(new Size(40, 20), C<PictureBox>(f, "pic_图片").Image.Size);
+            f.Dispose();
+
+            // edited, delete it and save
             f = Open("修改", Reload(s));
             PictureTab(f);
             C<ComboBox>(f, "cb_图片类型").SelectedIndex = 2;
