@@ -75,7 +75,7 @@ namespace Common
                     // Rejects a new entry if either the name or the category number already
                     // exists. Quotes are doubled so a name such as O'Brien stays inside the SQL
                     // literal.
-                    if (biz_ApparatusKeMu.Query_oByCond("医疗器械经营科目名称 ='" + this.txt_分类名称.Text.Replace("'", "''") + "'  or  分类编号='" + this.txt_分类编号.Text.Replace("'", "''") + "'") != null)
+                    if (biz_ApparatusKeMu.Query_oByCond("分类名称 ='" + this.txt_分类名称.Text.Replace("'", "''") + "'  or  分类编号='" + this.txt_分类编号.Text.Replace("'", "''") + "'") != null)
                     {
                         MessageBox.Show("改 分类名称或分类编号 已经存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         this.txt_分类名称.Focus();

@@ -239,7 +239,7 @@ namespace Common
             // 
             // 分类名称
             // 
-            this.分类名称.DataPropertyName = "";
+            this.分类名称.DataPropertyName = "分类名称";
             this.分类名称.HeaderText = "分类名称";
             this.分类名称.Name = "分类名称";
             this.分类名称.ReadOnly = true;

@@ -236,7 +236,7 @@ namespace Common
             this.dgv_Main.MultiSelect = false;
             this.dgv_Main.Name = "dgv_Main";
             this.dgv_Main.PaintEnhancedSelection = false;
-            this.dgv_Main.ReadOnly = true;
+            this.dgv_Main.ReadOnly = false;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("宋体", 10.5F);
@@ -260,7 +260,7 @@ namespace Common
             this.选中.FalseValue = "0";
             this.选中.HeaderText = "";
             this.选中.Name = "选中";
-            this.选中.ReadOnly = true;
+            this.选中.ReadOnly = false;
             this.选中.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.选中.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             this.选中.TrueValue = "1";

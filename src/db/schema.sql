@@ -32,3 +32,8 @@ do $$ begin perform setval(pg_get_serial_sequence('operator', '操作员id'), gr
 -- ===== Stock, prices, promotions, tickets, busy state =====
 
 -- ===== Other screens =====
+-- medical-device categories
+create table if not exists tab_医疗器械经营科目 (
+    医疗器械经营科目ID serial primary key, 分类编号 varchar(50), 代码编号 varchar(50), 分类名称 varchar(200),
+    管理类别 varchar(20), 品名举例 text, 序号 int not null default 0, 产品类别 varchar(100), 一级类别 varchar(100),
+    二级类别 varchar(100), 产品描述 text, 预期用途 text);
