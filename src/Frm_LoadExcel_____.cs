@@ -490,6 +490,7 @@ namespace Common
                 // (0,"分类编号"),(0,"分类名称"),(1,"01"),(1,"x") gives columns 分类编号 and 分类名称. 行号 must
                 // start at 0 and rise by one per group, in document order, or li_line falls out of
                 // step.
+                if (i == _dt.Rows.Count - 1 && li_line == int.Parse(str_行号)) all.Add(str_值); // 最后一格先加入本行，再一并写出
                 if (li_line != int.Parse(str_行号) || i ==  _dt.Rows.Count-1)
                 {
                     if (li_line == 0)

@@ -68,7 +68,8 @@ namespace Common
             menu_增加条件.Items.Clear();
             if (dgv_Using == null) return;
             List<string> noShow = new List<string>(NoShowColumns.Split(','));
-            PropertyDescriptorCollection props = ListBindingHelper.GetListItemProperties(dgv_Using.DataSource, dgv_Using.DataMember, null);
+            PropertyDescriptorCollection props = dgv_Using.DataSource == null ? new PropertyDescriptorCollection(null)
+                : dgv_Using.BindingContext[dgv_Using.DataSource, dgv_Using.DataMember].GetItemProperties();
             foreach (DataGridViewColumn col in dgv_Using.Columns)
             {
                 if (!col.Visible || col.DataPropertyName == "" || noShow.Contains(col.Name) || noShow.Contains(col.DataPropertyName)) continue;
