@@ -309,7 +309,7 @@ namespace Common
             this.cb_管理类别.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cb_管理类别.FormattingEnabled = true;
             this.cb_管理类别.ItemHeight = 0x11;
-            this.cb_管理类别.Items.AddRange(new object[] { "特等", "甲", "乙", "丙", "非医疗器械" });
+            this.cb_管理类别.Items.AddRange(new object[] { "一类", "二类", "三类", "二类、三类", "其他" });
             this.cb_管理类别.Location = new Point(0x7c, 0x7b);
             this.cb_管理类别.Name = "cb_管理类别";
             this.cb_管理类别.option = "";

@@ -61,7 +61,7 @@ namespace Common
             List<string> ids = new List<string>(), names = new List<string>();
             foreach (DataGridViewRow row in dgv_Main.Rows)
             {
-                if (DataType.string_from_obj(row.Cells["选中"].Value) != "1") continue;
+                if (DataType.int_from_obj(row.Cells["选中"].Value) < 1) continue;
                 ids.Add(DataType.string_from_obj(row.Cells["医疗器械经营科目ID"].Value));
                 names.Add(DataType.string_from_obj(row.Cells["分类名称"].Value));
             }
