@@ -24,6 +24,7 @@ namespace Common
             panel_Right = new Panel { Dock = DockStyle.Right, Width = 170 };
             btn_添加条件 = new DevComponents.DotNetBar.ButtonX { Text = "添加条件", Location = new Point(2, 0), Size = new Size(63, 24) };
             btn_查询 = new DevComponents.DotNetBar.ButtonX { Text = "查询", Location = new Point(67, 0), Size = new Size(95, 24) };
+            btn_添加条件.Font = btn_查询.Font = new Font("宋体", 9F);
             menu_增加条件 = new ContextMenuStrip();
             panel_Right.Controls.Add(btn_添加条件);
             panel_Right.Controls.Add(btn_查询);
