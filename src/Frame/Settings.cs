@@ -41,7 +41,7 @@ namespace Analyse.Frame.Common
 
     public static class FolderName
     {
-        /// <summary>采集的图片存放的文件夹（接在 global_Set.AppStartPath 之后）</summary>
-        public static string ServerFolder = "\\";
+        /// <summary>采集的图片存放的文件夹（接在 global_Set.AppStartPath 之后，它已以分隔符结尾）</summary>
+        public static string ServerFolder = "";
     }
 }

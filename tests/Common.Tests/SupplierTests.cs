@@ -228,8 +228,7 @@ namespace Common.Tests
         [Fact]
         public void Picture_From_Camera()
         {
-            // a read-only window that saves pictures only. (The default folder "\\" makes a path Mono's GDI+ can't open.)
-            Analyse.Frame.Common.FolderName.ServerFolder = "";
+            // a read-only window that saves pictures only.
             o_Supplier s = NewSupplier();
             var f = Open("new&edit", s, readOnly: true, picturesOnly: true);
             PictureTab(f);
