@@ -19,7 +19,8 @@ namespace Common
             // Set before each read so that the catch below can name the step that threw.
             string _strOperationName = "";
 
-            if (_oGoods == null)
+            // 新商品建档：另建对象，不改调用者传入的原商品
+            if (_oGoods == null || _strOperatorType == "新商品建档")
                 _oGoods = new o_Goods();
 
             try
@@ -36,6 +37,7 @@ namespace Common
                 {
                     txt_输入码.Text = BizCommon.ShuRuMa(txt_品名.Text);
                     txt_品名.Text = BizCommon.To_过滤特殊字符(txt_品名.Text);
+                    _oGoods.品名 = txt_品名.Text;
                 }
 
                 _strOperationName = "输入码获取";
@@ -67,9 +69,9 @@ namespace Common
                 _strOperationName = "零售价获取";
                 _oGoods.零售价 = DataType.strToDecimal(txt_零售价.Text);
 
-                // For 药品总店 shops, the wholesale prices are not read and keep whatever _oGoods
-                // already held.
-                if (global_Set.ShopType != Type_Shop.药品总店)
+                // For 只零售 shops (wholesale panel hidden, boxes blank), the wholesale prices are not
+                // read and keep whatever _oGoods already held.
+                if (global_Set.ShopType != Type_Shop.只零售)
                 {
                     _strOperationName = "批发价获取";
                     _oGoods.批发价 = DataType.strToDecimal(txt_批发价.Text);          //单品批发价
@@ -161,9 +163,9 @@ namespace Common
                         throw new Exception("信息修改失败！");
                 }
 
-                // Contains matches any operator type with 新增 in it. Converting a 首营品种 always adds
-                // a new record.
-                if (_strOperatorType.Contains("新增") || _is_首营品种转商品资料)
+                // Contains matches any operator type with 新增 in it. 新商品建档 and converting a 首营品种
+                // always add a new record.
+                if (_strOperatorType.Contains("新增") || _strOperatorType == "新商品建档" || _is_首营品种转商品资料)
                 {
                     int _Auto_ID = 0;
 

@@ -294,7 +294,7 @@ namespace Common
                 this.txt_有效期限.Text = this._oGoods.有效期限;
                 this.txt_预警上限.Text = this._oGoods.预警上限.ToString();
                 this.txt_预警下限.Text = this._oGoods.预警下限.ToString();
-                this.chk_暂停使用.Checked = (this._oGoods.暂停使用 == "1");
+                this.chk_暂停使用.Checked = (this._oGoods.暂停使用 == "是");
 
                 this.chk_启用序列号功能.Checked = (this._oGoods.启用序列号 == 1);
                 this.chk_重点养护.Checked = (this._oGoods.是否重点养护 == 1);
@@ -330,7 +330,7 @@ namespace Common
                 this.txt_技术标准编号.Text = this._oGoods.技术标准编号;
                 this.cb_电源分类.Text = this._oGoods.电源分类;
                 this.cb_是否无菌.Text = this._oGoods.是否无菌;
-                this.chk_是否一次性.Checked = (this._oGoods.是否一次性 == "1");
+                this.chk_是否一次性.Checked = (this._oGoods.是否一次性 == "是");
                 this.txt_售后期限.Text = this._oGoods.售后期限.ToString();
 
                 if (this._oGoods.首营品种ID != 0) this.txt_首营品种ID.Text = this._oGoods.首营品种ID.ToString();

@@ -83,8 +83,7 @@ namespace Common
             }
 
             string s = "即将把 " + DataType.strToDecimal(txt_大单位数量.Text) + _oGoods_大单位.单位 + " 的 “" + _oGoods_大单位.品名 +
-                " ”拆分为 " + DataType.strToDecimal(txt_小单位数量.Text) + " 的 “" + _oGoods_小单位.单位 + " 的 \r\n" + 
-                DataType.strToDecimal(txt_大单位数量.Text) + _oGoods_大单位.单位 + " 。\r\n\r\n确定继续吗?";
+                "” 拆分为 " + DataType.strToDecimal(txt_小单位数量.Text) + _oGoods_小单位.单位 + " 的 “" + _oGoods_小单位.品名 + "”。\r\n\r\n确定继续吗?";
             if (MessageBox.Show(s, "提 示", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK) return;
 
             //签名
@@ -143,10 +142,10 @@ namespace Common
         #region 改变大单位数量 自动计算出小单位数量
         private void txt_大单位数量_TextChanged(object sender, EventArgs e)
         {
-            decimal da = decimal.Parse(txt_大单位数量.Text.Trim() == "" ? "0" : txt_大单位数量.Text);
-            // For example, 1.26 packs at a ratio of 10 gives 12.6, which "F0" shows as 13.
+            decimal da = DataType.strToDecimal(txt_大单位数量.Text);
+            // For example, 1.26 packs at a ratio of 10 gives 12.6, shown (and split) as 12.6.
             decimal db = da * _oGoods_大单位.拆零比率;
-            txt_小单位数量.Text = db.ToString("F0");
+            txt_小单位数量.Text = db.ToString("0.####");
         }
         #endregion
 

@@ -132,8 +132,6 @@ namespace Common
             // Only batches of the same item, in the same warehouse and at the same purchase price
             // as the serial record are listed.
             string str_wherestr = " where NowLib.obj = " + o_serial_序列号.商品ID.ToString() + " and NowLib.reg_ckgl_id = " + o_serial_序列号.仓库ID.ToString();
-            // Leaves out stock items that have two or more rows in NowLib_serial.
-            str_wherestr += @" and NowLib.obj not in (select obj from NowLib_serial group by obj having count(obj)>=2)";
             str_wherestr += @" and NowLib.PPP = " + o_serial_序列号.进价.ToString();
             DataSet oDS = new db_NowLib().get_序列号管理(str_selet +str_wherestr);
             if (oDS != null && oDS.Tables.Count != 0)
@@ -340,7 +338,7 @@ namespace Common
             // 
             // 仓库
             // 
-            this.仓库.DataPropertyName = "仓库名称";
+            this.仓库.DataPropertyName = "仓库";
             this.仓库.HeaderText = "仓库";
             this.仓库.Name = "仓库";
             this.仓库.ReadOnly = true;
