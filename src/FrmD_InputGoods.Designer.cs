@@ -105,6 +105,8 @@ namespace Common
             行(p, a, 10, lb_分类, "商品分类", txt_商品分类, 200, btn_商品分类);
             行(p, a, 11, label4, "器械分类", txt_器械分类, 200, btn_选择器械分类);
             行(p, a, 12, label6, "标记", null, 0);
+            label6.Width = 90;
+            label6.TextAlign = ContentAlignment.MiddleRight;
             CheckBox[] chks = { chk_暂停使用, chk_不生成采购计划, chk_重点养护, chk_是否一次性, chk_启用序列号功能, chk_冷藏品 };
             for (int i = 0; i < chks.Length; i++)
             {

@@ -252,3 +252,6 @@ create table if not exists Zhang_To_Edit (调库帐ID serial primary key, 调库
 create table if not exists BusyState (功能 int primary key, 票ID int not null default 0, 操作员ID varchar(20) not null default '', 时间 timestamp);
 
 -- ===== Other screens =====
+-- goods dialogs: FrmD_Choose首营品种 lists and searches the first-operation varieties by these.
+alter table G_Goods add column if not exists 品名 varchar(200), add column if not exists 规格 varchar(100),
+    add column if not exists 生产厂家 varchar(200), add column if not exists 产品注册证 varchar(200);
