@@ -348,7 +348,7 @@ namespace Common
             }
             else
             {
-                if (this.cb_功能分类.Items.Count > 1) this.cb_折扣分类.SelectedIndex = 0;
+                if (this.cb_折扣分类.Items.Count > 1) this.cb_折扣分类.SelectedIndex = 0;
                 this.cb_税率.SelectedIndex = 0;
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,6 +15,7 @@ namespace Common.Tests
         const string Pw = "pw-1";
         readonly string oldOp = global_Set.sNowOperatorID, oldName = global_Set.sNowOperatorName;
         readonly bool oldMulti = global_Set.UseMultiCode;
+        readonly Type_Shop oldShop = global_Set.ShopType;
         readonly int opId, 折扣分类ID, 科目ID;
         readonly string u = Guid.NewGuid().ToString("N").Substring(0, 8);
 
@@ -35,6 +37,7 @@ namespace Common.Tests
             global_Set.sNowOperatorID = oldOp;
             global_Set.sNowOperatorName = oldName;
             global_Set.UseMultiCode = oldMulti;
+            global_Set.ShopType = oldShop;
         }
 
         // ---- helpers ----
@@ -51,12 +54,32 @@ namespace Common.Tests
 
         static void Set(Form f, string control, string text) { F<Control>(f, control).Text = text; }
         static void Click(Form f, string button) { F<Button>(f, button).PerformClick(); }
+        /// <summary>Shows the 详细信息 page, as a user does before using its buttons.</summary>
+        static void Details(Form f) { F<DevComponents.DotNetBar.TabControl>(f, "tabControl1").SelectedTabIndex = 1; }
 
         static T Show<T>(T f) where T : Form
         {
             f.Show();
             Application.DoEvents();
             return f;
+        }
+
+        /// <summary>Like Db.CloseBoxes, returning the messages (Mono's message box keeps its text in msgbox_text).</summary>
+        static List<string> Boxes(Action action, DialogResult answer = DialogResult.OK)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name.Contains("MessageBox"));
+                if (f == null) return;
+                texts.Add(F<string>(f, "msgbox_text"));
+                f.DialogResult = answer;
+                f.Close();
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); timer.Dispose(); }
+            return texts;
         }
 
         /// <summary>Runs trigger while a timer answers the dialog of type T that it opens.</summary>
@@ -80,11 +103,11 @@ namespace Common.Tests
         }
 
         /// <summary>Fills what a new goods record needs and presses OK; returns the boxes shown.</summary>
-        System.Collections.Generic.List<string> Save(FrmD_InputGoods f, DialogResult answer = DialogResult.OK)
+        List<string> Save(FrmD_InputGoods f, DialogResult answer = DialogResult.OK)
         {
             F<MyComboBox>(f, "cb_折扣分类").SelectedValue = 折扣分类ID;
             if (DataType.int_from_obj(F<Control>(f, "txt_器械分类").Tag) == 0) F<Control>(f, "txt_器械分类").Tag = 科目ID;
-            return Db.CloseBoxes(() => Click(f, "btn_Ok"), answer);
+            return Boxes(() => Click(f, "btn_Ok"), answer);
         }
 
         int NewGoods(string 品名, string 规格 = "", string 条码 = "", decimal 拆零比率 = 0, int 拆后ID = 0, string 单位 = "盒")
@@ -104,22 +127,27 @@ namespace Common.Tests
         {
             string name = "阿莫西林" + u;
             var f = Open("新增");
-            Set(f, "txt_品名", name);
+            Set(f, "txt_品名", "阿莫'西林" + u);
             Set(f, "txt_规格", "0.25g*24");
             Set(f, "txt_零售价", "12.5");
+            Set(f, "txt_批发价", "11");
             F<CheckBox>(f, "chk_暂停使用").Checked = true;
             Assert.Empty(Save(f));
             Assert.Equal(DialogResult.OK, f.DialogResult);
             o_Goods o = G(f._oGoods.商品ID);
-            Assert.Equal(("0.25g*24", 12.5m, "是", 科目ID, 折扣分类ID), (o.规格, o.零售价, o.暂停使用, o.商品分类ID, o.折扣分类ID));
+            // the name is stored as filtered (O19)
+            Assert.Equal((name, "0.25g*24", 12.5m, 11m, "是", 科目ID, 折扣分类ID), (o.品名, o.规格, o.零售价, o.批发价, o.暂停使用, o.商品分类ID, o.折扣分类ID));
             Assert.Equal(BizCommon.ShuRuMa(name), o.输入码);
 
-            // 修改: the checkbox reopens checked (O11) and the edit is stored in the same row
+            // 修改 in a retail-only shop: the checkbox reopens checked (O11), the edit is stored in the same row,
+            // the hidden wholesale price is kept (O13)
+            global_Set.ShopType = Type_Shop.只零售;
             f = Open("修改", o);
             Assert.True(F<CheckBox>(f, "chk_暂停使用").Checked);
             Set(f, "txt_规格", "0.5g*12");
             Assert.Empty(Save(f));
-            Assert.Equal(("0.5g*12", "是", 1L), (G(o.商品ID).规格, G(o.商品ID).暂停使用, Count(name)));
+            Assert.Equal(("0.5g*12", "是", 11m, 1L), (G(o.商品ID).规格, G(o.商品ID).暂停使用, G(o.商品ID).批发价, Count(name)));
+            global_Set.ShopType = oldShop;
 
             // 新商品建档: a new row from the existing one; the source stays as it was (O12)
             o = G(o.商品ID);
@@ -145,8 +173,13 @@ namespace Common.Tests
             string code = "69" + u, name = "板蓝根" + u;
             int id = NewGoods(name, "10g*20", code);
 
+            // Editing a record unchanged: its own barcode, name and spec are no duplicates (own row excluded)
+            var f = Open("修改", G(id));
+            Assert.Empty(Save(f));
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+
             // Same barcode: Cancel keeps the dialog open and saves nothing; OK saves
-            var f = Open("新增");
+            f = Open("新增");
             Set(f, "txt_品名", "另一" + u);
             Set(f, "txt_条码", code);
             Assert.Contains("该条码：" + code + " 已存在！", Save(f, DialogResult.Cancel).Single());
@@ -162,16 +195,12 @@ namespace Common.Tests
             Assert.Contains("拟添加的商品已存在", Save(f, DialogResult.Cancel).Single());
             Assert.Equal(1L, Count(name));
 
-            // Editing a record unchanged: its own barcode, name and spec are no duplicates (own row excluded)
-            f = Open("修改", G(id));
-            Assert.Empty(Save(f));
-            Assert.Equal(DialogResult.OK, f.DialogResult);
 
             // No name, no device category: hard stops
             f = Open("新增");
-            Assert.Equal("请输入商品品名！", Db.CloseBoxes(() => Click(f, "btn_Ok")).Single().Split(' ')[0]);
+            Assert.Equal("请输入商品品名！", Boxes(() => Click(f, "btn_Ok")).Single());
             Set(f, "txt_品名", "无分类" + u);
-            Assert.Contains("请选择器械分类！", Db.CloseBoxes(() => Click(f, "btn_Ok")).Single());
+            Assert.Contains("请选择器械分类！", Boxes(() => Click(f, "btn_Ok")).Single());
             Assert.Equal(0L, Count("无分类" + u));
         }
 
@@ -199,6 +228,7 @@ namespace Common.Tests
             int id = NewGoods("关联" + u);
             int gid = Convert.ToInt32(Db.Scalar("insert into G_Goods(品名) values (@p0) returning 首营品种ID", "首营品种" + u));
             var f = Open("修改", G(id));
+            Details(f);
             Answer<FrmD_Choose首营品种>(d =>
             {
                 Set(d, "txt_查询", "首营品种" + u);
@@ -211,7 +241,8 @@ namespace Common.Tests
 
             // Unlink writes at once
             f = Open("修改", G(id));
-            Assert.Equal(2, Db.CloseBoxes(() => Click(f, "btn_清除关联首营品种")).Count);
+            Details(f);
+            Assert.Equal(2, Boxes(() => Click(f, "btn_清除关联首营品种")).Count);
             Assert.Equal(0, G(id).首营品种ID);
             Assert.Equal("", F<Control>(f, "txt_首营品种ID").Text);
         }
@@ -229,9 +260,9 @@ namespace Common.Tests
             {
                 Assert.Equal("A" + u, F<TextBox>(d, "txt_条码s").Text);
                 F<TextBox>(d, "txt_条码s").Text = "A" + u + "\r\n\r\nB" + u + "\r\nC" + u;
-                Assert.Contains("他品" + u, Db.CloseBoxes(() => Click(d, "btn_Ok"), DialogResult.Cancel).Single());
+                Assert.Contains("他品" + u, Boxes(() => Click(d, "btn_Ok"), DialogResult.Cancel).Single());
                 Assert.True(d.Visible);
-                Db.CloseBoxes(() => Click(d, "btn_Ok"));
+                Boxes(() => Click(d, "btn_Ok"));
             }, () => Click(f, "btn_多条码"));
             Assert.Equal("A" + u + "⌒B" + u + "⌒C" + u, F<Control>(f, "txt_条码").Text);
             Save(f);
@@ -245,6 +276,7 @@ namespace Common.Tests
             try
             {
                 var f = Open("新增");
+                Details(f);
                 Answer<Frm_InputDialog>(d =>
                 {
                     F<TextBox>(d, "txt_输入").Text = "产地" + u + "\r\n";
@@ -255,7 +287,7 @@ namespace Common.Tests
                 Assert.Equal(old[0], global_Set.return_别名_商品资料字段(1));
                 Assert.Equal("产地" + u, F<Label>(Open("新增"), "lb_自定义2").Text);
                 // An empty alias is refused
-                Answer<Frm_InputDialog>(d => { F<TextBox>(d, "txt_输入").Text = " "; Db.CloseBoxes(() => Click(d, "btn_Ok")); }, () => Click(f, "btn_自定义2"));
+                Assert.Equal("别名不能为空！", Boxes(() => Answer<Frm_InputDialog>(d => { F<TextBox>(d, "txt_输入").Text = " "; Click(d, "btn_Ok"); }, () => Click(f, "btn_自定义2"))).Single());
                 Assert.Equal("产地" + u, global_Set.return_别名_商品资料字段(2));
             }
             finally { global_Set.Save_别名_商品资料字段(old[0], old[1], old[2], old[3]); }
@@ -299,7 +331,7 @@ namespace Common.Tests
         static void Sign(FrmD_密码签字 d, string pw, bool thenCancel = false)
         {
             Set(d, "txt_密码", pw);
-            Db.CloseBoxes(() => Click(d, "btn_Ok"));
+            Boxes(() => Click(d, "btn_Ok"));
             if (thenCancel) Click(d, "btn_Cancel");
         }
 
@@ -309,10 +341,12 @@ namespace Common.Tests
         public void J15_split_a_pack_signed_with_a_password()
         {
             var (big, small, lib) = Pack();
-            var f = OpenSplit(big, lib, "1.5");
+            var f = OpenSplit(big, lib, ".");
+            Assert.Equal("0", F<Control>(f, "txt_小单位数量").Text);
+            Set(f, "txt_大单位数量", "1.5");
             Assert.Equal("15", F<Control>(f, "txt_小单位数量").Text);
-            var boxes = new System.Collections.Generic.List<string>();
-            Answer<FrmD_密码签字>(d => Sign(d, Pw), () => boxes = Db.CloseBoxes(() => Click(f, "btn_Ok")));
+            var boxes = new List<string>();
+            Answer<FrmD_密码签字>(d => Sign(d, Pw), () => boxes = Boxes(() => Click(f, "btn_Ok")));
             Assert.Contains("即将把 1.5盒 的 “盒" + u + "” 拆分为 15片 的 “片" + u + "”。", boxes.Single());
             Assert.Equal(DialogResult.OK, f.DialogResult);
             Assert.Equal(3.5m, Qty(lib));
@@ -326,7 +360,7 @@ namespace Common.Tests
         {
             var (big, small, lib) = Pack();
             var f = OpenSplit(big, lib, "6");
-            Assert.Equal("拆分数量不能大于库存数量！", Db.CloseBoxes(() => Click(f, "btn_Ok")).Single().Split(' ')[0]);
+            Assert.Equal("拆分数量不能大于库存数量！", Boxes(() => Click(f, "btn_Ok")).Single());
 
             Set(f, "txt_大单位数量", "2");
             string shown = null;
@@ -335,7 +369,7 @@ namespace Common.Tests
                 Sign(d, "wrong");
                 shown = d.Visible ? "open" : "closed";
                 Click(d, "btn_Cancel");
-            }, () => Db.CloseBoxes(() => Click(f, "btn_Ok")));
+            }, () => Boxes(() => Click(f, "btn_Ok")));
             Assert.Equal("open", shown);
             Assert.NotEqual(DialogResult.OK, f.DialogResult);
             Assert.Equal(5m, Qty(lib));
@@ -356,24 +390,26 @@ namespace Common.Tests
         public void J17_pick_a_stock_line_by_serial_number()
         {
             int goods = NewGoods("序列" + u);
-            int lib = Convert.ToInt32(Db.Scalar("insert into NowLib(商品ID, 仓库ID, 门店ID, 批号, 数量, 实际进价) values (@p0, 1, 0, @p1, 2, 8) returning 库存ID", goods, "S" + u));
+            int ck = Convert.ToInt32(Db.Scalar("insert into Lib(仓库名称) values (@p0) returning 仓库ID", "库" + u));
+            int gys = Convert.ToInt32(Db.Scalar("insert into Supplier(名称) values (@p0) returning 供应商ID", "供" + u));
+            int lib = Convert.ToInt32(Db.Scalar("insert into NowLib(商品ID, 仓库ID, 供应商ID, 批号, 数量, 实际进价) values (@p0, @p1, @p2, @p3, 2, 8) returning 库存ID",
+                goods, ck, gys, "S" + u));
             // two units, two serials (O30)
-            Db.Exec("insert into 库存序列号(xlh, 商品ID, 仓库ID, 进价) values (@p0, @p2, 1, 8), (@p1, @p2, 1, 8)", "X" + u, "Y" + u, goods);
+            Db.Exec("insert into 库存序列号(xlh, 商品ID, 仓库ID, 进价) values (@p0, @p2, @p3, 8), (@p1, @p2, @p3, 8)", "X" + u, "Y" + u, goods, ck);
             o_NowLib_serial gotSerial = null; o_NowLib gotLib = null;
             var f = Show(new FrmD_用序列号选商品 { str已使用序列号 = "Y" + u + ",", add_一行商品_通过序列号 = (s, l) => { gotSerial = s; gotLib = l; } });
 
             // already on the document
             Set(f, "txt_序列号", "Y" + u);
-            Assert.Equal("已存在", Db.CloseBoxes(() => Click(f, "btn_Ok")).Single());
+            Assert.Equal("已存在", Boxes(() => Click(f, "btn_Ok")).Single());
             // unknown serial
             Set(f, "txt_序列号", "Z" + u);
-            Assert.Contains("没有序列号：Z" + u, Db.CloseBoxes(() => Click(f, "btn_查询")).Single());
+            Assert.Contains("没有序列号：Z" + u, Boxes(() => Click(f, "btn_查询")).Single());
 
             Set(f, "txt_序列号", "X" + u);
             Click(f, "btn_查询");
             var row = F<DataGridView>(f, "dgv_库存信息").CurrentRow;
-            Assert.Equal("S" + u, row.Cells["批号"].Value);
-            Assert.Equal("1", DataType.string_from_obj(row.Cells["仓库"].Value) == "" ? "" : "1");
+            Assert.Equal(("S" + u, "库" + u, "供" + u), (row.Cells["批号"].Value, row.Cells["仓库"].Value, row.Cells["供应商"].Value));
             Click(f, "btn_Ok");
             Assert.Equal(DialogResult.OK, f.DialogResult);
             Assert.Equal(("X" + u, lib), (gotSerial.xlh, gotLib.库存ID));
