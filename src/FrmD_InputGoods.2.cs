@@ -19,7 +19,7 @@ namespace Common
             // Set before each read so that the catch below can name the step that threw.
             string _strOperationName = "";
 
-            // 新商品建档：另建对象，不改调用者传入的原商品
+            // 新商品建档 builds a new object, so the caller's source goods stays as it was.
             if (_oGoods == null || _strOperatorType == "新商品建档")
                 _oGoods = new o_Goods();
 
