@@ -47,7 +47,7 @@ namespace Common
             var 节点 = new List<TreeNode>();
             foreach (o_GoodsType o in Table<o_GoodsType>.Query("1=1 order by 分类编号"))
             {
-                TreeNode n = new TreeNode(o.分类编号 + "　" + o.名称) { Tag = o };
+                TreeNode n = new TreeNode(o.分类编号 + "　" + o.名称) { Tag = o, Name = o.分类编号 };
                 TreeNode 上级 = 节点.FindLast(k => o.分类编号.StartsWith(((o_GoodsType)k.Tag).分类编号) && o.分类编号 != ((o_GoodsType)k.Tag).分类编号);
                 (上级 == null ? tv_分类.Nodes : 上级.Nodes).Add(n);
                 节点.Add(n);

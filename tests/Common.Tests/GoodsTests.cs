@@ -131,13 +131,23 @@ namespace Common.Tests
             Set(f, "txt_规格", "0.25g*24");
             Set(f, "txt_零售价", "12.5");
             Set(f, "txt_批发价", "11");
+            // goods category from the tree (codes nest by prefix)
+            Db.Exec("insert into GoodsType(名称, 分类编号) values ('抗生素', @p0), ('青霉素类', @p1)", "K" + u, "K" + u + "01");
+            Answer<FrmD_SelectGoodsType>(d =>
+            {
+                var tv = F<TreeView>(d, "tv_分类");
+                tv.SelectedNode = tv.Nodes.Find("K" + u + "01", true).Single();
+                Assert.Equal("K" + u, tv.SelectedNode.Parent.Name);
+                Click(d, "btn_Ok");
+            }, () => Click(f, "btn_商品分类"));
+            Assert.Equal("青霉素类", F<Control>(f, "txt_商品分类").Text);
             F<CheckBox>(f, "chk_暂停使用").Checked = true;
             Assert.Empty(Save(f));
             Assert.Equal(DialogResult.OK, f.DialogResult);
             o_Goods o = G(f._oGoods.商品ID);
             // the name is stored as filtered (O19)
             Assert.Equal((name, "0.25g*24", 12.5m, 11m, "是", 科目ID, 折扣分类ID), (o.品名, o.规格, o.零售价, o.批发价, o.暂停使用, o.商品分类ID, o.折扣分类ID));
-            Assert.Equal(BizCommon.ShuRuMa(name), o.输入码);
+            Assert.Equal((BizCommon.ShuRuMa(name), "K" + u + "01"), (o.输入码, o.分类编号));
 
             // 修改 in a retail-only shop: the checkbox reopens checked (O11), the edit is stored in the same row,
             // the hidden wholesale price is kept (O13)
