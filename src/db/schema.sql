@@ -259,3 +259,6 @@ create table if not exists tab_医疗器械经营科目 (
     二级类别 varchar(100), 产品描述 text, 预期用途 text);
 -- supplier dialog: FrmD_Choose首营企业 lists the first-operation enterprises by 编号 and name
 alter table G_Supplier add column if not exists 名称 varchar(100);
+-- goods dialogs: FrmD_Choose首营品种 lists and searches the first-operation varieties by these.
+alter table G_Goods add column if not exists 品名 varchar(200), add column if not exists 规格 varchar(100),
+    add column if not exists 生产厂家 varchar(200), add column if not exists 产品注册证 varchar(200);
