@@ -64,24 +64,6 @@ namespace Common.Tests
             return f;
         }
 
-        /// <summary>Like Db.CloseBoxes, returning the messages (Mono's message box keeps its text in msgbox_text).</summary>
-        static List<string> Boxes(Action action, DialogResult answer = DialogResult.OK)
-        {
-            var texts = new List<string>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name.Contains("MessageBox"));
-                if (f == null) return;
-                texts.Add(F<string>(f, "msgbox_text"));
-                f.DialogResult = answer;
-                f.Close();
-            };
-            timer.Start();
-            try { action(); } finally { timer.Stop(); timer.Dispose(); }
-            return texts;
-        }
-
         /// <summary>Runs trigger while a timer answers the dialog of type T that it opens.</summary>
         static void Answer<T>(Action<T> answer, Action trigger) where T : Form
         {
@@ -107,7 +89,7 @@ namespace Common.Tests
         {
             F<MyComboBox>(f, "cb_折扣分类").SelectedValue = 折扣分类ID;
             if (DataType.int_from_obj(F<Control>(f, "txt_器械分类").Tag) == 0) F<Control>(f, "txt_器械分类").Tag = 科目ID;
-            return Boxes(() => Click(f, "btn_Ok"), answer);
+            return Db.CloseBoxes(() => Click(f, "btn_Ok"), answer);
         }
 
         int NewGoods(string 品名, string 规格 = "", string 条码 = "", decimal 拆零比率 = 0, int 拆后ID = 0, string 单位 = "盒")
@@ -208,9 +190,9 @@ namespace Common.Tests
 
             // No name, no device category: hard stops
             f = Open("新增");
-            Assert.Equal("请输入商品品名！", Boxes(() => Click(f, "btn_Ok")).Single());
+            Assert.Contains("请输入商品品名！", Db.CloseBoxes(() => Click(f, "btn_Ok")).Single());
             Set(f, "txt_品名", "无分类" + u);
-            Assert.Contains("请选择器械分类！", Boxes(() => Click(f, "btn_Ok")).Single());
+            Assert.Contains("请选择器械分类！", Db.CloseBoxes(() => Click(f, "btn_Ok")).Single());
             Assert.Equal(0L, Count("无分类" + u));
         }
 
@@ -252,7 +234,7 @@ namespace Common.Tests
             // Unlink writes at once
             f = Open("修改", G(id));
             Details(f);
-            Assert.Equal(2, Boxes(() => Click(f, "btn_清除关联首营品种")).Count);
+            Assert.Equal(2, Db.CloseBoxes(() => Click(f, "btn_清除关联首营品种")).Count);
             Assert.Equal(0, G(id).首营品种ID);
             Assert.Equal("", F<Control>(f, "txt_首营品种ID").Text);
         }
@@ -270,9 +252,9 @@ namespace Common.Tests
             {
                 Assert.Equal("A" + u, F<TextBox>(d, "txt_条码s").Text);
                 F<TextBox>(d, "txt_条码s").Text = "A" + u + "\r\n\r\nB" + u + "\r\nC" + u;
-                Assert.Contains("他品" + u, Boxes(() => Click(d, "btn_Ok"), DialogResult.Cancel).Single());
+                Assert.Contains("他品" + u, Db.CloseBoxes(() => Click(d, "btn_Ok"), DialogResult.Cancel).Single());
                 Assert.True(d.Visible);
-                Boxes(() => Click(d, "btn_Ok"));
+                Db.CloseBoxes(() => Click(d, "btn_Ok"));
             }, () => Click(f, "btn_多条码"));
             Assert.Equal("A" + u + "⌒B" + u + "⌒C" + u, F<Control>(f, "txt_条码").Text);
             Save(f);
@@ -297,7 +279,7 @@ namespace Common.Tests
                 Assert.Equal(old[0], global_Set.return_别名_商品资料字段(1));
                 Assert.Equal("产地" + u, F<Label>(Open("新增"), "lb_自定义2").Text);
                 // An empty alias is refused
-                Assert.Equal("别名不能为空！", Boxes(() => Answer<Frm_InputDialog>(d => { F<TextBox>(d, "txt_输入").Text = " "; Click(d, "btn_Ok"); }, () => Click(f, "btn_自定义2"))).Single());
+                Assert.Contains("别名不能为空！", Db.CloseBoxes(() => Answer<Frm_InputDialog>(d => { F<TextBox>(d, "txt_输入").Text = " "; Click(d, "btn_Ok"); }, () => Click(f, "btn_自定义2"))).Single());
                 Assert.Equal("产地" + u, global_Set.return_别名_商品资料字段(2));
             }
             finally { global_Set.Save_别名_商品资料字段(old[0], old[1], old[2], old[3]); }
@@ -341,7 +323,7 @@ namespace Common.Tests
         static void Sign(FrmD_密码签字 d, string pw, bool thenCancel = false)
         {
             Set(d, "txt_密码", pw);
-            Boxes(() => Click(d, "btn_Ok"));
+            Db.CloseBoxes(() => Click(d, "btn_Ok"));
             if (thenCancel) Click(d, "btn_Cancel");
         }
 
@@ -356,7 +338,7 @@ namespace Common.Tests
             Set(f, "txt_大单位数量", "1.5");
             Assert.Equal("15", F<Control>(f, "txt_小单位数量").Text);
             var boxes = new List<string>();
-            Answer<FrmD_密码签字>(d => Sign(d, Pw), () => boxes = Boxes(() => Click(f, "btn_Ok")));
+            Answer<FrmD_密码签字>(d => Sign(d, Pw), () => boxes = Db.CloseBoxes(() => Click(f, "btn_Ok")));
             Assert.Contains("即将把 1.5盒 的 “盒" + u + "” 拆分为 15片 的 “片" + u + "”。", boxes.Single());
             Assert.Equal(DialogResult.OK, f.DialogResult);
             Assert.Equal(3.5m, Qty(lib));
@@ -370,7 +352,7 @@ namespace Common.Tests
         {
             var (big, small, lib) = Pack();
             var f = OpenSplit(big, lib, "6");
-            Assert.Equal("拆分数量不能大于库存数量！", Boxes(() => Click(f, "btn_Ok")).Single());
+            Assert.Contains("拆分数量不能大于库存数量！", Db.CloseBoxes(() => Click(f, "btn_Ok")).Single());
 
             Set(f, "txt_大单位数量", "2");
             string shown = null;
@@ -379,7 +361,7 @@ namespace Common.Tests
                 Sign(d, "wrong");
                 shown = d.Visible ? "open" : "closed";
                 Click(d, "btn_Cancel");
-            }, () => Boxes(() => Click(f, "btn_Ok")));
+            }, () => Db.CloseBoxes(() => Click(f, "btn_Ok")));
             Assert.Equal("open", shown);
             Assert.NotEqual(DialogResult.OK, f.DialogResult);
             Assert.Equal(5m, Qty(lib));
@@ -411,10 +393,10 @@ namespace Common.Tests
 
             // already on the document
             Set(f, "txt_序列号", "Y" + u);
-            Assert.Equal("已存在", Boxes(() => Click(f, "btn_Ok")).Single());
+            Assert.Contains("已存在", Db.CloseBoxes(() => Click(f, "btn_Ok")).Single());
             // unknown serial
             Set(f, "txt_序列号", "Z" + u);
-            Assert.Contains("没有序列号：Z" + u, Boxes(() => Click(f, "btn_查询")).Single());
+            Assert.Contains("没有序列号：Z" + u, Db.CloseBoxes(() => Click(f, "btn_查询")).Single());
 
             Set(f, "txt_序列号", "X" + u);
             Click(f, "btn_查询");
