@@ -77,6 +77,15 @@ namespace DevComponents.DotNetBar
             if (SubItems.Count > 0) Expanded = true;
         }
 
+        /// <summary>Mono's button leaves out text whose font is taller than the button less 10 pixels: draw it then.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Font.Height > ClientSize.Height - 10)
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)
