@@ -254,3 +254,13 @@ create table if not exists Zhang_To_Edit (调库帐ID serial primary key, 调库
 create table if not exists BusyState (功能 int primary key, 票ID int not null default 0, 操作员ID varchar(20) not null default '', 时间 timestamp);
 
 -- ===== Other screens =====
+-- medical-device categories
+create table if not exists tab_医疗器械经营科目 (
+    医疗器械经营科目ID serial primary key, 分类编号 varchar(50), 代码编号 varchar(50), 分类名称 varchar(200),
+    管理类别 varchar(20), 品名举例 text, 序号 int not null default 0, 产品类别 varchar(100), 一级类别 varchar(100),
+    二级类别 varchar(100), 产品描述 text, 预期用途 text);
+-- supplier dialog: FrmD_Choose首营企业 lists the first-operation enterprises by 编号 and name
+alter table G_Supplier add column if not exists 名称 varchar(100);
+-- goods dialogs: FrmD_Choose首营品种 lists and searches the first-operation varieties by these.
+alter table G_Goods add column if not exists 品名 varchar(200), add column if not exists 规格 varchar(100),
+    add column if not exists 生产厂家 varchar(200), add column if not exists 产品注册证 varchar(200);
