@@ -80,7 +80,7 @@ namespace Common
             //是否显示系列颜色框
             gReport.ControlByName("Chart").AsChart.LegendValueVisible = true;
             //配置Sql
-            string sqlcmd = this._oCustomReport.明细网格sql;
+            string sqlcmd = this._oCustomReport.明细网格sql.Replace("zy_line", "\r\n");
             // The placeholders in the configured SQL are replaced as plain text, so the date
             // strings and the 机构编号 go straight into the command.
             sqlcmd = sqlcmd.Replace(Sql_Where_For_Common_Date_Begin, dtp_日期._BeginDate.ToString(Format.Format_Date_Normal));

@@ -270,7 +270,7 @@ namespace Common.Tests
         [Fact]
         public void Chart_ShowsRangeSwitchesTypeShowsValuesPrints()
         {
-            o_CustomReport o = NewReport(MapTypes.柱状图, Sql.Replace("zy_line", " "));
+            o_CustomReport o = NewReport(MapTypes.柱状图, Sql);
             Assert.Equal("", Frm_自定义报表管理.do_下载报表到本地(o.ReportID));
             var fm = Shown(new Frm_CustomPrint_曲线图 { _oCustomReport = o, _oOperator = op });
             var dates = F<DateInterval>(fm, "dtp_日期");
