@@ -103,7 +103,7 @@ namespace Common.Tests
             return biz_CustomReport.Query_osByCond("报表名称='" + name + "'").objs.Single();
         }
 
-        static DataTable Rows_(object form) { return F<grproLib.GridppReport>(form, "gReport").Data; }
+        static DataTable Data(object form) { return F<grproLib.GridppReport>(form, "gReport").Data; }
 
         // ---- J18 FrmD_录入SQL ----
 
@@ -214,7 +214,7 @@ namespace Common.Tests
                 dates._BeginDate = new DateTime(2024, 1, 1);
                 dates._EndDate = new DateTime(2024, 1, 31);
                 F<Button>(p, "btn_查询").PerformClick();
-                Assert.Equal(new[] { "甲", "乙", "丙" }, Rows_(p).Rows.Cast<DataRow>().Select(r => r["名称"].ToString()));
+                Assert.Equal(new[] { "甲", "乙", "丙" }, Data(p).Rows.Cast<DataRow>().Select(r => r["名称"].ToString()));
                 p.Close();
             });
 
@@ -309,7 +309,7 @@ namespace Common.Tests
             return fm;
         }
 
-        static string[] Names(Frm_CustomPrint fm) { return Rows_(fm).Rows.Cast<DataRow>().Select(r => r["名称"].ToString()).ToArray(); }
+        static string[] Names(Frm_CustomPrint fm) { return Data(fm).Rows.Cast<DataRow>().Select(r => r["名称"].ToString()).ToArray(); }
 
         [Fact]
         public void Table_ShowsRowsAndPrints()
