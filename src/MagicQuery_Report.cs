@@ -424,7 +424,7 @@ namespace Common
 
                 toQuoto = "'";
                 if (colMsg.data_Type == GRFieldType.grftFloat || colMsg.data_Type == GRFieldType.grftInteger) toQuoto = "";
-                if (colMsg.data_Type == GRFieldType.grftDateTime) toQuoto = "#";
+                if (colMsg.data_Type == GRFieldType.grftDateTime) toQuoto = "'";
 
                 otherName = colMsg.other_name;
                 // Columns tagged as Having results may carry this prefix in their other name. It
@@ -459,8 +459,8 @@ namespace Common
                 }
                 else
                 {
-                    // Only this branch uses toQuoto. Numbers are unquoted, dates are wrapped in #,
-                    // and everything else is wrapped in single quotes. The word operators above
+                    // Only this branch uses toQuoto. Numbers are unquoted, dates and everything else
+                    // are wrapped in single quotes. The word operators above
                     // always use single quotes.
                     cond += columnName + " " + magicCond.cb_符号.Text + " " + toQuoto + condVal + toQuoto;
                 }

@@ -379,6 +379,20 @@ namespace Common.Tests
             Assert.Equal(new[] { "丙" }, Names(fm));
         }
 
+        [Fact]
+        public void Filter_DateColumnComparesAsDate()
+        {
+            var fm = OpenTable("select 名称, 日期::date as 日 from " + Rows + " where 机构='R1' order by 日期");
+            var menu = F<ContextMenuStrip>(F<MagicQuery_Report>(fm, "magicQuery_Report1"), "menu_增加条件");
+            When<Frm_添加条件_Report>(() => menu.Items.Cast<ToolStripItem>().First(i => i.Text == "列名为: 日").PerformClick(), d =>
+            {
+                d.cb_符号.Text = ">=";
+                d.txt_条件值.Text = "2024-01-15";
+                d.btn_Ok.PerformClick();
+            });
+            Assert.Equal(new[] { "乙", "丙" }, Names(fm));
+        }
+
         // ---- FrmI_EditReport ----
 
         [Fact]
