@@ -46,7 +46,7 @@ create table if not exists Supplier (
 create table if not exists Supplier_Picture (
     PIC_ID serial primary key, 关联类型 varchar(20), 关联ID int not null default 0, 明细类型 varchar(50),
     图片格式 varchar(10), 数据 bytea);
-create table if not exists G_Supplier (首营企业ID serial primary key, 编号 varchar(50), 生产经营类别 varchar(20));
+create table if not exists G_Supplier (首营企业ID serial primary key, 编号 varchar(50), 名称 varchar(100), 生产经营类别 varchar(20));
 create table if not exists Supplier_Goods (
     ID serial primary key, 供应商ID int not null default 0, 商品ID int not null default 0, 供应商人员ID int not null default 0);
 create table if not exists Customer_P (
@@ -101,7 +101,9 @@ create or replace view View_S_Goods as
     select 商品ID, 条码 as Code_多用途码, 产品注册证 as Code_国标编码, 自编码字段 as Code_批准文号, 输入码 as Code_拼音,
         cast(null as varchar(100)) as Code_五笔, 产品注册证 as Code_注册证, 商品说明 as Code_说明书, 品名 as Code_品名, 助记符
     from Goods;
-create table if not exists G_Goods (首营品种ID serial primary key, 商品分类ID int not null default 0);
+create table if not exists G_Goods (
+    首营品种ID serial primary key, 品名 varchar(200), 规格 varchar(100), 生产厂家 varchar(200), 产品注册证 varchar(200),
+    商品分类ID int not null default 0);
 create table if not exists GoodsType (分类ID serial primary key, 名称 varchar(100), 分类编号 varchar(50));
 create table if not exists Lib (
     仓库ID serial primary key, 仓库名称 varchar(50), 储存条件 varchar(20) default '', 系统级别 int not null default 0,
@@ -259,8 +261,3 @@ create table if not exists tab_医疗器械经营科目 (
     医疗器械经营科目ID serial primary key, 分类编号 varchar(50), 代码编号 varchar(50), 分类名称 varchar(200),
     管理类别 varchar(20), 品名举例 text, 序号 int not null default 0, 产品类别 varchar(100), 一级类别 varchar(100),
     二级类别 varchar(100), 产品描述 text, 预期用途 text);
--- supplier dialog: FrmD_Choose首营企业 lists the first-operation enterprises by 编号 and name
-alter table G_Supplier add column if not exists 名称 varchar(100);
--- goods dialogs: FrmD_Choose首营品种 lists and searches the first-operation varieties by these.
-alter table G_Goods add column if not exists 品名 varchar(200), add column if not exists 规格 varchar(100),
-    add column if not exists 生产厂家 varchar(200), add column if not exists 产品注册证 varchar(200);
