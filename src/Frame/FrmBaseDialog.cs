@@ -22,6 +22,12 @@ namespace Frame
         public ButtonX btn_Ok;
         public ButtonX btn_Cancel;
 
+        /// <summary>
+        /// 对话框按设计时的像素布局显示，不随字体缩放：设计时的字体在别处可能被其他字体代替，
+        /// 缩放后的布局会超出设计器所设的 MaximumSize。
+        /// </summary>
+        public new AutoScaleMode AutoScaleMode { get { return base.AutoScaleMode; } set { } }
+
         public FrmBaseDialog()
         {
             panel_Bottom = new PanelEx();
