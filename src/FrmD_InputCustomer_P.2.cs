@@ -560,7 +560,7 @@ namespace Common
             this.cb_销售区域.ItemHeight = 15;
             this.cb_销售区域.Location = new System.Drawing.Point(505, 4);
             this.cb_销售区域.Name = "cb_销售区域";
-            this.cb_销售区域.option = "选择销售区域...";
+            this.cb_销售区域.option = "销售区域";
             this.cb_销售区域.Size = new System.Drawing.Size(343, 21);
             this.cb_销售区域.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cb_销售区域.TabIndex = 1;
@@ -581,7 +581,7 @@ namespace Common
             this.cb_客户机构.ItemHeight = 15;
             this.cb_客户机构.Location = new System.Drawing.Point(505, 3);
             this.cb_客户机构.Name = "cb_客户机构";
-            this.cb_客户机构.option = "客户机构:";
+            this.cb_客户机构.option = "客户机构";
             this.cb_客户机构.Size = new System.Drawing.Size(135, 21);
             this.cb_客户机构.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cb_客户机构.TabIndex = 2;
