@@ -92,9 +92,9 @@ namespace Common.Tests
             NewCustomer(name);
             object before = Db.Scalar("select count(*) from Customer_P");
             var f = Open("新增");
-            Assert.Equal(new[] { "输入信息 OK" }, Db.CloseBoxes(() => Click(f, "btn_Ok")));   // 请填写客户名称
+            Assert.Equal(new[] { "输入信息 请填写客户名称! OK" }, Db.CloseBoxes(() => Click(f, "btn_Ok")));
             F<TextBox>(f, "txt_顾客名称").Text = name;
-            Assert.Equal(new[] { "输入信息 OK" }, Db.CloseBoxes(() => Click(f, "btn_Ok")));   // 客户名称已存在
+            Assert.Equal(new[] { "输入信息 输入的客户名称已存在! OK" }, Db.CloseBoxes(() => Click(f, "btn_Ok")));
             Assert.True(f.Visible);
             Assert.Equal(before, Db.Scalar("select count(*) from Customer_P"));
             f.Close();
@@ -156,7 +156,7 @@ namespace Common.Tests
             };
             var f = Open("新增");
             F<TextBox>(f, "txt_顾客名称").Text = name;
-            Assert.Equal(new[] { "质量管理部签字 OK" }, Db.CloseBoxes(() => Click(f, "btn_质量管理部签字")));   // 请先完成上一步的签字
+            Assert.Equal(new[] { "质量管理部签字 请先完成上一步的签字! OK" }, Db.CloseBoxes(() => Click(f, "btn_质量管理部签字")));
             foreach (string step in new[] { "销售部", "质量管理部", "财务部", "质量负责人" })
                 Answer(sign, () => Click(f, "btn_" + step + "签字"));
             F<TextBox>(f, "txt_销售部审核意见").Text = "同意";
