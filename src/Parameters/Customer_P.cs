@@ -4,7 +4,7 @@ namespace Parameters
 {
     /// <summary>批发顾客</summary>
     [Table("顾客ID")]
-    public class o_Customer_P
+    public partial class o_Customer_P
     {
         public int 顾客ID { get; set; }
         public string 顾客名称 { get; set; }
@@ -24,7 +24,7 @@ namespace Parameters
 
     public class os_Customer_P : os_Base<o_Customer_P> { }
 
-    public static class biz_Customer_P
+    public static partial class biz_Customer_P
     {
         public static o_Customer_P Query_oByID(string id) { return Table<o_Customer_P>.Query_oByID(id); }
         public static os_Customer_P QueryAll() { return Table<o_Customer_P>.Query_osByCond<os_Customer_P>("1=1 order by 顾客ID"); }

@@ -27,7 +27,7 @@ namespace Parameters
     public class db_ZiZhi
     {
         /// <summary>
-        /// 资质管理列表：这些供应商（逗号分隔的ID）的供货方人员，带上供应商的 ID、名称、编号、输入码
+        /// 资质管理列表：这些供应商（逗号分隔的ID）的供货方人员（关联类型为 biz_Customer_P.Customer_P 时为这些批发顾客的客户人员），带上供应商的 ID、名称、编号、输入码
         /// （列名 顾客ID、顾客名称、顾客编号、拼音码，与客户人员列表一致）。
         /// </summary>
         public DataSet select_ziZhi管理(string str_IDs, string str_关联类型)
@@ -39,8 +39,10 @@ namespace Parameters
                 if (int.TryParse(s.Trim(), out id)) args.Add(id);
             }
             if (args.Count == 1) args.Add(0);
-            string sql = "select z.*, s.供应商ID as 顾客ID, s.名称 as 顾客名称, s.供方编号 as 顾客编号, s.输入码 as 拼音码"
-                + " from ZiZhi z inner join Supplier s on s.供应商ID=z.关联ID where z.关联类型=@p0 and z.关联ID in ("
+            string sql = (str_关联类型 == biz_Customer_P.Customer_P
+                ? "select z.*, s.顾客ID, s.顾客名称, s.客户档案编号 as 顾客编号, s.拼音码 from ZiZhi z inner join Customer_P s on s.顾客ID=z.关联ID"
+                : "select z.*, s.供应商ID as 顾客ID, s.名称 as 顾客名称, s.供方编号 as 顾客编号, s.输入码 as 拼音码"
+                + " from ZiZhi z inner join Supplier s on s.供应商ID=z.关联ID") + " where z.关联类型=@p0 and z.关联ID in ("
                 + string.Join(",", Enumerable.Range(1, args.Count - 1).Select(i => "@p" + i)) + ") order by z.人员ID";
             DataSet ds = new DataSet();
             ds.Tables.Add(base_db.dbFunction.GetDataTable(sql, args.ToArray()));
