@@ -51,6 +51,7 @@ namespace Common
                 ? biz_Operator.QueryAllByCond("作废=0 order by 操作员ID")
                 : biz_Operator.QueryAllByCond("操作员ID=" + DataType.strToInt(global_Set.sNowOperatorID));
             cb_操作员.DisplayMember = "姓名";
+            cb_操作员.ValueMember = "操作员ID";
             if (oss != null) cb_操作员.DataSource = oss.objs;
             // 默认选中当前登录的操作员
             foreach (object o in cb_操作员.Items)
