@@ -7,6 +7,7 @@ using DevComponents.Editors.DateTimeAdv;
 using Frame;
 using Parameters;
 using Xunit;
+using static Common.Tests.Db;
 
 namespace Common.Tests
 {
@@ -14,12 +15,6 @@ namespace Common.Tests
     public class CustomerTests
     {
         static string U() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
-
-        /// <summary>A private control (or field) of a form.</summary>
-        static T F<T>(object f, string name)
-        {
-            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(f);
-        }
 
         static FrmD_InputCustomer_P Open(string type, o_Customer_P o = null, bool readOnly = false)
         {
@@ -29,22 +24,6 @@ namespace Common.Tests
             return f;
         }
 
-        static void Click(Form f, string button) { F<Button>(f, button).PerformClick(); }
-
-        /// <summary>Runs trigger while a timer answers the dialog of type T that it opens.</summary>
-        static void Answer<T>(Action<T> answer, Action trigger) where T : Form
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (d == null) return;
-                timer.Stop();
-                answer(d);
-            };
-            timer.Start();
-            try { trigger(); } finally { timer.Stop(); timer.Dispose(); }
-        }
 
         static o_Customer_P ByName(string name)
         {

@@ -36,6 +36,36 @@ namespace Common.Tests
             return texts;
         }
 
+        /// <summary>A private control (or field) of a form, declared on it or on a base form.</summary>
+        public static T F<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        public static void Click(Form f, string button) { F<Button>(f, button).PerformClick(); }
+
+        public static T Shown<T>(T f) where T : Form { f.Show(); Application.DoEvents(); return f; }
+
+        /// <summary>Runs trigger while a timer answers the dialog of type T that it opens.</summary>
+        public static void Answer<T>(Action<T> answer, Action trigger) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T d = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<T>(Application.OpenForms), x => x.Visible);
+                if (d == null) return;
+                timer.Stop();
+                answer(d);
+            };
+            timer.Start();
+            try { trigger(); } finally { timer.Stop(); timer.Dispose(); }
+        }
+
         static System.Collections.Generic.IEnumerable<string> Texts(Control c)
         {
             if (!string.IsNullOrEmpty(c.Text)) yield return c.Text;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 using Xunit;
+using static Common.Tests.Db;
 
 namespace Common.Tests
 {
@@ -42,46 +43,13 @@ namespace Common.Tests
 
         // ---- helpers ----
 
-        static T F<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
         static void Set(Form f, string control, string text) { F<Control>(f, control).Text = text; }
-        static void Click(Form f, string button) { F<Button>(f, button).PerformClick(); }
         /// <summary>Shows the 详细信息 page, as a user does before using its buttons.</summary>
         static void Details(Form f) { F<DevComponents.DotNetBar.TabControl>(f, "tabControl1").SelectedTabIndex = 1; }
 
-        static T Show<T>(T f) where T : Form
-        {
-            f.Show();
-            Application.DoEvents();
-            return f;
-        }
-
-        /// <summary>Runs trigger while a timer answers the dialog of type T that it opens.</summary>
-        static void Answer<T>(Action<T> answer, Action trigger) where T : Form
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (d == null) return;
-                timer.Stop();
-                answer(d);
-            };
-            timer.Start();
-            try { trigger(); } finally { timer.Stop(); timer.Dispose(); }
-        }
-
         FrmD_InputGoods Open(string type, o_Goods o = null)
         {
-            return Show(new FrmD_InputGoods { _strOperatorType = type, _oGoods = o });
+            return Shown(new FrmD_InputGoods { _strOperatorType = type, _oGoods = o });
         }
 
         /// <summary>Fills what a new goods record needs and presses OK; returns the boxes shown.</summary>
@@ -153,7 +121,7 @@ namespace Common.Tests
 
             // 首营转入: read-only, OK adds the variety as goods
             int gid = Convert.ToInt32(Db.Scalar("insert into G_Goods(品名) values (@p0) returning 首营品种ID", "首营" + u));
-            f = Show(new FrmD_InputGoods { _is_首营品种转商品资料 = true, _oGoods = new o_Goods { 品名 = "首营" + u, 首营品种ID = gid, 商品分类ID = 科目ID, 折扣分类ID = 折扣分类ID } });
+            f = Shown(new FrmD_InputGoods { _is_首营品种转商品资料 = true, _oGoods = new o_Goods { 品名 = "首营" + u, 首营品种ID = gid, 商品分类ID = 科目ID, 折扣分类ID = 折扣分类ID } });
             Assert.True(F<TextBox>(f, "txt_品名").ReadOnly);
             Assert.Empty(Save(f));
             Assert.Equal(gid, G(f._oGoods.商品ID).首营品种ID);
@@ -290,7 +258,7 @@ namespace Common.Tests
         [Fact]
         public void J14_barcode_rule_built_and_tested()
         {
-            var f = Show(new FrmD_商品条码设置());
+            var f = Shown(new FrmD_商品条码设置());
             foreach (var (box, a, b) in new[] { ("批号", "3", "8"), ("有效期年", "9", "12"), ("有效期月", "13", "14"), ("有效期日", "15", "16"), ("生产年", "17", "18"), ("生产月", "19", "20") })
             {
                 Set(f, "txt_" + box + "1", a);
@@ -315,7 +283,7 @@ namespace Common.Tests
 
         FrmD_商品拆分 OpenSplit(int big, int lib, string qty)
         {
-            var f = Show(new FrmD_商品拆分 { _oGoods_大单位 = G(big), _oNowLib = biz_NowLib.Query_oByID(lib.ToString()) });
+            var f = Shown(new FrmD_商品拆分 { _oGoods_大单位 = G(big), _oNowLib = biz_NowLib.Query_oByID(lib.ToString()) });
             Set(f, "txt_大单位数量", qty);
             return f;
         }
@@ -373,7 +341,7 @@ namespace Common.Tests
         [Fact]
         public void J16_list_of_serial_numbers()
         {
-            var f = Show(new FrmD_QuerySerial { _str_序列号 = "SN1,,SN2," });
+            var f = Shown(new FrmD_QuerySerial { _str_序列号 = "SN1,,SN2," });
             var dgv = F<DataGridView>(f, "dgv_Main");
             Assert.Equal(new[] { "SN1", "SN2" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["序列号"].Value.ToString()));
         }
@@ -389,7 +357,7 @@ namespace Common.Tests
             // two units, two serials (O30)
             Db.Exec("insert into 库存序列号(xlh, 商品ID, 仓库ID, 进价) values (@p0, @p2, @p3, 8), (@p1, @p2, @p3, 8)", "X" + u, "Y" + u, goods, ck);
             o_NowLib_serial gotSerial = null; o_NowLib gotLib = null;
-            var f = Show(new FrmD_用序列号选商品 { str已使用序列号 = "Y" + u + ",", add_一行商品_通过序列号 = (s, l) => { gotSerial = s; gotLib = l; } });
+            var f = Shown(new FrmD_用序列号选商品 { str已使用序列号 = "Y" + u + ",", add_一行商品_通过序列号 = (s, l) => { gotSerial = s; gotLib = l; } });
 
             // already on the document
             Set(f, "txt_序列号", "Y" + u);

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 using Xunit;
+using static Common.Tests.Db;
 
 namespace Common.Tests
 {
@@ -45,16 +46,6 @@ namespace Common.Tests
 
         // ---- helpers ----
 
-        static T F<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
         static void Call(object o, string method, params object[] args)
         {
             o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
@@ -81,8 +72,6 @@ namespace Common.Tests
             Assert.True(done, typeof(T).Name + " was not shown");
             return boxes;
         }
-
-        static T Shown<T>(T f) where T : Form { f.Show(); Application.DoEvents(); return f; }
 
         /// <summary>A report made through the definition dialog, as a user adds one.</summary>
         o_CustomReport NewReport(MapTypes type, string sql, int stopped = 0)
