@@ -9,7 +9,8 @@ namespace Frame
     /// </summary>
     public static class global_Set
     {
-        public static string AppStartPath = AppDomain.CurrentDomain.BaseDirectory;
+        /// <summary>程序所在的文件夹（本程序集所在处），以分隔符结尾。</summary>
+        public static string AppStartPath = Path.GetDirectoryName(typeof(global_Set).Assembly.Location) + Path.DirectorySeparatorChar;
         public static string ReportPath = Path.Combine(AppStartPath, "Reports");
 
         public static string sNowOperatorID = "";
