@@ -77,15 +77,13 @@ namespace Parameters
 
         public static T[] FromTable(DataTable dt)
         {
+            var cols = dt.Columns.Cast<DataColumn>().Select(c => new { c, p = Prop(c.ColumnName) })
+                .Where(x => x.p != null && x.p.CanWrite).ToList();
             var list = new List<T>();
             foreach (DataRow row in dt.Rows)
             {
                 T o = new T();
-                foreach (DataColumn c in dt.Columns)
-                {
-                    PropertyInfo p = Prop(c.ColumnName);
-                    if (p != null && p.CanWrite) p.SetValue(o, FromDb(row[c], p.PropertyType));
-                }
+                foreach (var x in cols) x.p.SetValue(o, FromDb(row[x.c], x.p.PropertyType));
                 list.Add(o);
             }
             return list.ToArray();
