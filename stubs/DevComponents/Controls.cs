@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
@@ -71,9 +72,24 @@ namespace DevComponents.DotNetBar
             }
         }
 
+        /// <summary>
+        /// As on .NET, the button's DialogResult closes a modal form after the Click handlers, unless one of them set
+        /// the form's DialogResult back to None. Mono's Button sets it first, and Mono's setter closes a modal form at
+        /// once; its field dialog_result holds the value without closing.
+        /// </summary>
         protected override void OnClick(EventArgs e)
         {
-            base.OnClick(e);
+            Form form = FindForm();
+            DialogResult own = DialogResult;
+            FieldInfo result = typeof(Form).GetField("dialog_result", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (form == null || own == DialogResult.None || result == null) base.OnClick(e);
+            else
+            {
+                DialogResult = DialogResult.None;
+                result.SetValue(form, own);
+                try { base.OnClick(e); } finally { DialogResult = own; }
+                if (form.DialogResult != DialogResult.None) form.DialogResult = form.DialogResult;
+            }
             if (SubItems.Count > 0) Expanded = true;
         }
 

@@ -128,6 +128,32 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void J09_shown_modal_a_mistake_keeps_the_dialog_open_then_cancel_closes_it()
+        {
+            List<string> boxes = null;
+            bool open = false;
+            string spec = null;
+            DialogResult r = DialogResult.None;
+            // the dialog's own modal loop runs between OK and the look at it
+            var later = new Timer { Interval = 300 };
+            Answer<FrmD_InputGoods>(d =>
+            {
+                Set(d, "txt_规格", "0.25g*24");
+                boxes = Db.CloseBoxes(() => Click(d, "btn_Ok"));
+                later.Tick += (s, e) =>
+                {
+                    later.Stop();
+                    (open, spec) = (d.Visible, F<Control>(d, "txt_规格").Text);
+                    Click(d, "btn_Cancel");
+                };
+                later.Start();
+            }, () => r = new FrmD_InputGoods { _strOperatorType = "新增" }.ShowDialog());
+            later.Dispose();
+            Assert.Contains("请输入商品品名！", boxes.Single());
+            Assert.Equal((true, "0.25g*24", DialogResult.Cancel), (open, spec, r));
+        }
+
+        [Fact]
         public void J09_duplicate_warnings_and_required_fields()
         {
             string code = "69" + u, name = "板蓝根" + u;
