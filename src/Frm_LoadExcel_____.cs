@@ -90,6 +90,9 @@ namespace Common
 
             //定义链接字符串
             string str_Con =  "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + txt_Excel文件路径.Text + ";Extended Properties=\"Excel 12.0;HDR=False;IMEX=1\"" ;
+            // Mono implements no OleDb: a half-built OleDb object throws again from its finalizer and ends the
+            // program, so there none is made and the file is retried as XML.
+            if (Type.GetType("Mono.Runtime") != null) throw new NotSupportedException("OleDb");
             //实例化连接对象
             OleDbConnection Con = new OleDbConnection(str_Con);
             Con.Open();
@@ -123,6 +126,7 @@ namespace Common
                 _ds = new DataSet();
                 // Example: "Sheet1$" gives [Sheet1$A1:L5000]. Only columns A–L and the first 5000
                 // rows are read.
+                if (Type.GetType("Mono.Runtime") != null) throw new NotSupportedException("OleDb");
                 OleDbDataAdapter odda = new OleDbDataAdapter("SELECT * FROM [" + cb_ExcelWorkSheet.Text + "A1:L5000]" , str_Con);
                 odda.Fill(_ds);
             }

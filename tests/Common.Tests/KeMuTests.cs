@@ -247,10 +247,28 @@ namespace Common.Tests
             Assert.Contains("导入医疗器械分类失败", boxes);
             Assert.Equal(0L, Count("I4" + u));
 
-            // No ACE provider here: a workbook ends in the form's own error message.
-            string xlsx = Path.Combine(Path.GetTempPath(), "kemu" + u + ".xlsx");
-            File.WriteAllBytes(xlsx, new byte[] { 0x50, 0x4b, 3, 4 });
-            Assert.Matches("^[^|]+ OK \\| 请, 检查文件编调相应的表格 OK$", Import(xlsx));
+            // No ACE provider here: a workbook ends in the form's own error message, and the program goes on.
+            foreach (string ext in new[] { ".xlsx", ".xls" })
+            {
+                string book = Path.Combine(Path.GetTempPath(), "kemu" + u + ext);
+                File.WriteAllBytes(book, new byte[] { 0x50, 0x4b, 3, 4 });
+                Assert.Matches("^[^|]+ OK \\| 请, 检查文件编调相应的表格 OK$", Import(book));
+            }
+            // The test host ignores an exception on the finalizer thread, a program ends on it (Mono has no OleDb, and
+            // a half-built OleDb object throws from its finalizer): the workbook is tried again in a process of its own.
+            string script = Path.Combine(Path.GetTempPath(), "kemu" + u + ".csx");
+            File.WriteAllText(script, @"var f = new Common.Frm_LoadExcel_经营科目(); var t = f.GetType();
+                var b = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                ((System.Windows.Forms.Control)t.GetField(""txt_Excel文件路径"", b).GetValue(f)).Text = ""x.xls"";
+                try { t.GetMethod(""LoadExcelTableName"", b).Invoke(f, null); } catch { }
+                Console.Write(t.GetMethod(""ReadExcelInfo"", b).Invoke(f, null) == null);
+                GC.Collect(); GC.WaitForPendingFinalizers(); Console.Write("" goes on"");");
+            var run = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("csharp",
+                "-r:System.Data.dll -r:System.Windows.Forms.dll -r:Common.dll " + script)
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Path.GetDirectoryName(typeof(Frm_LoadExcel_经营科目).Assembly.Location) });
+            string said = run.StandardOutput.ReadToEnd();
+            run.WaitForExit();
+            Assert.Equal(("True goes on", 0), (said, run.ExitCode));
         }
 
         [Fact]
