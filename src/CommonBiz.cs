@@ -340,8 +340,7 @@ namespace Common
                     continue;
                 }
 
-                string sql = "(a.商品ID=" + zhang.商品ID;
-                sql = sql + "　or b.助记符 like '%" + Frame.global_Set.iShopID.ToString() + "%')";
+                string sql = "(a.商品ID=" + zhang.商品ID + ")";
 
                 db_NowLib oDb_NowLib = new db_NowLib();
 
@@ -1090,7 +1089,7 @@ namespace Common
 
             if (oSupplier.质管停用 == 1)
             {
-                Str_No += "财务停用；";
+                Str_No += "质管停用；";
             }
 
             // DateTime.MinValue means the date was never entered, and such a date is skipped
@@ -1237,7 +1236,7 @@ namespace Common
             
             if (oCustomerP.质管停用 == 1)
             {
-                Str_No += "财务停用；";
+                Str_No += "质管停用；";
             }
 
             // Same pattern as the supplier check. MinValue dates are skipped, past dates count as

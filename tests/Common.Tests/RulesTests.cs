@@ -90,12 +90,12 @@ namespace Common.Tests
         [Fact] // 1 supplier licences: expired ones are shown and block only when the setting says so; near ones warn; unset dates are skipped
         public void Licence_Supplier()
         {
-            var s = new o_Supplier { 名称 = N(), 许可证有效期 = D(-3), 营业执照有效期 = D(5) };
+            var s = new o_Supplier { 名称 = N(), 许可证有效期 = D(-3), 营业执照有效期 = D(5), 质管停用 = 1 };
             bool ok = false;
             var boxes = Db.CloseBoxes(() => ok = Check_供应商有效性检测(s));
             Assert.True(ok);
             Assert.Equal(2, boxes.Count);
-            Assert.Contains("《供应商许可证》：有效期已过；", boxes[0]);
+            Assert.Contains("质管停用；《供应商许可证》：有效期已过；", boxes[0]);
             Assert.Contains("《营业执照》：证件有效期角日", boxes[1]);
             Assert.DoesNotContain("质量保证书", boxes[0] + boxes[1]);
             global_Set.Is_启用证照过期禁止出入库 = true;
@@ -112,7 +112,7 @@ namespace Common.Tests
             var c = new o_Customer_P { 顾客名称 = N(), 质管停用 = 1, 委托书有效期 = D(10) };
             var boxes = Db.CloseBoxes(() => ok = Check_批发顾客有效性检测(c));
             Assert.True(ok);
-            Assert.Contains("财务停用", boxes[0]);
+            Assert.Contains("质管停用；", boxes[0]);
             Assert.Contains("《企业法定代表人授权委托书》：证件有效期角日", boxes[1]);
             global_Set.Is_启用证照过期禁止出入库 = true;
             Db.CloseBoxes(() => ok = Check_批发顾客有效性检测(c));
@@ -290,7 +290,8 @@ namespace Common.Tests
             Enterprise("5", null, () => Assert.Equal("", Check_Gsp控制_历史采购票(h)));
         }
 
-        [Fact] // 7 sales order to sales ticket: the failing lines come back with their 处理意见; OK lines do not
+        [Fact] // 7 sales order to sales ticket: the failing lines come back with their 处理意见; OK lines do not; a line's
+               // price is compared with its own goods' batches only
         public void Order_To_Ticket()
         {
             global_Set.ShopType = Type_Shop.批发;
@@ -303,6 +304,7 @@ namespace Common.Tests
             int gOk = G(), gHist = G(), gNone = G(), gCost = G();
             Stock(gOk, 10, 5); Stock(gHist, 10, 5); Stock(gCost, 1, 4); Stock(gCost, 10, 15);
             Ins("HistoryPrice", "商品ID,顾客ID,购买价格", gHist, c.顾客ID, 20m);
+            Stock(Ins("Goods", "品名,助记符", N(), "69" + shop + "01"), 10, 28);
             string msg = "";
             DataSet ds = check_允许生成销售单(order, new List<o_Zhang_Out_Order> { L(gOk, 10), L(gHist, 15), L(gNone, 10), L(gCost, 10), L(-1, 10) }, ref msg);
             Assert.Equal("", msg);
@@ -328,7 +330,13 @@ namespace Common.Tests
             Assert.Equal("警告，常温仓库中出现冷藏要求的商品", isOK_检查存储条件(lib, cold));
             int t = Ins("Piao_To_Edit", "调出仓库ID,调入仓库ID", 0, lib);
             Ins("Zhang_To_Edit", "调库票ID,商品ID", t, cold);
-            Assert.Contains("不一致", isOK_检查存储条件_调库票ID(t, "调入"));
+            Ins("Zhang_To_Edit", "调库票ID,商品ID", t, G(储存: "阴凉"));
+            string line = Assert.Single(isOK_检查存储条件_调库票ID(t, "调入").Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries));
+            Assert.EndsWith("[冷藏]与仓库 " + Db.Scalar("select 仓库名称 from Lib where 仓库ID=@p0", lib) + " 的储存条件[常温]不一致", line);
+            // as into one warehouse: none with no storage condition of its own is checked
+            int bare = Ins("Piao_To_Edit", "调出仓库ID,调入仓库ID", 0, Ins("Lib", "仓库名称", N()));
+            Ins("Zhang_To_Edit", "调库票ID,商品ID", bare, cold);
+            Assert.Equal("", isOK_检查存储条件_调库票ID(bare, "调入"));
             global_Set.type_入库储存条件检查 = "警告";
             string r = null;
             Assert.Contains("警告，常温仓库中出现冷藏要求的商品", Box(() => r = isOK_检查存储条件(lib, cold)));
