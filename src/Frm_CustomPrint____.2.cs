@@ -15,6 +15,8 @@ namespace Common
             gReport = new grproLib.GridppReport();
             gReport.Initialize += gReport_Initialize;
             grid_view.Report = gReport;
+            //与表格报表一样，打开时为当天
+            dtp_日期._BeginDate = dtp_日期._EndDate = DateTime.Today;
             cb_显示方式.SelectedIndex = 0;
             _IsInitOk = true;
             grid_view.Refresh();

@@ -119,7 +119,7 @@ namespace Common
                 short n间隔 = (short)(行数 % n每组柱状数 > 0 ? 行数 / n每组柱状数 + 1 : 行数 / n每组柱状数);
                 for (short i = 0; i < 行数; i += n间隔)//行
                 {
-                    string columnstr = "";
+                    string columnstr = dsDetail.Tables[0].Rows[i][列数].ToString();
                     if (columnstr.Trim().Length > 10)
                         columnstr = columnstr.Substring(0, 10);
                     gReport.ControlByName("Chart").AsChart.set_GroupLabel(i, columnstr);//系列标题

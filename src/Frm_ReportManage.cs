@@ -61,7 +61,7 @@ namespace Common
             {
                 // DateTime.MinValue means no creation time, so it is shown blank.
                 string tCreateTime = oReport.创建时间 == DateTime.MinValue ? "" :
-                    oReport.创建时间.ToString("年月日时分");
+                    oReport.创建时间.ToString("yyyy年MM月dd日 HH时mm分");
                 ListViewItem item = new ListViewItem(new string[] { 
                          "报表名：" + oReport.报表名称,
                          "报表类型：" + oReport.报表类型,

@@ -229,6 +229,8 @@ namespace Common.Tests
             var list = F<ListView>(fm, "lstv_历史盘点");
             Assert.Equal(new[] { chart.ReportID, table.ReportID }, list.Items.Cast<ListViewItem>().Select(i => ((o_CustomReport)i.Tag).ReportID).OrderBy(i => i));
             Assert.Contains("报表名：" + table.报表名称, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            // the creation time as date and time, e.g. 创建时间：2026年12月13日 09时05分
+            Assert.Matches("^创建时间：" + chart.创建时间.Year + "年\\d\\d月\\d\\d日 \\d\\d时\\d\\d分$", list.Items[0].SubItems[2].Text);
 
             // open: the template is downloaded when missing, then the report opens with the operator
             string local = Path.Combine(dir, table.FileID + ".frx");
@@ -263,10 +265,12 @@ namespace Common.Tests
             Assert.Equal("", Frm_自定义报表管理.do_下载报表到本地(o.ReportID));
             var fm = Shown(new Frm_CustomPrint_曲线图 { _oCustomReport = o, _oOperator = op });
             var dates = F<DateInterval>(fm, "dtp_日期");
+            Assert.Equal((DateTime.Today, DateTime.Today), (dates._BeginDate.Date, dates._EndDate.Date));
             dates._BeginDate = new DateTime(2024, 1, 1);
             dates._EndDate = new DateTime(2024, 1, 22);
             F<Button>(fm, "btn_查询").PerformClick();
             var chart = F<grproLib.GridppReport>(fm, "gReport").ControlByName("Chart").AsChart;
+            Assert.Equal(("甲", "乙"), (chart.get_GroupLabel(0), chart.get_GroupLabel(1)));  // each group's label: its row's last column
             Assert.Equal(o.报表名称, chart.Title);
             Assert.Equal(2, chart.GroupCount);   // 甲 and 乙 of R1 in range; one row is a group
             Assert.Equal(2, chart.SeriesCount);  // 数量, 金额; the last column is not plotted
