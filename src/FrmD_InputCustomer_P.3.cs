@@ -333,7 +333,7 @@ namespace Common
         private void cb_付款方式_KeyDown(object sender, KeyEventArgs e)
         {
             // 列表没有空项，Delete 清空默认付款方式
-            if (e.KeyCode == Keys.Delete) cb_付款方式.SelectedIndex = -1;
+            if (e.KeyCode == Keys.Delete) { cb_付款方式.SelectedIndex = -1; cb_付款方式.Text = ""; }
         }
 
         #region 审核签字

@@ -37,7 +37,7 @@ namespace Parameters
     {
         /// <summary>
         /// 门店的商品及其库存批次（a 为 NowLib，b 为 View_S_Goods）。
-        /// sql 是调用者的条件，如 "(a.商品ID=… or b.助记符 like '%关键字%')"。
+        /// sql 是调用者的条件，如 "(a.商品ID=…)"。
         /// </summary>
         public DataSet Get_商品及库存(string sql, int int_门店ID, Type_库存查询条件 type_条件, bool is_禁用显示数量)
         {

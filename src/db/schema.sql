@@ -97,7 +97,7 @@ create table if not exists Operator_FanWei (操作员ID int primary key, 药品�
 create table if not exists Operator_Right (
     RightID serial primary key, 操作员ID int not null, 模块 varchar(50) not null, 权限 varchar(50) not null);
 -- 商品分类ID is the 医疗器械经营科目ID; 药品分类ID and ID_商品 are 商品分类ID and 商品ID under the names some
--- given SQL uses. 助记符 holds the barcodes as '码1。码2' (biz_Goods.toConvertMoreCode).
+-- given SQL uses. 助记符 holds the barcodes as '码1。码2' (biz_Goods.toConvertMoreCode, after an import).
 create table if not exists Goods (
     商品ID serial primary key, 品名 varchar(200), 输入码 varchar(100), 规格 varchar(100), 单位 varchar(20),
     包装 int not null default 0, 条码 text default '', 条码规则 varchar(500) default '', 产品注册证 varchar(200),
@@ -119,10 +119,12 @@ create table if not exists Goods (
     拆零比率 numeric(18,4) not null default 0, 助记符 text,
     药品分类ID int generated always as (商品分类ID) stored, ID_商品 int generated always as (商品ID) stored);
 -- The codes CommonBiz's goods search reads. Code_国标编码 / Code_批准文号 hold what SQLCond_商品产品注册证 /
--- SQLCond_自编码 look for (产品注册证 / 自编码字段); the goods have no 五笔 code.
+-- SQLCond_自编码 look for (产品注册证 / 自编码字段); the goods have no 五笔 code. 助记符 is made from 条码 as
+-- toConvertMoreCode makes it, so goods saved through the goods dialog are found at once by each of their barcodes.
 create or replace view View_S_Goods as
     select 商品ID, 条码 as Code_多用途码, 产品注册证 as Code_国标编码, 自编码字段 as Code_批准文号, 输入码 as Code_拼音,
-        cast(null as varchar(100)) as Code_五笔, 产品注册证 as Code_注册证, 商品说明 as Code_说明书, 品名 as Code_品名, 助记符
+        cast(null as varchar(100)) as Code_五笔, 产品注册证 as Code_注册证, 商品说明 as Code_说明书, 品名 as Code_品名,
+        replace(replace(coalesce(条码, ''), '⌒', '。'), '≡', '。') as 助记符
     from Goods;
 create table if not exists G_Goods (
     首营品种ID serial primary key, 品名 varchar(200), 规格 varchar(100), 生产厂家 varchar(200), 产品注册证 varchar(200),

@@ -190,7 +190,13 @@ namespace Common.Tests
 
             f = Open("修改", o);
             Assert.Equal("销售区域" + u, F<ComboBox>(f, "cb_销售区域").Text);
-            f.Close();
+            // Delete on the payment combo clears it, and an empty payment method is saved
+            var pay = F<ComboBox>(f, "cb_付款方式");
+            pay.Select();
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pay, new object[] { new KeyEventArgs(Keys.Delete) });
+            Assert.Equal("", pay.Text);
+            Click(f, "btn_Ok");
+            Assert.Equal("", ByName(name).默认付款方式);
         }
     }
 }

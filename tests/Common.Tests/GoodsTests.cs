@@ -253,6 +253,8 @@ namespace Common.Tests
             Assert.Equal("A" + u + "⌒B" + u + "⌒C" + u, F<Control>(f, "txt_条码").Text);
             Save(f);
             Assert.Equal("A" + u + "⌒B" + u + "⌒C" + u, G(id).条码);
+            // found at once by its second barcode
+            Assert.Contains(id, biz_Goods.Query_osByCond(Common.CommonBiz.SQLCond_商品输入码_条码("B" + u)).objs.Select(g => g.商品ID));
         }
 
         [Fact]
