@@ -420,12 +420,12 @@ namespace Common.Tests
         public void Search_Conditions()
         {
             string u = N().ToUpper();
-            int a = Ins("Goods", "品名,输入码,条码,产品注册证,自编码字段,助记符", "甲" + u + "片", u + "PY", "69" + u, "国药" + u, "Z" + u, "M" + u);
+            int a = Ins("Goods", "品名,输入码,条码,产品注册证,自编码字段", "甲" + u + "片", u + "PY", "69" + u + "⌒M" + u, "国药" + u, "Z" + u);
             int b = Ins("Goods", "品名,输入码", "乙" + u, "X" + u + "PY");
             Func<string, int[]> Q = cond => biz_Goods.Query_osByCond(cond)?.objs.Select(o => o.商品ID).OrderBy(x => x).ToArray() ?? new int[0];
             Assert.Equal(new[] { a }, Q(SQLCond_商品输入码_条码(u + "P")));
             Assert.Equal(new[] { a }, Q(SQLCond_商品输入码_条码("69" + u)));
-            Assert.Equal(new[] { a }, Q(SQLCond_商品输入码_条码("M" + u)));
+            Assert.Equal(new[] { a }, Q(SQLCond_商品输入码_条码("M" + u)));  // a further barcode (助记符)
             Assert.Equal(new[] { a }, Q(SQLCond_商品输入码_通用名编码_条码(u + "PY")));
             Assert.Equal(new[] { a, b }, Q(SQLCond_商品品名(u)));
             Assert.Equal(new[] { a }, Q(SQLCond_商品产品注册证("药" + u)));
