@@ -197,6 +197,7 @@ namespace Common.Tests
             Assert.Equal("", pay.Text);
             Click(f, "btn_Ok");
             Assert.Equal("", ByName(name).默认付款方式);
+            f.Close();
         }
     }
 }

@@ -304,7 +304,7 @@ namespace Common.Tests
             int gOk = G(), gHist = G(), gNone = G(), gCost = G();
             Stock(gOk, 10, 5); Stock(gHist, 10, 5); Stock(gCost, 1, 4); Stock(gCost, 10, 15);
             Ins("HistoryPrice", "商品ID,顾客ID,购买价格", gHist, c.顾客ID, 20m);
-            Stock(Ins("Goods", "品名,助记符", N(), "69" + shop + "01"), 10, 28);
+            Stock(Ins("Goods", "品名,条码", N(), "69" + shop + "01"), 10, 28);
             string msg = "";
             DataSet ds = check_允许生成销售单(order, new List<o_Zhang_Out_Order> { L(gOk, 10), L(gHist, 15), L(gNone, 10), L(gCost, 10), L(-1, 10) }, ref msg);
             Assert.Equal("", msg);
