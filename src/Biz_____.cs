@@ -415,7 +415,7 @@ namespace Common
 
                     // Gift lines skip the wholesale price limit; in retail the per-line checks
                     // below also skip gifts.
-                    if (oPi.type_销售标示 != Parameters.Type_销售标识.买赠_赠品)
+                    if (oPi.type_销售标示 != Parameters.Type_销售标识.买赠_赠品 && oPi.oNowLib != null)
                     {
                         rStr = IsOk_批发价限价_批次or统一(oPi.type_售价来源, oGoods, oPi.oNowLib.批号, oPi.deci_进价,
                             oPi.deci_现价, Is_带票);
@@ -793,7 +793,7 @@ namespace Common
             DateTime start = DateTime.Parse(Frame.global_Set.Database_strDate + " " + oMarketingItem.开始时段.ToString("HH:mm:ss"));
             DateTime now = DateTime.Parse(Frame.global_Set.Database_strDate + " " + dtimeNow.ToString("HH:mm:ss"));
 
-            if (start > dtimeNow || end < dtimeNow)
+            if (start > now || end < now)
             {
                 return oMarketingItem.促销项名称 + " 时间不允许！";
             }
@@ -812,11 +812,11 @@ namespace Common
             }
 
 
-            // The chain edition requires a 营销店 row for this shop.
+            // The chain edition requires a 营销店 row for this promotion in this shop.
             if (Frame.global_Set.is_连锁版)
             {
                 Parameters.o_Marketing_Shop oShop =
-                   Parameters.biz_Marketing_Shop.Query_oByCond("店铺ID=" + Frame.global_Set.iShopID.ToString());
+                   Parameters.biz_Marketing_Shop.Query_oByCond("促销项ID=" + oMarketingItem.促销项ID + " and 店铺ID=" + Frame.global_Set.iShopID.ToString());
 
                 if (oShop == null)
                     return oMarketingItem.促销项名称 + "不适用于本店！";
@@ -991,12 +991,13 @@ namespace Common
                     if (o销售项.deci_数量 > oMarketProm.单日购买数量限制)
                         return oGoods.品名 + "超过单日购买数量限制！";
 
-                    // Counts this product under this promotion on tickets other than the current
-                    // one.
+                    // Counts this product under this promotion on this customer's tickets other
+                    // than the current one.
                     string strCond = "票ID <> " + int_票ID.ToString()
                         + " and 商品ID=" + oMarketProm.商品ID
-                        + " and 促销项ID=" + oMarketProm.促销项ID;
-                    decimal deci_商品销售数量 = new Parameters.db_Zhang_Out_Edit().Get_商品销售数(strCond);
+                        + " and 促销项ID=" + oMarketProm.促销项ID
+                        + " and 顾客ID=@p0";
+                    decimal deci_商品销售数量 = new Parameters.db_Zhang_Out_Edit().Get_商品销售数(strCond, oCustomerL.顾客ID);
                     if (deci_商品销售数量 > oMarketProm.单日购买数量限制)
                         return "此顾客购买的 " + oGoods.品名 + "超过单日购买数量限制！";
 
@@ -1007,7 +1008,7 @@ namespace Common
                     cond = "顾客ID=" + oCustomerL.顾客ID
                         + " and 商品ID=" + oMarketProm.商品ID
                         + " and 促销项ID=" + oMarketProm.促销项ID
-                        + " and type_销售标示=" + Parameters.Type_销售标识.限时特价促销_特价;
+                        + " and type_销售标示=" + (int)Parameters.Type_销售标识.限时特价促销_特价;
                     deci_商品销售数量 = new Parameters.db_Piao_Out().QueryCount(cond, dtimeNow);
 
                     // Example: limit 4, 3 bought earlier today and 2 on this line gives 5 > 4, so

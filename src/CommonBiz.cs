@@ -353,9 +353,10 @@ namespace Common
 
                     // Stock rows that cannot be loaded, or that have zero quantity, are skipped.
                     // The first batch whose 实际进价 makes the sale price fail records the reason and
-                    // ends the scan for this line.
+                    // ends the scan for this line; so does a fully covered quantity.
                     foreach (DataRow oRow in oDataSet.Tables[0].Rows)
                     {
+                        if (dec_remind <= 0) break;
                         o_NowLib nowLib = biz_NowLib.Query_oByID(Frame.DataType.string_from_obj(oRow["库存ID"]));
                         if (nowLib == null) continue;
                         if (nowLib.数量 == 0) continue;

@@ -333,10 +333,10 @@ namespace Common
 
             if (_ContentType == EnumContentType.Dept)
             {
-                // Same default as SmallDoc. option is placed unquoted after "适用类型 =".
+                // Same default as SmallDoc. option is quoted after "适用类型 =".
                 if (_option == "") _option = "零售单存储条件";
 
-                Parameters.os_Dept os = Parameters.biz_Dept.Query_osByCond("select * from  " + Frame.global_SubTable_Name.Dept.ToString() + " where 适用类型 =" + _option);
+                Parameters.os_Dept os = Parameters.biz_Dept.Query_osByCond("select * from  " + Frame.global_SubTable_Name.Dept.ToString() + " where 适用类型 ='" + _option + "'");
 
                 if (os != null)
                 {

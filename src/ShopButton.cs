@@ -171,6 +171,7 @@ namespace Common
                 MenueItemClicked();
 
             }
+            frmD_选择门店.Dispose();
         }
         #endregion
 

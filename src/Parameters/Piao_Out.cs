@@ -20,7 +20,7 @@ namespace Parameters
 
     public class db_Piao_Out
     {
-        /// <summary>那一天售出的、符合条件的数量（视图 View_Zhang_Out：销售帐加上销售票的列、买品或赠品、Type_销售标识 各名称）。</summary>
+        /// <summary>那一天售出的、符合条件的数量（视图 View_Zhang_Out：销售帐加上销售票的列、买品或赠品）。</summary>
         public decimal QueryCount(string cond, DateTime date)
         {
             return StockQuery.Decimal("select coalesce(sum(数量), 0) from View_Zhang_Out where 日期 >= @p0 and 日期 < @p1 and (" + cond + ")",

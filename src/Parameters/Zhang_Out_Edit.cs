@@ -32,10 +32,11 @@ namespace Parameters
     {
         const string 限量列 = "c.最大销售上限, g.自编码字段 as 商品编码, g.品名, g.规格";
 
-        /// <summary>草稿销售帐中符合条件的数量；条件里的 票ID 即 销售票ID。</summary>
-        public decimal Get_商品销售数(string cond)
+        /// <summary>草稿销售帐中符合条件的数量；条件里的 票ID 即 销售票ID，顾客ID 为其销售票的顾客，args 为条件的参数 @p0…。</summary>
+        public decimal Get_商品销售数(string cond, params object[] args)
         {
-            return StockQuery.Decimal("select coalesce(sum(数量), 0) from (select *, 销售票ID as 票ID from Zhang_Out_Edit) z where " + cond);
+            return StockQuery.Decimal("select coalesce(sum(数量), 0) from (select z.*, z.销售票ID as 票ID, p.顾客ID from Zhang_Out_Edit z"
+                + " left join Piao_Out_Edit p on p.销售票ID = z.销售票ID) z where " + cond, args);
         }
 
         /// <summary>销售票中有销售量限制（Marketing_Count）的商品：商品ID, 数量, 最大销售上限, 商品编码, 品名, 规格。出错时为 null。</summary>

@@ -140,7 +140,7 @@ create table if not exists Shop (
 create table if not exists Employee (
     职员ID serial primary key, 姓名 varchar(50), 作废 int not null default 0, 门店ID int not null default 0,
     会员推荐人 int not null default 0);
-create table if not exists Dept (类型ID serial primary key, 名称 varchar(50), 适用类型 int not null default 0);
+create table if not exists Dept (类型ID serial primary key, 名称 varchar(50), 适用类型 varchar(50) not null default '');
 -- 类别名称 is 类别 under the name MyComboBox queries by.
 create table if not exists 小票类别 (
     MainID serial primary key, 序号 int not null default 0, 名称 varchar(100), 类别 varchar(50),
@@ -252,13 +252,13 @@ create table if not exists Piao_Out_Order (
 create table if not exists Zhang_Out_Order (
     订单帐ID serial primary key, 订单票ID int not null, 商品ID int not null, 数量 numeric(18,4) not null default 0,
     售价 numeric(18,4) not null default 0, 未完成数量 numeric(18,4) not null default 0);
--- The numbers of Parameters.Type_销售标识, one column per name (the given SQL compares type_销售标示 with a bare name).
+-- The numbers of Parameters.Type_销售标识, one column per name.
 create or replace view Type_销售标识 as
 select 0 as 零售价, 1 as 零售_零售价, 2 as 零售_折扣价, 3 as 限时特价促销_特价, 4 as 买赠_买品, 5 as 买赠_赠品;
 -- Sold lines with their ticket, for the per-day counts.
 create or replace view View_Zhang_Out as
 select z.*, p.顾客ID, p.客户人员ID, p.身份证号, p.批发or零售, p.日期,
-    case z.type_销售标示 when t.买赠_买品 then '买品' when t.买赠_赠品 then '赠品' else '' end as 买品或赠品, t.*
+    case z.type_销售标示 when t.买赠_买品 then '买品' when t.买赠_赠品 then '赠品' else '' end as 买品或赠品
 from Zhang_Out z join Piao_Out p on p.销售票ID = z.销售票ID cross join Type_销售标识 t;
 -- Quantity of a goods/batch/cost sold to a customer from 开始 to 结束 (dates); called as T-SQL calls a procedure.
 create or replace function over_销售帐明细档(开始 text, 结束 text, 商品ID text, 顾客ID text, 零售或批发 text, 批号 text, 进价 text)

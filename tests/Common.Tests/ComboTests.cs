@@ -129,8 +129,11 @@ namespace Common.Tests
         {
             int type = Uniq();
             string a = Name("部");
-            int ia = Id("insert into Dept(名称,适用类型) values (@p0,@p1) returning 类型ID", a, type);
+            int ia = Id("insert into Dept(名称,适用类型) values (@p0,@p1) returning 类型ID", a, type.ToString());
             Assert.Equal(new[] { "|0", a + "|" + ia }, Rows(Combo(EnumContentType.Dept, type.ToString(), true)));
+            // an empty option lists the default class 零售单存储条件
+            int id = Id("insert into Dept(名称,适用类型) values (@p0,'零售单存储条件') returning 类型ID", a);
+            Assert.Contains(a + "|" + id, Rows(Combo(EnumContentType.Dept)));
         }
 
         [Fact]

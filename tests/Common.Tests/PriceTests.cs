@@ -244,10 +244,20 @@ namespace Common.Tests
             Ins("Zhang_Out", "销售票ID,商品ID,数量,促销项ID,type_销售标示", old, g, 3m, m, (int)Type_销售标识.限时特价促销_特价);
             int t = Ins("Piao_Out_Edit", "顾客ID", L.顾客ID);
             Line(t, 1, g, k, 1, 12, "限时特价促销_特价", m);
+            Line(Ins("Piao_Out_Edit", "顾客ID", CustL().顾客ID), 1, g, k, 5, 12, "限时特价促销_特价", m);   // another customer's open ticket
             var p = biz_Piao_Out_Edit.Query_oByID(t.ToString());
             Assert.Equal("", Check_PiaoOutEdit(p, L, null));
             Db.Exec("update Zhang_Out_Edit set 数量=2 where 销售票ID=@p0", t);
             Assert.Equal("\r\n" + Go(g).品名 + "此顾客还可购买 4.0000 件！您已购买 3.0000", Check_PiaoOutEdit(p, L, null));
+
+            // chain edition: a promotion of another shop is refused, though this shop has one
+            global_Set.is_连锁版 = true;
+            string name = N();
+            int m2 = Ins("Marketing_Item", "促销项名称", name);
+            Ins("Marketing_Promote", "促销项ID,商品ID,特价", m2, g, 12m);
+            Ins("Marketing_Shop", "促销项ID,店铺ID", m2, -1);
+            Db.Exec("update Zhang_Out_Edit set 数量=1, 促销项ID=@p1 where 销售票ID=@p0", t, m2);
+            Assert.Equal("\r\n" + name + "不适用于本店！", Check_PiaoOutEdit(p, L, null));
         }
 
         [Fact] // 19 wholesale guards: sale policy (named customer, region, organisation), floor price, cost, normal price
@@ -277,6 +287,11 @@ namespace Common.Tests
             var nl = NL(Stock(g, 5, 8));
             Assert.Equal(goods.品名 + "禁止【低于销售价】销售，您没有权限！", IsOk_禁止低于售价_批发版(29, goods, nl, true, P));
             Assert.Equal("", IsOk_禁止低于售价_批发版(27, goods, nl, false, P));
+
+            // a ticket line whose batch is gone is reported
+            var t = biz_Piao_Out_Edit.Query_oByID(Ins("Piao_Out_Edit", "顾客ID", CustP().顾客ID).ToString());
+            Line(t.销售票ID, 1, g, -1, 1, 30, "零售_零售价");
+            Assert.Equal(goods.品名 + "的销售默认批次为空！\r\n", Check_PiaoOutEdit(t, null, CustP()));
         }
 
         [Fact] // 20 retail per-day limit per ID card: sales within 限定天数 plus this ticket above the limit

@@ -291,7 +291,7 @@ namespace Common.Tests
         }
 
         [Fact] // 7 sales order to sales ticket: the failing lines come back with their 处理意见; OK lines do not; a line's
-               // price is compared with its own goods' batches only
+               // price is compared with its own goods' batches only, and only with the batches the quantity takes
         public void Order_To_Ticket()
         {
             global_Set.ShopType = Type_Shop.批发;
@@ -301,12 +301,12 @@ namespace Common.Tests
             int oid = Ins("Piao_Out_Order", "顾客ID", c.顾客ID);
             Func<int, decimal, o_Zhang_Out_Order> L = (g, price) => new o_Zhang_Out_Order
             { 订单帐ID = Ins("Zhang_Out_Order", "订单票ID,商品ID,售价,未完成数量", oid, g, price, 2m), 商品ID = g, 售价 = price, 未完成数量 = 2 };
-            int gOk = G(), gHist = G(), gNone = G(), gCost = G();
-            Stock(gOk, 10, 5); Stock(gHist, 10, 5); Stock(gCost, 1, 4); Stock(gCost, 10, 15);
+            int gOk = G(), gHist = G(), gNone = G(), gCost = G(), gCover = G();
+            Stock(gOk, 10, 5); Stock(gHist, 10, 5); Stock(gCost, 1, 4); Stock(gCost, 10, 15); Stock(gCover, 2, 4); Stock(gCover, 10, 15);
             Ins("HistoryPrice", "商品ID,顾客ID,购买价格", gHist, c.顾客ID, 20m);
             Stock(Ins("Goods", "品名,条码", N(), "69" + shop + "01"), 10, 28);
             string msg = "";
-            DataSet ds = check_允许生成销售单(order, new List<o_Zhang_Out_Order> { L(gOk, 10), L(gHist, 15), L(gNone, 10), L(gCost, 10), L(-1, 10) }, ref msg);
+            DataSet ds = check_允许生成销售单(order, new List<o_Zhang_Out_Order> { L(gOk, 10), L(gHist, 15), L(gNone, 10), L(gCost, 10), L(gCover, 10), L(-1, 10) }, ref msg);
             Assert.Equal("", msg);
             var r = ds.Tables[0].Rows.Cast<DataRow>().ToDictionary(x => Convert.ToInt32(x["商品ID"]), x => (string)x["处理意见"]);
             Assert.Equal(new[] { gHist, gNone, gCost, -1 }.OrderBy(x => x), r.Keys.OrderBy(x => x));
