@@ -320,10 +320,10 @@ namespace Common
                 try
                 {
                     List<string> _str_匹配公式 = new List<string>();
-                    _str_匹配公式.Add("\\d{4}+医[II丨1Ⅱ一-]+([号备])"); //2022年03月
-                    _str_匹配公式.Add("\\d{4}+医[II丨1Ⅱ一-]+(\\S{5,13}[3兲三])\\d{4}+[号备]");
-                    _str_匹配公式.Add("\\d{4}+[\u4e00-\u9fa5]{1,3}食药监械[((]?([进注])[))]?字");//2019年12月
-                    _str_匹配公式.Add("\\d{4}+[\u4e00-\u9fa5]{1,3}食药监械经营备\\S{4,18}号"); //2022年03月
+                    _str_匹配公式.Add("\\d{4}医[II丨1Ⅱ一-]+([号备])"); //2022年03月
+                    _str_匹配公式.Add("\\d{4}医[II丨1Ⅱ一-]+(\\S{5,13}[3兲三])\\d{4}[号备]");
+                    _str_匹配公式.Add("\\d{4}[\u4e00-\u9fa5]{1,3}食药监械[((]?([进注])[))]?字");//2019年12月
+                    _str_匹配公式.Add("\\d{4}[\u4e00-\u9fa5]{1,3}食药监械经营备\\S{4,18}号"); //2022年03月
 
                     // Every pattern is tried, so the last one that matches decides each value. The
                     // category is the match's last character, and the subject code is its last two
@@ -340,7 +340,7 @@ namespace Common
                         string str_新到期格式 = var.Replace("(?<![0-9])", "");
 
                         if (str_新到期格式.Contains("注"))
-                            str_新到期格式 = "(?<![0-9])\\d{3}+\u4e00-\u9fa5{1,3}食药监械(?<![0-9])";
+                            str_新到期格式 = "(?<![0-9])\\d{3}\u4e00-\u9fa5{1,3}食药监械(?<![0-9])";
 
                         if (Regex.IsMatch(txt_产品注册证.Text, str_新到期格式))
                         {

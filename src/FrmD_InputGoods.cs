@@ -205,7 +205,7 @@ namespace Common
             // A barcode holding either marker character is locked, so it is only changed through
             // other means. This has to follow ShowTexts, which fills the barcode box.
             string tiaoma = txt_条码.Text;
-            if (tiaoma.IndexOf("⌒") > 0 || tiaoma.IndexOf("≡") > 0)
+            if (tiaoma.IndexOf("⌒") >= 0 || tiaoma.IndexOf("≡") >= 0)
                 this.txt_条码.ReadOnly = true;
 
             // With multi-barcode support the barcode is always read-only and edited through

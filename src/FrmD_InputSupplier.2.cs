@@ -258,8 +258,8 @@ namespace Common
                 str_Where = "_oSupplier.供方编号 = txt_供方编号.Text";
                 _oSupplier.供方编号 = txt_供方编号.Text;
 
-                str_Where = "_oSupplier.建档时间 = DateTime.Parse(dtp_建档时间.Text)";
-                _oSupplier.建档时间 = DateTime.Parse(dtp_建档时间.Text);
+                str_Where = "_oSupplier.建档时间 = DateTime.Parse(dtp_建档时间.Text=='' ? DateTime.MinValue.ToString() : dtp_建档时间.Text)";
+                _oSupplier.建档时间 = DateTime.Parse(dtp_建档时间.Text == "" ? DateTime.MinValue.ToString() : dtp_建档时间.Text);
 
                 _oSupplier.生产经营类别 = cb_生成经营类别.Text;
 

@@ -134,8 +134,9 @@ namespace Common
             if (pic_图片.Tag != null)
             {
                 o_Supplier_Picture oPic = (o_Supplier_Picture)pic_图片.Tag;
-                // Only pictures that already have a database row need deleting. A new picture
-                // (PIC_ID < 1) just stops being shown.
+                // The picture leaves list_pic, so it is neither shown again nor inserted. Only
+                // pictures that already have a database row need deleting.
+                this.list_pic.Remove(oPic);
                 if (oPic.PIC_ID > 0)
                 {
                     this.list_del.Add(oPic);

@@ -346,7 +346,7 @@ namespace Common
             }
             else
             {
-                lb_Caption.Text = _strOperatorType + _strObjectName + "[查看]";
+                lb_Caption.Text = _strOperatorType + _strObjectName;
                 // Tag starts as an empty string so it is never null, even when no supplier is
                 // loaded.
                 this.txt_药品经营范围控制.Tag = "";

@@ -186,7 +186,7 @@ namespace Common
       {
           //获得图片文件名
           //文件夹+时间+.jpg
-          _ImagePath = global_Set.AppStartPath + FolderName.ServerFolder + DateTime.Now.ToString("yyyyMMdd") + ".jpg";
+          _ImagePath = global_Set.AppStartPath + FolderName.ServerFolder + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".jpg";
 
           //根据指定路径保存摄像头捕获到的图像
           try
@@ -195,7 +195,10 @@ namespace Common
               // A non-numeric setting throws here and is reported like a capture failure.
               int nPercen = int.Parse(sF);
 
-              GetPicture(1, _ImagePath.ToCharArray(), nPercen);
+              // The path goes to the library as a C string, ending in a null character. A
+              // result below 1 means no picture was saved.
+              if (GetPicture(1, (_ImagePath + "\0").ToCharArray(), nPercen) < 1)
+                  throw new Exception("");
 
           } catch (Exception ex)
           {

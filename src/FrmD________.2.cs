@@ -113,6 +113,8 @@ namespace Common
         private void txt_序列号_TextChanged(object sender, EventArgs e)
         {
             _is可以添加 = false;
+            // Rows of the earlier serial's lookup no longer apply to the edited serial.
+            dgv_库存信息.DataSource = null;
         }
 
         private void reFresh()

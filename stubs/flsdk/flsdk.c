@@ -23,7 +23,7 @@ static int make_bmp(unsigned char *b)
 }
 
 /* copies the path as UTF-8 to out ('\\' becomes '/'), reading 1- or 2-byte chars up to a NUL or the end of the
-   extension ".jpg", ".bmp" or ".png" (the caller's char[] has no NUL). Mono passes 1 byte a char (the low byte). */
+   extension ".jpg", ".bmp" or ".png". Mono passes 1 byte a char (the low byte). */
 static void read_path(const unsigned char *s, char *out, int max)
 {
     int wide = s[0] && !s[1], n = 0;

@@ -206,6 +206,13 @@ namespace Common.Tests
             Assert.Contains("科目" + u, F<Control>(f, "txt_器械分类").Text);
             Save(f);
             Assert.Equal(科目ID, G(f._oGoods.商品ID).商品分类ID);
+
+            // a number the patterns know hands the chooser its class (the match's last character) and code (its last two)
+            f = Open("新增");
+            Set(f, "txt_产品注册证", "2019医Ⅱ号");
+            string cls = null, code = null;
+            Answer<FrmD_医疗器械经营科目_单选>(d => { cls = d.str_管理类别; code = d.str_分类编号; d.Close(); }, () => Click(f, "btn_选择器械分类"));
+            Assert.Equal(("号", "Ⅱ号"), (cls, code));
         }
 
         [Fact]
@@ -398,6 +405,13 @@ namespace Common.Tests
             Click(f, "btn_查询");
             var row = F<DataGridView>(f, "dgv_库存信息").CurrentRow;
             Assert.Equal(("S" + u, "库" + u, "供" + u), (row.Cells["批号"].Value, row.Cells["仓库"].Value, row.Cells["供应商"].Value));
+            // a serial of other goods typed after that lookup does not take its rows
+            Db.Exec("insert into 库存序列号(xlh, 商品ID, 仓库ID, 进价) values (@p0, @p1, @p2, 8)", "V" + u, NewGoods("序列二" + u), ck);
+            Set(f, "txt_序列号", "V" + u);
+            Assert.Contains("请选择商品一行!", Db.CloseBoxes(() => Click(f, "btn_Ok")).Single());
+            Assert.Null(gotSerial);
+            Set(f, "txt_序列号", "X" + u);
+            Click(f, "btn_查询");
             Click(f, "btn_Ok");
             Assert.Equal(DialogResult.OK, f.DialogResult);
             Assert.Equal(("X" + u, lib), (gotSerial.xlh, gotLib.库存ID));

@@ -172,10 +172,11 @@ namespace Common.Tests
             Assert.Equal(name, f._oSupplier.地址);
             Assert.Null(biz_Supplier.Query_osByCond("地址='" + name + "'"));
 
-            // other modes only need the name
+            // other modes only need the name; the filing date may be empty
             global_Set.type_运行模式 = Type_运行模式.药品;
             f = Open("new");
             C<Control>(f, "txt_名称").Text = name;
+            Date(f, "建档时间").Value = DateTime.MinValue;
             Assert.Equal("", Ok(f));
             Assert.NotNull(biz_Supplier.Query_osByCond("名称='" + name + "'"));
         }
@@ -191,12 +192,13 @@ namespace Common.Tests
             var cb = C<ComboBox>(f, "cb_图片类型");
             var pic = C<PictureBox>(f, "pic_图片");
             cb.SelectedIndex = 2;
-            // the open-file dialog: type the path, then Open
-            Assert.Equal("", With(d => d.GetType().Name == "DialogForm", d =>
-            {
-                d.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                Later(() => ((Button)d.AcceptButton).PerformClick());
-            }, () => C<Button>(f, "btn_选择图片").PerformClick()));
+            // the open-file dialog: type the path, then Open; the second picture replaces the first
+            for (int i = 0; i < 2; i++)
+                Assert.Equal("", With(d => d.GetType().Name == "DialogForm", d =>
+                {
+                    d.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    Later(() => ((Button)d.AcceptButton).PerformClick());
+                }, () => C<Button>(f, "btn_选择图片").PerformClick()));
             Assert.Equal(new Size(40, 20), pic.Image.Size);
             Assert.True(C<Button>(f, "btn_删除图片").Visible);
             cb.SelectedIndex = 0;
@@ -221,6 +223,9 @@ namespace Common.Tests
             C<ComboBox>(f, "cb_图片类型").SelectedIndex = 2;
             Assert.Equal(new Size(40, 20), C<PictureBox>(f, "pic_图片").Image.Size);
             C<Button>(f, "btn_删除图片").PerformClick();
+            C<ComboBox>(f, "cb_图片类型").SelectedIndex = 0;
+            C<ComboBox>(f, "cb_图片类型").SelectedIndex = 2;
+            Assert.Null(C<PictureBox>(f, "pic_图片").Image);
             Assert.Equal("", Ok(f));
             Assert.Equal(0, Pictures(s, "企业标志照片"));
         }
@@ -239,6 +244,30 @@ namespace Common.Tests
             Assert.Equal(1, Pictures(s, "质量认证附件"));
             Assert.Equal("JPEG", Db.Scalar("select 图片格式 from Supplier_Picture where 关联ID=@p0", s.供应商ID));
             Assert.Equal("", Reload(s).是否审核);
+
+            // each capture has a file of its own; one that saves nothing keeps the camera open
+            var paths = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < 2; i++)
+            {
+                var cam = new FrmD_图像采集();
+                With<FrmD_图像采集>(c => Later(() => c.btn_Ok.PerformClick()), () => cam.ShowDialog());
+                paths.Add(cam._ImagePath);
+            }
+            Assert.True(paths.Distinct().Count() == 2 && paths.All(System.IO.File.Exists));
+            string start = global_Set.AppStartPath;
+            global_Set.AppStartPath = "/no-such-folder/";
+            f = Open("修改", Reload(s));
+            try
+            {
+                PictureTab(f);
+                C<ComboBox>(f, "cb_图片类型").SelectedIndex = 2;
+                bool open = false;
+                Assert.StartsWith("获得图片过程 未能采集到图片", With<FrmD_图像采集>(c => Later(() => { c.btn_Ok.PerformClick(); open = c.Visible; c.Close(); }),
+                    () => C<Button>(f, "btn_连接图像采集设备").PerformClick()));
+                Assert.True(open);
+                Assert.Null(C<PictureBox>(f, "pic_图片").Image);
+            }
+            finally { global_Set.AppStartPath = start; f.Dispose(); }
         }
 
         [Fact]
