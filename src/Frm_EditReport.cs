@@ -107,7 +107,7 @@ namespace Common
             _reportList.Add("转账支票会计凭证套打模板F", "转账支票会计凭证套打模板F.rpt");
             _reportList.Add("送达回证", "送达回证.rpt");
             _reportList.Add("退款书", "退款书.rpt");
-            _reportList.Add("七类基础数据", "基层追加预算后使用会计凭证套打模板B.rpt");
+            _reportList.Add("七类基础数据", "七类基础数据.rpt");
             _reportList.Add("直接支付会计凭证套打模板A", "直接支付会计凭证套打模板A.rpt");
             _reportList.Add("直接支付会计凭证套打模板B", "直接支付会计凭证套打模板B.rpt");
             _reportList.Add("直接支付会计凭证套打模板C", "直接支付会计凭证套打模板C.rpt");

@@ -141,9 +141,9 @@ namespace Common
                     frmExport.ShowDialog();
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 

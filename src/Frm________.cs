@@ -158,7 +158,7 @@ namespace Common
             string path = global_Set.ReportPath + "\\" + o.FileID + ".frx";
             if (!System.IO.File.Exists(path)) return "该报表模版文件不存在" + path;
 
-            if (MessageBox.Show("您确定要使用本地文件更新服务器上的模版文件吗？" + o.报表名称, "上传报表", MessageBoxButtons.OKCancel) != DialogResult.OK) return "";
+            if (MessageBox.Show("您确定要使用本地文件更新服务器上的模版文件吗？" + o.报表名称, "上传报表", MessageBoxButtons.OKCancel) != DialogResult.OK) return "已取消上传";
 
             try
             {

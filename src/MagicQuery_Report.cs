@@ -283,9 +283,9 @@ namespace Common
             {
                 this._is显示查询按钮 = value;
                 this.btn_查询.Visible = this._is显示查询按钮;
-                // This width applies in either orientation, because the setter does not check
-                // is横向.
-                this.panel_Right.Width = this._is显示查询按钮 ? 170 : 63;
+                // The right panel holds the buttons only in horizontal mode; vertical mode keeps it
+                // at 0.
+                if (this._is横向) this.panel_Right.Width = this._is显示查询按钮 ? 170 : 63;
             }
         }
 
@@ -547,7 +547,7 @@ namespace Common
         {
             if (this._GridppReport_Using == null) return;
 
-            this.btn_查询.SubItems.Clear();
+            this.menu_增加条件.Items.Clear();
 
             grproLib.IGRColumn gridColumn;
             grproLib.IGRField gridField = null;
@@ -717,9 +717,9 @@ namespace Common
             IGRColumn gridColumn = this._GridppReport_Using.ColumnByName(_DisplayViewer_Using.SelColumnName);
             grproLib.IGRField gridField = this._GridppReport_Using.FieldByName(_DisplayViewer_Using.SelColumnName);
 
-            if ((gridColumn.Tag != null && gridColumn.Tag.Contains("#gpr-DisableSearch")) || gridField == null || gridField.Value == null)
+            if (gridColumn == null || (gridColumn.Tag != null && gridColumn.Tag.Contains("#gpr-DisableSearch")) || gridField == null || gridField.Value == null)
             {
-                string sTmp = gridColumn.Name == "" ? "当前行" : gridColumn.Name;
+                string sTmp = gridColumn == null || gridColumn.Name == "" ? "当前行" : gridColumn.Name;
 
                 MessageBox.Show(sTmp + "行是空值或者类型错误!");
                 return;

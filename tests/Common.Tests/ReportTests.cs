@@ -354,6 +354,9 @@ namespace Common.Tests
             });
             Assert.Equal(new[] { "甲", "乙", "丙" }, Names(fm));   // 数量>=4 or 名称<>'乙'
             Assert.Equal("(1=1   and  数量 >= 4 or 名称<>'乙')", "(1=1" + mq.getWhere().Substring(1));
+            // a right-click off the columns leaves no column to query
+            Call(F<AxgrproLib.AxGRDisplayViewer>(fm, "grid_view"), "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0));
+            Assert.StartsWith("当前行行是空值或者类型错误!", Db.CloseBoxes(() => rightMenu.Items.Cast<ToolStripItem>().First(i => i.Text == "本列查询 不等于").PerformClick()).Single());
 
             // a wrong number is refused by the dialog
             var boxes = When<Frm_添加条件_Report>(() => menu.Items[1].PerformClick(), d =>
@@ -436,6 +439,15 @@ namespace Common.Tests
             {
                 Assert.Equal("编辑报表：公单", e.Text);
                 Assert.Equal(dir + @"\公单.rpt", e._reportPath);
+                e.Close();
+            });
+
+            // 七类基础数据 is a template of its own
+            File.WriteAllText(Path.Combine(dir, "七类基础数据.rpt"), "<Report Title=\"七类基础数据\" />");
+            list.SelectedItem = "七类基础数据";
+            When<FrmI_EditReport>(() => F<Button>(fm, "btn_编辑报表").PerformClick(), e =>
+            {
+                Assert.Equal(dir + @"\七类基础数据.rpt", e._reportPath);
                 e.Close();
             });
         }
