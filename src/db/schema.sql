@@ -12,7 +12,7 @@ do $$ begin
     create operator + (leftarg = text, rightarg = text, function = text_concat);
 exception when duplicate_function then null; end $$;
 
--- ===== Build: reports, files, operators =====
+-- ===== Reports, files, operators =====
 create table if not exists CustomReport (
     ReportID serial primary key, 报表名称 varchar(100), 报表类型 varchar(20), 备注 text, 参数sql text,
     明细网格sql text, FileID varchar(20), 已停用 int not null default 0, 创建时间 timestamp);
