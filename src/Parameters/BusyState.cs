@@ -34,8 +34,8 @@ namespace Parameters
     {
         public static BusyType TestBusy(BusyState_功能 功能, int 票ID)
         {
-            int i = 0;
-            return TestBusy(功能, 票ID, ref i);
+            int int_占用票ID = 0;
+            return TestBusy(功能, 票ID, ref int_占用票ID);
         }
 
         /// <summary>功能被占着时，int_占用票ID 得到所占的票ID。</summary>
