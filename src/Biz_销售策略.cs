@@ -1621,44 +1621,44 @@ namespace Common
             string today = "100";
             for (int i = 0; i < active_dates.Length; i++)
             {
-                string tmp = active_dates[i];
+                string str_活动日 = active_dates[i];
 
                 // When the type contains "选择", tokens are weekdays, "1" = Monday through "7" =
                 // Sunday, matched against Database_Date. Otherwise tokens are days of the month,
                 // matched against the server time. Example: "1,15" on the 15th sets today to "1".
                 if (Frame.global_Set.sVipDays_Type.Contains("选择"))
                 {
-                    if (Frame.global_Set.Database_Date.DayOfWeek == DayOfWeek.Monday && tmp == "1")
+                    if (Frame.global_Set.Database_Date.DayOfWeek == DayOfWeek.Monday && str_活动日 == "1")
                     {
                         today = "1";
                         break;
                     }
-                    else if (Frame.global_Set.Database_Date.DayOfWeek == DayOfWeek.Tuesday && tmp == "2")
+                    else if (Frame.global_Set.Database_Date.DayOfWeek == DayOfWeek.Tuesday && str_活动日 == "2")
                     {
                         today = "1";
                         break;
                     }
-                    else if (Frame.global_Set.Database_Date.DayOfWeek == DayOfWeek.Wednesday && tmp == "3")
+                    else if (Frame.global_Set.Database_Date.DayOfWeek == DayOfWeek.Wednesday && str_活动日 == "3")
                     {
                         today = "1";
                         break;
                     }
-                    else if (Frame.global_Set.Database_Date.DayOfWeek == DayOfWeek.Thursday && tmp == "4")
+                    else if (Frame.global_Set.Database_Date.DayOfWeek == DayOfWeek.Thursday && str_活动日 == "4")
                     {
                         today = "1";
                         break;
                     }
-                    else if (Frame.global_Set.Database_Date.DayOfWeek == DayOfWeek.Friday && tmp == "5")
+                    else if (Frame.global_Set.Database_Date.DayOfWeek == DayOfWeek.Friday && str_活动日 == "5")
                     {
                         today = "1";
                         break;
                     }
-                    else if (Frame.global_Set.Database_Date.DayOfWeek == DayOfWeek.Saturday && tmp == "6")
+                    else if (Frame.global_Set.Database_Date.DayOfWeek == DayOfWeek.Saturday && str_活动日 == "6")
                     {
                         today = "1";
                         break;
                     }
-                    else if (Frame.global_Set.Database_Date.DayOfWeek == DayOfWeek.Sunday && tmp == "7")
+                    else if (Frame.global_Set.Database_Date.DayOfWeek == DayOfWeek.Sunday && str_活动日 == "7")
                     {
                         today = "1";
                         break;
@@ -1667,7 +1667,7 @@ namespace Common
                 else
                 {
                     string str_日期 = now.Day.ToString();
-                    if (str_日期 == tmp)
+                    if (str_日期 == str_活动日)
                     {
                         today = "1";
                         break;
