@@ -326,10 +326,10 @@ namespace Common
                 }
 
 
-                string tmp = CommonBiz.IsOk_品种控制_原因(oCustomerP, oZiZhi, zhang.商品ID);
-                if (tmp != "")
+                string str_原因 = CommonBiz.IsOk_品种控制_原因(oCustomerP, oZiZhi, zhang.商品ID);
+                if (str_原因 != "")
                 {
-                    dic_not.Add(zhang.订单帐ID, tmp);
+                    dic_not.Add(zhang.订单帐ID, str_原因);
                     continue;
                 }
 
