@@ -150,23 +150,23 @@ namespace Common
                 {
                     if (_add_space)
                     {
-                        Parameters.o_Small_Items[] os1 = new o_Small_Items[os.objs.Length + 1];
+                        Parameters.o_Small_Items[] os_带空行 = new o_Small_Items[os.objs.Length + 1];
 
                         // Copying from index 1 leaves slot 0 for the blank entry. For example, 5
                         // rows give 6, with the query rows at 1 to 5.
-                        os.objs.CopyTo(os1, 1);
+                        os.objs.CopyTo(os_带空行, 1);
 
-                        Parameters.o_Small_Items o1 = new Parameters.o_Small_Items();
+                        Parameters.o_Small_Items o_空行 = new Parameters.o_Small_Items();
 
-                        o1.MainID = 0;
+                        o_空行.MainID = 0;
                         // MainID 0, 序号 -1 and an empty name mark the blank entry.
-                        o1.序号 = -1;
-                        o1.名称 = "";
-                        o1.类别 = _option;
+                        o_空行.序号 = -1;
+                        o_空行.名称 = "";
+                        o_空行.类别 = _option;
 
-                        os1[0] = o1;
+                        os_带空行[0] = o_空行;
 
-                        this.DataSource = os1;
+                        this.DataSource = os_带空行;
                     }
                     else this.DataSource = os.objs;
                 }
@@ -196,9 +196,9 @@ namespace Common
                     {
                         // The blank entry has 仓库ID 0 and no name, and it is listed before the
                         // query rows.
-                        Parameters.o_Lib o1 = new Parameters.o_Lib();
-                        o1.仓库ID = 0;
-                        ol.Add(o1);
+                        Parameters.o_Lib o_空行 = new Parameters.o_Lib();
+                        o_空行.仓库ID = 0;
+                        ol.Add(o_空行);
                         this.DisplayMember = "仓库名称";
                         this.ValueMember = "仓库ID";
 
@@ -228,9 +228,9 @@ namespace Common
 
                     if (_add_space)
                     {
-                        Parameters.o_Lib o1 = new Parameters.o_Lib();
-                        o1.仓库ID = 0;
-                        ol.Add(o1);
+                        Parameters.o_Lib o_空行 = new Parameters.o_Lib();
+                        o_空行.仓库ID = 0;
+                        ol.Add(o_空行);
                     }
 
                     foreach (Parameters.o_Lib o in os.objs)
@@ -342,16 +342,16 @@ namespace Common
                 {
                     if (_add_space)
                     {
-                        Parameters.o_Dept[] os1 = new o_Dept[os.objs.Length + 1];
+                        Parameters.o_Dept[] os_带空行 = new o_Dept[os.objs.Length + 1];
 
-                        os.objs.CopyTo(os1, 1);
+                        os.objs.CopyTo(os_带空行, 1);
 
-                        Parameters.o_Dept o1 = new Parameters.o_Dept();
+                        Parameters.o_Dept o_空行 = new Parameters.o_Dept();
 
                         // The blank department is a default-constructed object at index 0.
-                        os1[0] = o1;
+                        os_带空行[0] = o_空行;
 
-                        this.DataSource = os1;
+                        this.DataSource = os_带空行;
                     }
                     else this.DataSource = os.objs;
                 }
@@ -468,10 +468,10 @@ namespace Common
 
                 str = str + " and 作废=0";
 
-                DataSet ds1 = new Parameters.db_Finance_ZiChan().SelectByCond(str);
+                DataSet ds = new Parameters.db_Finance_ZiChan().SelectByCond(str);
 
                 // Binds the first table of the returned DataSet.
-                this.DataSource = ds1 != null?ds1.Tables[0]:null;
+                this.DataSource = ds != null?ds.Tables[0]:null;
 
                 this.ValueMember = "MainID";
                 this.DisplayMember = "名称";
@@ -493,9 +493,9 @@ namespace Common
                 // The parentheses make " and 作废=0" apply to the whole condition.
                 str = "select * from " + Frame.global_SubTable_Name.Finance_ZiChan.ToString() + " where (" + str + ") and 作废=0";
 
-                DataSet ds1 = new Parameters.db_Finance_ZiChan().SelectByCond(str);
+                DataSet ds = new Parameters.db_Finance_ZiChan().SelectByCond(str);
 
-                this.DataSource = ds1 != null ? ds1.Tables[0] : null;
+                this.DataSource = ds != null ? ds.Tables[0] : null;
 
                 this.ValueMember = "MainID";
                 this.DisplayMember = "名称";
@@ -509,9 +509,9 @@ namespace Common
 
                 str = "select * from " + Frame.global_SubTable_Name.Finance_ZiChan.ToString() + " where (" + str + ") and 作废=0";
 
-                DataSet ds1 = new Parameters.db_Finance_ZiChan().SelectByCond(str);
+                DataSet ds = new Parameters.db_Finance_ZiChan().SelectByCond(str);
 
-                this.DataSource = ds1 != null ? ds1.Tables[0] : null;
+                this.DataSource = ds != null ? ds.Tables[0] : null;
 
                 this.ValueMember = "MainID";
                 this.DisplayMember = "名称";
