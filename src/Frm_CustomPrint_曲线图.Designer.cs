@@ -171,9 +171,9 @@ namespace Common
             this.Name = "Frm_CustomPrint_曲线图";
             this.Text = "";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmQ_采购曲线图_FormClosed);
-            this.Load += new System.EventHandler(this.FrmQ_采购曲线图_Load);
-            this.Resize += new System.EventHandler(this.FrmQ_采购曲线图_Resize);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_CustomPrint_曲线图_FormClosed);
+            this.Load += new System.EventHandler(this.Frm_CustomPrint_曲线图_Load);
+            this.Resize += new System.EventHandler(this.Frm_CustomPrint_曲线图_Resize);
             this.panel_Top.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);
             this.panel_Main.ResumeLayout(false);

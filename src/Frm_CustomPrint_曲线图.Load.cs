@@ -8,7 +8,7 @@ namespace Common
         /// <summary>
         /// 创建报表对象并挂到显示控件上；显示控件刷新时由 gReport_Initialize 加载模板、查询数据
         /// </summary>
-        private void FrmQ_采购曲线图_Load(object sender, EventArgs e)
+        private void Frm_CustomPrint_曲线图_Load(object sender, EventArgs e)
         {
             //报表模板为下载到本地的 {FileID}.frx
             _ReportFile = global_Set.ReportPath + "\\" + _oCustomReport.FileID + ".frx";

@@ -156,7 +156,7 @@ namespace Common
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmQ_采购曲线图_Resize(object sender, EventArgs e)
+        private void Frm_CustomPrint_曲线图_Resize(object sender, EventArgs e)
         {
             // Resizes before initialisation completes are ignored. A failing refresh is swallowed
             // so that resizing never raises an error.
@@ -249,7 +249,7 @@ namespace Common
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmQ_采购曲线图_FormClosed(object sender, FormClosedEventArgs e)
+        private void Frm_CustomPrint_曲线图_FormClosed(object sender, FormClosedEventArgs e)
         {
         }
         #endregion
