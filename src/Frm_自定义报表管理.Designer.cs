@@ -337,7 +337,7 @@ namespace Common
             this.Font = new System.Drawing.Font("宋体", 10.5F);
             this.Name = "Frm_自定义报表管理";
             this.Text = "";
-            this.Load += new System.EventHandler(this.Frm_EditReport_Load);
+            this.Load += new System.EventHandler(this.Frm_自定义报表管理_Load);
             this.panel_Close.ResumeLayout(false);
             this.panel_Top.ResumeLayout(false);
             this.panel_Main.ResumeLayout(false);

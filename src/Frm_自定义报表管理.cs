@@ -15,7 +15,7 @@ namespace Common
             InitializeComponent();
         }
 
-        private void Frm_EditReport_Load(object sender, EventArgs e)
+        private void Frm_自定义报表管理_Load(object sender, EventArgs e)
         {
             // Only the designer columns show. Cells["ReportID"] depends on the column named
             // ReportID.
