@@ -469,7 +469,7 @@ namespace Common
             this.Font = new System.Drawing.Font("宋体", 10.5F);
             this.Name = "Frm_LoadExcel_经营科目";
             this.Text = "";
-            this.Load += new System.EventHandler(this.Frm_LoadExcel_商品资料_Load);
+            this.Load += new System.EventHandler(this.Frm_LoadExcel_经营科目_Load);
             this.panel_Close.ResumeLayout(false);
             this.panel_Top.ResumeLayout(false);
             this.panel_Main.ResumeLayout(false);

@@ -27,7 +27,7 @@ namespace Common
         /// With column generation off, only the designer columns appear, bound through
         /// DataPropertyName. Other source columns stay hidden.
         /// </summary>
-        private void Frm_LoadExcel_商品资料_Load(object sender, EventArgs e)
+        private void Frm_LoadExcel_经营科目_Load(object sender, EventArgs e)
         {
             //数据表格设置自动生成列为false
             dgv_Main.AutoGenerateColumns = false;
