@@ -122,7 +122,7 @@ namespace Common
             this.list_报表显示名称.Name = "list_报表显示名称";
             this.list_报表显示名称.Size = new System.Drawing.Size(349, 242);
             this.list_报表显示名称.TabIndex = 4;
-            this.list_报表显示名称.DoubleClick += new System.EventHandler(this.listBox1_DoubleClick);
+            this.list_报表显示名称.DoubleClick += new System.EventHandler(this.list_报表显示名称_DoubleClick);
             // 
             // btn_上传报表
             // 

@@ -235,7 +235,7 @@ namespace Common
         /// <summary>
         /// 双击编辑
         /// </summary>
-        private void listBox1_DoubleClick(object sender, EventArgs e)
+        private void list_报表显示名称_DoubleClick(object sender, EventArgs e)
         {
             // Double-click goes through the edit button so that it runs the same selection and
             // file checks.
