@@ -235,7 +235,7 @@ namespace Common
             this.StartPosition = System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
             this.Text = "";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_CheckLib_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_ReportManage_FormClosed);
             this.Load += new System.EventHandler(this.Frm_ReportManage_Load);
             this.panel_Close.ResumeLayout(false);
             this.panel_Top.ResumeLayout(false);

@@ -147,7 +147,7 @@ namespace Common
             }
         }
 
-        private void Frm_CheckLib_FormClosed(object sender, FormClosedEventArgs e)
+        private void Frm_ReportManage_FormClosed(object sender, FormClosedEventArgs e)
         {
         }
 
