@@ -123,7 +123,7 @@ namespace Common
             this.lstv_历史盘点.TileSize = new System.Drawing.Size(225, 100);
             this.lstv_历史盘点.UseCompatibleStateImageBehavior = false;
             this.lstv_历史盘点.View = System.Windows.Forms.View.Tile;
-            this.lstv_历史盘点.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lstv_草稿_MouseDoubleClick);
+            this.lstv_历史盘点.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lstv_历史盘点_MouseDoubleClick);
             // 
             // columnHeader1
             // 

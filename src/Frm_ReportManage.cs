@@ -78,7 +78,7 @@ namespace Common
             }  
         }
 
-        private void lstv_草稿_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void lstv_历史盘点_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             btn_打开.PerformClick();
         }
