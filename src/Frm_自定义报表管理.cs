@@ -130,17 +130,17 @@ namespace Common
             Parameters.o_CustomReport o = Parameters.biz_CustomReport.Query_oByID(int_ReportID.ToString());
             if (o == null) return "没有找到指定编号的报表" + int_ReportID;
 
-            Parameters.o_Files o2 = Parameters.biz_Files.Query_oByID(o.FileID.ToString());
-            if (o2 == null) return "没有找到指定编号的报表文件" + o.FileID;
+            Parameters.o_Files oFile = Parameters.biz_Files.Query_oByID(o.FileID.ToString());
+            if (oFile == null) return "没有找到指定编号的报表文件" + o.FileID;
 
             try
             {
-                string path = global_Set.ReportPath + "\\" + o2.FileID + ".frx";
+                string path = global_Set.ReportPath + "\\" + oFile.FileID + ".frx";
 
                 // File.Delete does not throw when the file is absent, so a first download works;
                 // any IO error is returned as a message prefixed with the report name.
                 System.IO.File.Delete(path);
-                System.IO.File.WriteAllBytes(path, o2.数据);
+                System.IO.File.WriteAllBytes(path, oFile.数据);
 
                 return "";
             }
@@ -164,18 +164,18 @@ namespace Common
             {
                 byte[] bys = System.IO.File.ReadAllBytes(path);
 
-                Parameters.o_Files o2 = new Parameters.o_Files();
-                o2.关联类型 = "报表模版";
-                o2.文件名称 = o.报表名称;
-                o2.数据 = bys;
-                o2.文件格式 = "frx";
+                Parameters.o_Files oFile = new Parameters.o_Files();
+                oFile.关联类型 = "报表模版";
+                oFile.文件名称 = o.报表名称;
+                oFile.数据 = bys;
+                oFile.文件格式 = "frx";
                 // FileID is held as a string here. A non-numeric value makes int.Parse throw, and
                 // the catch below turns that into the returned message.
-                o2.FileID = int.Parse(o.FileID);
+                oFile.FileID = int.Parse(o.FileID);
 
                 // Modify only updates an existing file record, and false is reported as that
                 // record being gone. Upload never creates a new record.
-                if(!Parameters.biz_Files.Modify(o2)) throw new Exception ("服务器上该编号的报表模版文件已不存在");
+                if(!Parameters.biz_Files.Modify(oFile)) throw new Exception ("服务器上该编号的报表模版文件已不存在");
 
                 return "";
             }
@@ -196,10 +196,10 @@ namespace Common
             string cond = "1=1";
             if (!chk_显示停用报表.Checked) cond += " and 已停用=0";
 
-            Parameters.os_CustomReport oo = Parameters.biz_CustomReport.Query_osByCond(cond);
-            if (oo == null) return;
+            Parameters.os_CustomReport os = Parameters.biz_CustomReport.Query_osByCond(cond);
+            if (os == null) return;
 
-            dgv_Main.DataSource = oo.objs;
+            dgv_Main.DataSource = os.objs;
 
             // For example, 12 rows show "共计 12 条记录".
             txt_合计.Text = "共计 " + dgv_Main.Rows.Count + " 条记录";
