@@ -308,8 +308,6 @@ namespace Common
                     panel_Bottom.Height = bttHeight;
 
                     Control p;
-                    Control parent1 = this.btn_添加条件;
-                    Control parent2 = this.btn_查询;
                     this.btn_查询.Parent = p = panel_Bottom;
                     this.btn_添加条件.Parent = p;
 
@@ -327,8 +325,6 @@ namespace Common
                     panel_Right.Width = this._is显示查询按钮 ? 170 : 63;
 
                     Control p;
-                    Control parent1 = this.btn_添加条件;
-                    Control parent2 = this.btn_查询;
                     this.btn_查询.Parent = p = panel_Right;
                     this.btn_添加条件.Parent = p;
 
@@ -710,9 +706,6 @@ namespace Common
             if (this._GridppReport_Using == null) return;
 
             string cmd = ((ToolStripMenuItem)sender).Text;
-
-            int row1 = this._Frm_新条件._iDgv当前行;
-            int col = this._Frm_新条件._iDgv当前列;
 
             IGRColumn gridColumn = this._GridppReport_Using.ColumnByName(_DisplayViewer_Using.SelColumnName);
             grproLib.IGRField gridField = this._GridppReport_Using.FieldByName(_DisplayViewer_Using.SelColumnName);
