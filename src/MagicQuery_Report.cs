@@ -698,7 +698,7 @@ namespace Common
             if (this._GridppReport_Using == null || this._DisplayViewer_Using == null) return;
 
             if (e.button != GRMouseButton.grmbRight) return;
-            this.menu_Dgv右键菜单.Show((int)e.xPos, (int)e.yPos);
+            this.menu_Dgv右键菜单.Show(e.xPos, e.yPos);
         }
 
         private void 本列查询等于_Click(object sender, EventArgs e)
