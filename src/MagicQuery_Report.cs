@@ -582,8 +582,7 @@ namespace Common
             }
 
             //菜单分隔
-            ToolStripSeparator sParent = new ToolStripSeparator();
-            this.menu_增加条件.Items.Add(sParent);
+            this.menu_增加条件.Items.Add(new ToolStripSeparator());
 
             ToolStripMenuItem menuTmpOR = new ToolStripMenuItem();
             menuTmpOR.Name = "dynamic_分割_或";
