@@ -105,9 +105,9 @@ namespace Common
                 //是否显示数据值
                 gReport.ControlByName("Chart").AsChart.ValueVisible = _IsShowValue;
                 //设置数据值标题
-                for (short rowIndex=0;rowIndex<列数;rowIndex++)//列
+                for (short colIndex=0;colIndex<列数;colIndex++)//列
                 {
-                    gReport.ControlByName("Chart").AsChart.set_SeriesLabel(rowIndex, dsDetail.Tables[0].Columns[rowIndex].ColumnName.ToString());//系列标题
+                    gReport.ControlByName("Chart").AsChart.set_SeriesLabel(colIndex, dsDetail.Tables[0].Columns[colIndex].ColumnName.ToString());//系列标题
                 }
                 //如果按多个列数，需要显示出系列标题
                 if (列数 <= 1)
