@@ -1,661 +1,436 @@
 using System;
-using System.Drawing;
+using System.Data;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.Editors.DateTimeAdv;
 using Frame;
+using Frame.Database;
+using Frame.MyControls;
+using Parameters;
+
 namespace Common
 {
-    public partial class FrmD_InputCustomer_P : Frame.FrmBaseDialog
+    /// <summary>
+    /// 批发顾客录入窗口：新增、修改、查看（证照、联系、付款、四步审核签字、客户人员）
+    /// </summary>
+    public partial class FrmD_InputCustomer_P : FrmBaseDialog
     {
-		/// <summary>
-		/// Sign-off and amount fields start read-only; names and captions come from StringTable.
-		/// </summary>
-		private void InitializeComponentPart3()
-		{
-			((Control)this.txt_财务部审核意见).TabIndex = 293;
-			this.txt_财务部签名.allowDown = true;
-			this.txt_财务部签名.allowEnter = true;
-			this.txt_财务部签名.AllowNegative = true;
-			this.txt_财务部签名.allowUp = true;
-			((Control)this.txt_财务部签名).BackColor = SystemColors.Window;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_财务部签名).Border.Class = StringTable.Get(8564);
-			this.txt_财务部签名.DecimalPlaces = 0;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_财务部签名).FocusHighlightEnabled = true;
-			((Control)this.txt_财务部签名).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.txt_财务部签名.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_财务部签名.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_财务部签名).Location = new Point(0x25A, 0x13B);
-			((Control)this.txt_财务部签名).Name = StringTable.Get(10072);
-			((TextBoxBase)this.txt_财务部签名).ReadOnly = true;
-			((Control)this.txt_财务部签名).Size = new Size(0x54, 0x15);
-			((Control)this.txt_财务部签名).TabIndex = 0x126;
-			this.lb_财务部签日期.AutoSize = true;
-			this.lb_财务部签日期.BackColor = Color.Transparent;
-			this.lb_财务部签日期.Enabled = false;
-			this.lb_财务部签日期.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_财务部签日期.Location = new Point(0x2A4, 0x13F);
-			((Control)this.lb_财务部签日期).Name = StringTable.Get(10094);
-			this.lb_财务部签日期.Size = new Size(41, 12);
-			this.lb_财务部签日期.TabIndex = 0x144;
-			this.lb_财务部签日期.Text = StringTable.Get(8752);
-			this.lb_财务部签日期.TextAlign = ContentAlignment.MiddleRight;
-			this.lb_审批意见.AutoSize = true;
-			this.lb_审批意见.BackColor = Color.Transparent;
-			this.lb_审批意见.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_审批意见.Location = new Point(0x11, 0x156);
-			((Control)this.lb_审批意见).Name = StringTable.Get(10116);
-			this.lb_审批意见.Size = new Size(0x59, 12);
-			this.lb_审批意见.TabIndex = 0x145;
-			this.lb_审批意见.Text = StringTable.Get(10134);
-			this.lb_审批意见.TextAlign = ContentAlignment.MiddleRight;
-			this.txt_审批意见.allowDown = true;
-			this.txt_审批意见.allowEnter = true;
-			this.txt_审批意见.AllowNegative = true;
-			this.txt_审批意见.allowUp = true;
-			((Control)this.txt_审批意见).BackColor = SystemColors.Window;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_审批意见).Border.Class = StringTable.Get(8564);
-			this.txt_审批意见.DecimalPlaces = 0;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_审批意见).FocusHighlightEnabled = true;
-			((Control)this.txt_审批意见).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.txt_审批意见.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_审批意见.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_审批意见).Location = new Point(108, 0x152);
-			((TextBoxBase)this.txt_审批意见).MaxLength = 50;
-			((Control)this.txt_审批意见).Name = StringTable.Get(10152);
-			((TextBoxBase)this.txt_审批意见).ReadOnly = true;
-			((Control)this.txt_审批意见).Size = new Size(0x1BA, 0x15);
-			((Control)this.txt_审批意见).TabIndex = 0x128;
-			this.txt_审批签名.allowDown = true;
-			this.txt_审批签名.allowEnter = true;
-			this.txt_审批签名.AllowNegative = true;
-			this.txt_审批签名.allowUp = true;
-			((Control)this.txt_审批签名).BackColor = SystemColors.Window;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_审批签名).Border.Class = StringTable.Get(8564);
-			this.txt_审批签名.DecimalPlaces = 0;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_审批签名).FocusHighlightEnabled = true;
-			((Control)this.txt_审批签名).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.txt_审批签名.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_审批签名.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_审批签名).Location = new Point(0x25A, 0x152);
-			((TextBoxBase)this.txt_审批签名).MaxLength = 4;
-			((Control)this.txt_审批签名).Name = StringTable.Get(10172);
-			((TextBoxBase)this.txt_审批签名).ReadOnly = true;
-			((Control)this.txt_审批签名).Size = new Size(0x54, 0x15);
-			((Control)this.txt_审批签名).TabIndex = 0x129;
-			this.lb_审批签日期.AutoSize = true;
-			this.lb_审批签日期.BackColor = Color.Transparent;
-			this.lb_审批签日期.Enabled = false;
-			this.lb_审批签日期.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_审批签日期.Location = new Point(0x2A4, 0x156);
-			((Control)this.lb_审批签日期).Name = StringTable.Get(10192);
-			this.lb_审批签日期.Size = new Size(41, 12);
-			this.lb_审批签日期.TabIndex = 0x146;
-			this.lb_审批签日期.Text = StringTable.Get(8752);
-			this.lb_审批签日期.TextAlign = ContentAlignment.MiddleRight;
-			this.lb_填报人.AutoSize = true;
-			this.lb_填报人.BackColor = Color.Transparent;
-			this.lb_填报人.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_填报人.Location = new Point(0x1AB, 0x67);
-			((Control)this.lb_填报人).Name = StringTable.Get(10212);
-			this.lb_填报人.Size = new Size(41, 12);
-			this.lb_填报人.TabIndex = 0x147;
-			this.lb_填报人.Text = StringTable.Get(10228);
-			this.lb_填报人.TextAlign = ContentAlignment.MiddleRight;
-			this.lb_应收额.AutoSize = true;
-			this.lb_应收额.BackColor = Color.Transparent;
-			this.lb_应收额.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_应收额.Location = new Point(0xCD, 0x177);
-			((Control)this.lb_应收额).Name = StringTable.Get(10238);
-			this.lb_应收额.Size = new Size(41, 12);
-			this.lb_应收额.TabIndex = 0x148;
-			this.lb_应收额.Text = StringTable.Get(10254);
-			this.lb_应收额.TextAlign = ContentAlignment.MiddleRight;
-			this.txt_应收额.allowDown = true;
-			this.txt_应收额.allowEnter = true;
-			this.txt_应收额.AllowNegative = true;
-			this.txt_应收额.allowUp = true;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_应收额).Border.Class = StringTable.Get(8564);
-			this.txt_应收额.DecimalPlaces = 0;
-			((Control)this.txt_应收额).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.txt_应收额.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_应收额.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_应收额).Location = new Point(0xF6, 0x173);
-			((Control)this.txt_应收额).Name = StringTable.Get(10264);
-			((TextBoxBase)this.txt_应收额).ReadOnly = true;
-			((Control)this.txt_应收额).Size = new Size(0x69, 0x15);
-			((Control)this.txt_应收额).TabIndex = 0x130;
-			this.lb_应付额.AutoSize = true;
-			this.lb_应付额.BackColor = Color.Transparent;
-			this.lb_应付额.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_应付额.Location = new Point(0x41, 0x177);
-			((Control)this.lb_应付额).Name = StringTable.Get(10282);
-			this.lb_应付额.Size = new Size(41, 12);
-			this.lb_应付额.TabIndex = 0x149;
-			this.lb_应付额.Text = StringTable.Get(10298);
-			this.lb_应付额.TextAlign = ContentAlignment.MiddleRight;
-			this.txt_应付额.allowDown = true;
-			this.txt_应付额.allowEnter = true;
-			this.txt_应付额.AllowNegative = true;
-			this.txt_应付额.allowUp = true;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_应付额).Border.Class = StringTable.Get(8564);
-			this.txt_应付额.DecimalPlaces = 0;
-			((Control)this.txt_应付额).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.txt_应付额.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_应付额.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_应付额).Location = new Point(108, 0x173);
-			((Control)this.txt_应付额).Name = StringTable.Get(10308);
-			((TextBoxBase)this.txt_应付额).ReadOnly = true;
-			((Control)this.txt_应付额).Size = new Size(0x61, 0x15);
-			((Control)this.txt_应付额).TabIndex = 0x12F;
-			this.lb_信用额度.AutoSize = true;
-			this.lb_信用额度.BackColor = Color.Transparent;
-			this.lb_信用额度.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_信用额度.Location = new Point(689, 0x177);
-			((Control)this.lb_信用额度).Name = StringTable.Get(10326);
-			this.lb_信用额度.Size = new Size(0x35, 12);
-			this.lb_信用额度.TabIndex = 0x14A;
-			this.lb_信用额度.Text = StringTable.Get(10344);
-			this.lb_信用额度.TextAlign = ContentAlignment.MiddleRight;
-			this.txt_信用额度.allowDown = true;
-			this.txt_信用额度.allowEnter = true;
-			this.txt_信用额度.AllowNegative = true;
-			this.txt_信用额度.allowUp = true;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_信用额度).Border.Class = StringTable.Get(8564);
-			this.txt_信用额度.DecimalPlaces = 0;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_信用额度).FocusHighlightColor = SystemColors.Control;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_信用额度).FocusHighlightEnabled = true;
-			((Control)this.txt_信用额度).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.txt_信用额度.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_信用额度.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_信用额度).Location = new Point(0x2EC, 0x173);
-			((Control)this.txt_信用额度).Name = StringTable.Get(10356);
-			((TextBoxBase)this.txt_信用额度).ReadOnly = true;
-			((Control)this.txt_信用额度).Size = new Size(0x69, 0x15);
-			((Control)this.txt_信用额度).TabIndex = 0x12D;
-			this.lb_医疗机构诊疗科目.AutoSize = true;
-			this.lb_医疗机构诊疗科目.BackColor = Color.Transparent;
-			this.lb_医疗机构诊疗科目.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_医疗机构诊疗科目.Location = new Point(5, 0xE8);
-			((Control)this.lb_医疗机构诊疗科目).Name = StringTable.Get(10376);
-			this.lb_医疗机构诊疗科目.Size = new Size(0x65, 12);
-			this.lb_医疗机构诊疗科目.TabIndex = 0x14B;
-			this.lb_医疗机构诊疗科目.Text = StringTable.Get(10402);
-			this.lb_医疗机构诊疗科目.TextAlign = ContentAlignment.MiddleRight;
-			this.txt_医疗机构诊疗科目.allowDown = true;
-			this.txt_医疗机构诊疗科目.allowEnter = true;
-			this.txt_医疗机构诊疗科目.AllowNegative = true;
-			this.txt_医疗机构诊疗科目.allowUp = true;
-			((Control)this.txt_医疗机构诊疗科目).BackColor = SystemColors.Window;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_医疗机构诊疗科目).Border.Class = StringTable.Get(8564);
-			this.txt_医疗机构诊疗科目.DecimalPlaces = 0;
-			((Control)this.txt_医疗机构诊疗科目).Enabled = false;
-			((Control)this.txt_医疗机构诊疗科目).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.txt_医疗机构诊疗科目.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_医疗机构诊疗科目.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_医疗机构诊疗科目).Location = new Point(0x6C, 0xE4);
-			((TextBoxBase)this.txt_医疗机构诊疗科目).MaxLength = 100;
-			((TextBoxBase)this.txt_医疗机构诊疗科目).Multiline = true;
-			((Control)this.txt_医疗机构诊疗科目).Name = StringTable.Get(10422);
-			((TextBoxBase)this.txt_医疗机构诊疗科目).ReadOnly = true;
-			((Control)this.txt_医疗机构诊疗科目).Size = new Size(0x2B6, 0x22);
-			((Control)this.txt_医疗机构诊疗科目).TabIndex = 0x12;
-			this.lb_委托书有效期.AutoSize = true;
-			this.lb_委托书有效期.BackColor = Color.Transparent;
-			this.lb_委托书有效期.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_委托书有效期.ForeColor = Color.Red;
-			this.lb_委托书有效期.Location = new Point(0x281, 0x51);
-			((Control)this.lb_委托书有效期).Name = StringTable.Get(10450);
-			this.lb_委托书有效期.Size = new Size(0x4D, 12);
-			this.lb_委托书有效期.TabIndex = 0x14D;
-			this.lb_委托书有效期.Text = StringTable.Get(10472);
-			this.lb_委托书有效期.TextAlign = ContentAlignment.MiddleRight;
-			this.lb_质保协议有效期.AutoSize = true;
-			this.lb_质保协议有效期.BackColor = Color.Transparent;
-			this.lb_质保协议有效期.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_质保协议有效期.ForeColor = Color.Red;
-			this.lb_质保协议有效期.Location = new Point(0x275, 0x67);
-			((Control)this.lb_质保协议有效期).Name = StringTable.Get(10488);
-			this.lb_质保协议有效期.Size = new Size(0x59, 12);
-			this.lb_质保协议有效期.TabIndex = 0x14E;
-			this.lb_质保协议有效期.Text = StringTable.Get(10512);
-			this.lb_质保协议有效期.TextAlign = ContentAlignment.MiddleRight;
-			this.lb_营业执照有效期.AutoSize = true;
-			this.lb_营业执照有效期.BackColor = Color.Transparent;
-			this.lb_营业执照有效期.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_营业执照有效期.ForeColor = Color.Black;
-			this.lb_营业执照有效期.Location = new Point(0x275, 0x21);
-			((Control)this.lb_营业执照有效期).Name = StringTable.Get(10530);
-			this.lb_营业执照有效期.Size = new Size(0x59, 12);
-			this.lb_营业执照有效期.TabIndex = 0x14F;
-			this.lb_营业执照有效期.Text = StringTable.Get(10554);
-			this.lb_营业执照有效期.TextAlign = ContentAlignment.MiddleRight;
-			this.lb_认证证书有效期.AutoSize = true;
-			this.lb_认证证书有效期.BackColor = Color.Transparent;
-			this.lb_认证证书有效期.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_认证证书有效期.ForeColor = Color.Black;
-			this.lb_认证证书有效期.Location = new Point(0x275, 0x39);
-			((Control)this.lb_认证证书有效期).Name = StringTable.Get(10572);
-			this.lb_认证证书有效期.Size = new Size(0x59, 12);
-			this.lb_认证证书有效期.TabIndex = 0x150;
-			this.lb_认证证书有效期.Text = StringTable.Get(10596);
-			this.lb_认证证书有效期.TextAlign = ContentAlignment.MiddleRight;
-			this.lb_付款预警天数.AutoSize = true;
-			this.lb_付款预警天数.BackColor = Color.Transparent;
-			this.lb_付款预警天数.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_付款预警天数.Location = new Point(0x1F7, 0x177);
-			((Control)this.lb_付款预警天数).Name = StringTable.Get(10614);
-			this.lb_付款预警天数.Size = new Size(0x4D, 12);
-			this.lb_付款预警天数.TabIndex = 0x151;
-			this.lb_付款预警天数.Text = StringTable.Get(10636);
-			this.lb_付款预警天数.TextAlign = ContentAlignment.MiddleRight;
-			this.txt_付款预警天数.allowDown = true;
-			this.txt_付款预警天数.allowEnter = true;
-			this.txt_付款预警天数.AllowNegative = true;
-			this.txt_付款预警天数.allowUp = true;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_付款预警天数).Border.Class = StringTable.Get(8564);
-			this.txt_付款预警天数.DecimalPlaces = 0;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_付款预警天数).FocusHighlightColor = SystemColors.Control;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_付款预警天数).FocusHighlightEnabled = true;
-			((Control)this.txt_付款预警天数).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.txt_付款预警天数.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_付款预警天数.InputType = TextNumBox.enumInputType.Any;
-			((Control)this.txt_付款预警天数).Location = new Point(0x249, 0x173);
-			((Control)this.txt_付款预警天数).Name = StringTable.Get(10652);
-			((TextBoxBase)this.txt_付款预警天数).ReadOnly = true;
-			((Control)this.txt_付款预警天数).Size = new Size(0x69, 0x15);
-			((Control)this.txt_付款预警天数).TabIndex = 0x12E;
-			this.panel_客户信息.BackColor = Color.Transparent;
-			this.panel_客户信息.Controls.Add(this.txt_帐号);
-			this.panel_客户信息.Controls.Add(this.lb_帐号);
-			this.panel_客户信息.Controls.Add(this.txt_许可证注册地址);
-			this.panel_客户信息.Controls.Add(this.lb_许可证注册地址);
-			this.panel_客户信息.Controls.Add(this.lb_详细地址);
-			this.panel_客户信息.Controls.Add(this.txt_详细地址);
-			this.panel_客户信息.Controls.Add(this.lb_负责人);
-			this.panel_客户信息.Controls.Add(this.txt_负责人);
-			this.panel_客户信息.Controls.Add(this.lb_联系人);
-			this.panel_客户信息.Controls.Add(this.txt_联系人);
-			this.panel_客户信息.Controls.Add(this.lb_联系电话);
-			this.panel_客户信息.Controls.Add(this.txt_联系电话);
-			this.panel_客户信息.Controls.Add(this.lb_开户行);
-			this.panel_客户信息.Controls.Add(this.txt_开户行);
-			this.panel_客户信息.Controls.Add(this.cb_销售区域);
-			this.panel_客户信息.Controls.Add(this.lb_所属区域);
-			this.panel_客户信息.Controls.Add(this.txt_营业执照法人);
-			this.panel_客户信息.Controls.Add(this.lb_营业执照法人);
-			this.panel_客户信息.Controls.Add(this.txt_营业执照注册资金);
-			this.panel_客户信息.Controls.Add(this.lb_营业执照注册资金);
-			this.panel_客户信息.Controls.Add(this.txt_营业执照经营方式);
-			this.panel_客户信息.Controls.Add(this.lb_营业执照经营方式);
-			this.panel_客户信息.Location = new Point(2, 0x39);
-			((Control)this.panel_客户信息).Name = StringTable.Get(10676);
-			this.panel_客户信息.Size = new Size(0x36D, 100);
-			this.panel_客户信息.TabIndex = 0x102;
-			this.txt_帐号.allowDown = true;
-			this.txt_帐号.allowEnter = true;
-			this.txt_帐号.AllowNegative = true;
-			this.txt_帐号.allowUp = true;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_帐号).Border.Class = StringTable.Get(8564);
-			this.txt_帐号.DecimalPlaces = 0;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_帐号).FocusHighlightEnabled = true;
-			((Control)this.txt_帐号).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			((Control)this.txt_帐号).ImeMode = ImeMode.Disable;
-			this.txt_帐号.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_帐号.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_帐号).Location = new Point(80, 0x4A);
-			((TextBoxBase)this.txt_帐号).MaxLength = 30;
-			((Control)this.txt_帐号).Name = StringTable.Get(10700);
-			((Control)this.txt_帐号).Size = new Size(0x15B, 0x15);
-			((Control)this.txt_帐号).TabIndex = 8;
-			this.lb_帐号.AutoSize = true;
-			this.lb_帐号.BackColor = Color.Transparent;
-			this.lb_帐号.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_帐号.ForeColor = Color.Black;
-			this.lb_帐号.Location = new Point(0x18, 0x4E);
-			((Control)this.lb_帐号).Name = StringTable.Get(10716);
-			this.lb_帐号.Size = new Size(0x35, 12);
-			this.lb_帐号.TabIndex = 0xAF;
-			this.lb_帐号.Text = StringTable.Get(10730);
-			this.lb_帐号.TextAlign = ContentAlignment.MiddleRight;
-			this.txt_许可证注册地址.allowDown = true;
-			this.txt_许可证注册地址.allowEnter = true;
-			this.txt_许可证注册地址.AllowNegative = true;
-			this.txt_许可证注册地址.allowUp = true;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_许可证注册地址).Border.Class = StringTable.Get(8564);
-			this.txt_许可证注册地址.DecimalPlaces = 0;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_许可证注册地址).FocusHighlightEnabled = true;
-			((Control)this.txt_许可证注册地址).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.txt_许可证注册地址.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_许可证注册地址.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_许可证注册地址).Location = new Point(80, 4);
-			((TextBoxBase)this.txt_许可证注册地址).MaxLength = 50;
-			((Control)this.txt_许可证注册地址).Name = StringTable.Get(10742);
-			((Control)this.txt_许可证注册地址).Size = new Size(0x15B, 0x15);
-			((Control)this.txt_许可证注册地址).TabIndex = 0;
-			this.lb_许可证注册地址.AutoSize = true;
-			this.lb_许可证注册地址.BackColor = Color.Transparent;
-			this.lb_许可证注册地址.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_许可证注册地址.ForeColor = Color.Red;
-			this.lb_许可证注册地址.Location = new Point(0x18, 8);
-			((Control)this.lb_许可证注册地址).Name = StringTable.Get(10768);
-			this.lb_许可证注册地址.Size = new Size(0x35, 12);
-			this.lb_许可证注册地址.TabIndex = 0x135;
-			this.lb_许可证注册地址.Text = StringTable.Get(10792);
-			this.lb_许可证注册地址.TextAlign = ContentAlignment.MiddleRight;
-			this.lb_详细地址.AutoSize = true;
-			this.lb_详细地址.BackColor = Color.Transparent;
-			this.lb_详细地址.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_详细地址.ForeColor = Color.Red;
-			this.lb_详细地址.Location = new Point(0x18, 0x1F);
-			((Control)this.lb_详细地址).Name = StringTable.Get(10804);
-			this.lb_详细地址.Size = new Size(0x35, 12);
-			this.lb_详细地址.TabIndex = 0xA7;
-			this.lb_详细地址.Text = StringTable.Get(10822);
-			this.lb_详细地址.TextAlign = ContentAlignment.MiddleRight;
-			this.txt_详细地址.allowDown = true;
-			this.txt_详细地址.allowEnter = true;
-			this.txt_详细地址.AllowNegative = true;
-			this.txt_详细地址.allowUp = true;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_详细地址).Border.Class = StringTable.Get(8564);
-			this.txt_详细地址.DecimalPlaces = 0;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_详细地址).FocusHighlightEnabled = true;
-			((Control)this.txt_详细地址).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.txt_详细地址.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_详细地址.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_详细地址).Location = new Point(80, 0x1B);
-			((TextBoxBase)this.txt_详细地址).MaxLength = 50;
-			((Control)this.txt_详细地址).Name = StringTable.Get(10834);
-			((Control)this.txt_详细地址).Size = new Size(0x15B, 0x15);
-			((Control)this.txt_详细地址).TabIndex = 2;
-			this.lb_负责人.AutoSize = true;
-			this.lb_负责人.BackColor = Color.Transparent;
-			this.lb_负责人.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_负责人.ForeColor = Color.Black;
-			this.lb_负责人.Location = new Point(0x1CD, 0x4E);
-			((Control)this.lb_负责人).Name = StringTable.Get(10854);
-			this.lb_负责人.Size = new Size(41, 12);
-			this.lb_负责人.TabIndex = 0xA8;
-			this.lb_负责人.Text = StringTable.Get(10870);
-			this.lb_负责人.TextAlign = ContentAlignment.MiddleRight;
-			this.txt_负责人.allowDown = true;
-			this.txt_负责人.allowEnter = true;
-			this.txt_负责人.AllowNegative = true;
-			this.txt_负责人.allowUp = true;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_负责人).Border.Class = StringTable.Get(8564);
-			this.txt_负责人.DecimalPlaces = 0;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_负责人).FocusHighlightEnabled = true;
-			((Control)this.txt_负责人).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.txt_负责人.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_负责人.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_负责人).Location = new Point(0x1F9, 0x4A);
-			((TextBoxBase)this.txt_负责人).MaxLength = 4;
-			((Control)this.txt_负责人).Name = StringTable.Get(10880);
-			((Control)this.txt_负责人).Size = new Size(0x87, 0x15);
-			((Control)this.txt_负责人).TabIndex = 9;
-			this.lb_联系人.AutoSize = true;
-			this.lb_联系人.BackColor = Color.Transparent;
-			this.lb_联系人.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_联系人.ForeColor = Color.Red;
-			this.lb_联系人.Location = new Point(0x1CD, 0x21);
-			((Control)this.lb_联系人).Name = StringTable.Get(10898);
-			this.lb_联系人.Size = new Size(41, 12);
-			this.lb_联系人.TabIndex = 0xAC;
-			this.lb_联系人.Text = StringTable.Get(10914);
-			this.lb_联系人.TextAlign = ContentAlignment.MiddleRight;
-			this.txt_联系人.allowDown = true;
-			this.txt_联系人.allowEnter = true;
-			this.txt_联系人.AllowNegative = true;
-			this.txt_联系人.allowUp = true;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_联系人).Border.Class = StringTable.Get(8564);
-			this.txt_联系人.DecimalPlaces = 0;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_联系人).FocusHighlightEnabled = true;
-			((Control)this.txt_联系人).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.txt_联系人.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_联系人.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_联系人).Location = new Point(0x1F9, 0x1D);
-			((TextBoxBase)this.txt_联系人).MaxLength = 4;
-			((Control)this.txt_联系人).Name = StringTable.Get(10924);
-			((Control)this.txt_联系人).Size = new Size(0x87, 0x15);
-			((Control)this.txt_联系人).TabIndex = 3;
-			this.lb_联系电话.AutoSize = true;
-			this.lb_联系电话.BackColor = Color.Transparent;
-			this.lb_联系电话.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_联系电话.ForeColor = Color.Red;
-			this.lb_联系电话.Location = new Point(0x298, 0x21);
-			((Control)this.lb_联系电话).Name = StringTable.Get(10942);
-			this.lb_联系电话.Size = new Size(0x35, 12);
-			this.lb_联系电话.TabIndex = 0xAD;
-			this.lb_联系电话.Text = StringTable.Get(10960);
-			this.lb_联系电话.TextAlign = ContentAlignment.MiddleRight;
-			this.txt_联系电话.allowDown = true;
-			this.txt_联系电话.allowEnter = true;
-			this.txt_联系电话.AllowNegative = true;
-			this.txt_联系电话.allowUp = true;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_联系电话).Border.Class = StringTable.Get(8564);
-			this.txt_联系电话.DecimalPlaces = 0;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_联系电话).FocusHighlightEnabled = true;
-			((Control)this.txt_联系电话).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			((Control)this.txt_联系电话).ImeMode = ImeMode.Disable;
-			this.txt_联系电话.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_联系电话.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_联系电话).Location = new Point(719, 0x1D);
-			((TextBoxBase)this.txt_联系电话).MaxLength = 20;
-			((Control)this.txt_联系电话).Name = StringTable.Get(10972);
-			((Control)this.txt_联系电话).Size = new Size(0x81, 0x15);
-			((Control)this.txt_联系电话).TabIndex = 4;
-			this.lb_开户行.AutoSize = true;
-			this.lb_开户行.BackColor = Color.Transparent;
-			this.lb_开户行.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_开户行.ForeColor = Color.Black;
-			this.lb_开户行.Location = new Point(0x18, 0x36);
-			((Control)this.lb_开户行).Name = StringTable.Get(10992);
-			this.lb_开户行.Size = new Size(0x35, 12);
-			this.lb_开户行.TabIndex = 0xAE;
-			this.lb_开户行.Text = StringTable.Get(11008);
-			this.lb_开户行.TextAlign = ContentAlignment.MiddleRight;
-			this.txt_开户行.allowDown = true;
-			this.txt_开户行.allowEnter = true;
-			this.txt_开户行.AllowNegative = true;
-			this.txt_开户行.allowUp = true;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_开户行).Border.Class = StringTable.Get(8564);
-			this.txt_开户行.DecimalPlaces = 0;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_开户行).FocusHighlightEnabled = true;
-			((Control)this.txt_开户行).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.txt_开户行.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_开户行.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_开户行).Location = new Point(80, 50);
-			((TextBoxBase)this.txt_开户行).MaxLength = 50;
-			((Control)this.txt_开户行).Name = StringTable.Get(11020);
-			((Control)this.txt_开户行).Size = new Size(0x15B, 0x15);
-			((Control)this.txt_开户行).TabIndex = 5;
-			this.lb_所属区域.AutoSize = true;
-			this.lb_所属区域.BackColor = Color.Transparent;
-			this.lb_所属区域.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_所属区域.Location = new Point(0x1C1, 8);
-			((Control)this.lb_所属区域).Name = StringTable.Get(11038);
-			this.lb_所属区域.Size = new Size(0x35, 12);
-			this.lb_所属区域.TabIndex = 0x14C;
-			this.lb_所属区域.Text = StringTable.Get(11056);
-			this.lb_所属区域.TextAlign = ContentAlignment.MiddleRight;
-			this.txt_营业执照法人.allowDown = true;
-			this.txt_营业执照法人.allowEnter = true;
-			this.txt_营业执照法人.AllowNegative = true;
-			this.txt_营业执照法人.allowUp = true;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_营业执照法人).Border.Class = StringTable.Get(8564);
-			this.txt_营业执照法人.DecimalPlaces = 0;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_营业执照法人).FocusHighlightEnabled = true;
-			((Control)this.txt_营业执照法人).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.txt_营业执照法人.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_营业执照法人.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_营业执照法人).Location = new Point(0x1F9, 0x33);
-			((TextBoxBase)this.txt_营业执照法人).MaxLength = 4;
-			((Control)this.txt_营业执照法人).Name = StringTable.Get(11068);
-			((Control)this.txt_营业执照法人).Size = new Size(0x87, 0x15);
-			((Control)this.txt_营业执照法人).TabIndex = 6;
-			this.lb_营业执照法人.AutoSize = true;
-			this.lb_营业执照法人.BackColor = Color.Transparent;
-			this.lb_营业执照法人.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_营业执照法人.ForeColor = Color.Black;
-			this.lb_营业执照法人.Location = new Point(0x1B5, 0x37);
-			((Control)this.lb_营业执照法人).Name = StringTable.Get(11092);
-			this.lb_营业执照法人.Size = new Size(0x41, 12);
-			this.lb_营业执照法人.TabIndex = 0x139;
-			this.lb_营业执照法人.Text = StringTable.Get(11114);
-			this.lb_营业执照法人.TextAlign = ContentAlignment.MiddleRight;
-			this.txt_营业执照注册资金.allowDown = true;
-			this.txt_营业执照注册资金.allowEnter = true;
-			this.txt_营业执照注册资金.AllowNegative = true;
-			this.txt_营业执照注册资金.allowUp = true;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_营业执照注册资金).Border.Class = StringTable.Get(8564);
-			this.txt_营业执照注册资金.DecimalPlaces = 0;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_营业执照注册资金).FocusHighlightEnabled = true;
-			((Control)this.txt_营业执照注册资金).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.txt_营业执照注册资金.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_营业执照注册资金.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_营业执照注册资金).Location = new Point(719, 0x33);
-			((TextBoxBase)this.txt_营业执照注册资金).MaxLength = 14;
-			((Control)this.txt_营业执照注册资金).Name = StringTable.Get(11128);
-			((Control)this.txt_营业执照注册资金).Size = new Size(0x81, 0x15);
-			((Control)this.txt_营业执照注册资金).TabIndex = 7;
-			this.lb_营业执照注册资金.AutoSize = true;
-			this.lb_营业执照注册资金.BackColor = Color.Transparent;
-			this.lb_营业执照注册资金.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_营业执照注册资金.Location = new Point(0x299, 0x37);
-			((Control)this.lb_营业执照注册资金).Name = StringTable.Get(11156);
-			this.lb_营业执照注册资金.Size = new Size(0x35, 12);
-			this.lb_营业执照注册资金.TabIndex = 0x13A;
-			this.lb_营业执照注册资金.Text = StringTable.Get(11182);
-			this.lb_营业执照注册资金.TextAlign = ContentAlignment.MiddleRight;
-			this.txt_营业执照经营方式.allowDown = true;
-			this.txt_营业执照经营方式.allowEnter = false;
-			this.txt_营业执照经营方式.AllowNegative = true;
-			this.txt_营业执照经营方式.allowUp = true;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_营业执照经营方式).Border.Class = StringTable.Get(8564);
-			this.txt_营业执照经营方式.DecimalPlaces = 0;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_营业执照经营方式).FocusHighlightEnabled = true;
-			((Control)this.txt_营业执照经营方式).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.txt_营业执照经营方式.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_营业执照经营方式.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_营业执照经营方式).Location = new Point(719, 0x4A);
-			((TextBoxBase)this.txt_营业执照经营方式).MaxLength = 20;
-			((Control)this.txt_营业执照经营方式).Name = StringTable.Get(11194);
-			((Control)this.txt_营业执照经营方式).Size = new Size(0x81, 0x15);
-			((Control)this.txt_营业执照经营方式).TabIndex = 10;
-			this.lb_营业执照经营方式.AutoSize = true;
-			this.lb_营业执照经营方式.BackColor = Color.Transparent;
-			this.lb_营业执照经营方式.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_营业执照经营方式.ForeColor = SystemColors.ControlText;
-			this.lb_营业执照经营方式.Location = new Point(0x293, 0x4E);
-			((Control)this.lb_营业执照经营方式).Name = StringTable.Get(11222);
-			this.lb_营业执照经营方式.Size = new Size(0x35, 12);
-			this.lb_营业执照经营方式.TabIndex = 0x13C;
-			this.lb_营业执照经营方式.Text = StringTable.Get(11248);
-			this.lb_营业执照经营方式.TextAlign = ContentAlignment.MiddleRight;
-			this.txt_供应商.BackgroundStyle.BorderBottom = DevComponents.DotNetBar.eStyleBorderType.Solid;
-			this.txt_供应商.BackgroundStyle.BorderBottomColor = SystemColors.ControlText;
-			this.txt_供应商.BackgroundStyle.BorderBottomWidth = 1;
-			this.txt_供应商.BackgroundStyle.Class = "";
-			this.txt_供应商.LineColor = SystemColors.ControlText;
-			((Control)this.txt_供应商).Location = new Point(3, 0xBC);
-			((Control)this.txt_供应商).Name = StringTable.Get(11260);
-			((Control)this.txt_供应商).Size = new Size(0x353, 2);
-			((Control)this.txt_供应商).TabIndex = 0xB3;
-			this.panel_头信息.BackColor = Color.Transparent;
-			this.panel_头信息.Controls.Add(this.cb_品种控制);
-			this.panel_头信息.Controls.Add(this.lb_客户档案编号);
-			this.panel_头信息.Controls.Add(this.cb_审核通过);
-			this.panel_头信息.Controls.Add(this.txt_客户档案编号);
-			this.panel_头信息.Controls.Add(this.cb_客户机构);
-			this.panel_头信息.Controls.Add(this.lb_审核编号);
-			this.panel_头信息.Controls.Add(this.txt_审核编号);
-			this.panel_头信息.Controls.Add(this.lb_拼音码);
-			this.panel_头信息.Controls.Add(this.lb_客户机构);
-			this.panel_头信息.Controls.Add(this.lb_税号);
-			this.panel_头信息.Controls.Add(this.txt_拼音码);
-			this.panel_头信息.Controls.Add(this.txt_税号);
-			this.panel_头信息.Controls.Add(this.lb_客户名称);
-			this.panel_头信息.Controls.Add(this.txt_顾客名称);
-			this.panel_头信息.Location = new Point(2, 0);
-			((Control)this.panel_头信息).Name = StringTable.Get(11278);
-			this.panel_头信息.Size = new Size(0x36D, 0x35);
-			this.panel_头信息.TabIndex = 272;
-			this.cb_品种控制.AutoSize = true;
-			this.cb_品种控制.BackColor = Color.Transparent;
-			this.cb_品种控制.Location = new Point(0x31A, 8);
-			((Control)this.cb_品种控制).Name = StringTable.Get(11300);
-			this.cb_品种控制.Size = new Size(0x52, 0x12);
-			this.cb_品种控制.TabIndex = 3;
-			this.cb_品种控制.Text = StringTable.Get(11318);
-			this.cb_品种控制.UseVisualStyleBackColor = false;
-			this.lb_客户档案编号.AutoSize = true;
-			this.lb_客户档案编号.BackColor = Color.Transparent;
-			this.lb_客户档案编号.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_客户档案编号.Location = new Point(0x104, 7);
-			((Control)this.lb_客户档案编号).Name = StringTable.Get(11330);
-			this.lb_客户档案编号.Size = new Size(0x35, 12);
-			this.lb_客户档案编号.TabIndex = 0xA6;
-			this.lb_客户档案编号.Text = StringTable.Get(11352);
-			this.lb_客户档案编号.TextAlign = ContentAlignment.MiddleRight;
-			this.cb_审核通过.AutoSize = true;
-			this.cb_审核通过.BackColor = Color.Transparent;
-			this.cb_审核通过.Enabled = false;
-			this.cb_审核通过.Location = new Point(0x2C6, 8);
-			((Control)this.cb_审核通过).Name = StringTable.Get(11364);
-			this.cb_审核通过.Size = new Size(0x52, 0x12);
-			this.cb_审核通过.TabIndex = 0x111;
-			this.cb_审核通过.Text = StringTable.Get(11382);
-			this.cb_审核通过.UseVisualStyleBackColor = false;
-			this.txt_客户档案编号.allowDown = true;
-			this.txt_客户档案编号.allowEnter = true;
-			this.txt_客户档案编号.AllowNegative = true;
-			this.txt_客户档案编号.allowUp = true;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_客户档案编号).Border.Class = StringTable.Get(8564);
-			this.txt_客户档案编号.DecimalPlaces = 0;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_客户档案编号).FocusHighlightEnabled = true;
-			((Control)this.txt_客户档案编号).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			((Control)this.txt_客户档案编号).ImeMode = ImeMode.Disable;
-			this.txt_客户档案编号.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_客户档案编号.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_客户档案编号).Location = new Point(0x139, 3);
-			((TextBoxBase)this.txt_客户档案编号).MaxLength = 0x10;
-			((Control)this.txt_客户档案编号).Name = StringTable.Get(11394);
-			((Control)this.txt_客户档案编号).Size = new Size(0x72, 0x15);
-			((Control)this.txt_客户档案编号).TabIndex = 1;
-			this.lb_审核编号.AutoSize = true;
-			this.lb_审核编号.BackColor = Color.Transparent;
-			this.lb_审核编号.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_审核编号.Location = new Point(0x18, 7);
-			((Control)this.lb_审核编号).Name = StringTable.Get(11418);
-			this.lb_审核编号.Size = new Size(0x35, 12);
-			this.lb_审核编号.TabIndex = 0x10C;
-			this.lb_审核编号.Text = StringTable.Get(11436);
-			this.lb_审核编号.TextAlign = ContentAlignment.MiddleRight;
-			this.txt_审核编号.allowDown = true;
-			this.txt_审核编号.allowEnter = true;
-			this.txt_审核编号.AllowNegative = true;
-			this.txt_审核编号.allowUp = true;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_审核编号).Border.Class = StringTable.Get(8564);
-			this.txt_审核编号.DecimalPlaces = 0;
-			((DevComponents.DotNetBar.Controls.TextBoxX)this.txt_审核编号).FocusHighlightEnabled = true;
-			((Control)this.txt_审核编号).Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.txt_审核编号.Input_字符输入控制 = TextNumBox.enum_字符输入控制.只能输入数字;
-			this.txt_审核编号.InputType = TextNumBox.enumInputType.String;
-			((Control)this.txt_审核编号).Location = new Point(80, 3);
-			((TextBoxBase)this.txt_审核编号).MaxLength = 20;
-			((Control)this.txt_审核编号).Name = StringTable.Get(11448);
-			((Control)this.txt_审核编号).Size = new Size(0xAE, 0x15);
-			((Control)this.txt_审核编号).TabIndex = 0;
-			this.lb_拼音码.AutoSize = true;
-			this.lb_拼音码.BackColor = Color.Transparent;
-			this.lb_拼音码.Font = new Font(StringTable.Get(268), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lb_拼音码.ForeColor = Color.Red;
-			this.lb_拼音码.Location = new Point(0x1CF, 0x1F);
-			((Control)this.lb_拼音码).Name = StringTable.Get(11468);
-			this.lb_拼音码.Size = new Size(41, 12);
-			this.lb_拼音码.TabIndex = 0x10D;
-			this.lb_拼音码.Text = StringTable.Get(11484);
-			this.lb_拼音码.TextAlign = ContentAlignment.MiddleRight;
-			this.lb_客户机构.AutoSize = true;
-			this.lb_客户机构.BackColor = Color.Transparent;
-		}
+        public FrmD_InputCustomer_P()
+        {
+            this._strOperatorType = "";
+            this._oCustomer_P = null;
+            this._strObjectName = "客户";
+            this.is保存数据 = true;
+            this.is_窗口只读 = false;
+            InitializeComponent();
+        }
+
+        /// <summary>新增 / 修改 / 查看</summary>
+        public string _strOperatorType;
+        public o_Customer_P _oCustomer_P;
+        private string _strObjectName;
+        public bool is保存数据;
+        public bool is_窗口只读;
+
+        private Label label1, label2, label3, label4, label5, label6, label7, label8, lb_付款预警天数, lb_传真, lb_信用额度,
+            lb_公司电话, lb_医疗机构诊疗科目, lb_填报人, lb_委托书有效期, lb_审批意见, lb_审批签日期, lb_审核编号, lb_审核说明, lb_客户名称, lb_客户机构, lb_客户档案编号,
+            lb_帐号, lb_应付额, lb_应收额, lb_开户行, lb_所属区域, lb_拼音码, lb_电子邮件, lb_税号, lb_联系人, lb_联系电话, lb_营业执照发照机关, lb_营业执照有效期,
+            lb_营业执照法人, lb_营业执照注册号, lb_营业执照注册资金, lb_营业执照经营方式, lb_认证证书有效期, lb_许可证发证机关, lb_许可证号, lb_许可证注册地址, lb_详细地址,
+            lb_负责人, lb_财务部审核意见, lb_财务部签日期, lb_质保协议有效期, lb_质量管理部意见, lb_质量管理部签日期, lb_邮政编码, lb_销售部审核意见, lb_默认付款方式;
+        private TextNumBox txt_付款预警天数, txt_传真, txt_住所, txt_信用额度, txt_公司电话, txt_医疗机构诊疗科目, txt_填报人, txt_备案凭证编号, txt_审批意见,
+            txt_审批签名, txt_审核编号, txt_客户档案编号, txt_帐号, txt_应付额, txt_应收额, txt_开户行, txt_拼音码, txt_电子邮件, txt_税号, txt_联系人,
+            txt_联系电话, txt_药品经营范围控制, txt_营业执照发照机关, txt_营业执照法人, txt_营业执照注册号, txt_营业执照注册资金, txt_营业执照经营方式, txt_许可证发证机关,
+            txt_许可证号, txt_许可证注册地址, txt_详细地址, txt_负责人, txt_财务部审核意见, txt_财务部签名, txt_质量管理部意见, txt_质量管理部签名, txt_邮政编码,
+            txt_销售部审核意见, txt_销售部签名, txt_顾客名称, txt_预收款;
+        private DataGridViewTextBoxColumn 人员ID, 人员备注, 供应商拼音码, 品种控制, 备案结束日期, 姓名, 审核人, 审核备注, 审核日期, 批发顾客类型, 授权人, 授权区域,
+            授权商品范围, 授权结束日期, 授权起始日期, 查询日期, 查询核实人, 职务, 药品分类IDs, 资格证号, 身份证号, 顾客卡号, 顾客名称, 顾客拼音码;
+        private ButtonX btn_医疗机构诊疗科目, btn_回撤, btn_委托书有效期, btn_清空_器械许可证有效期, btn_清空_营业执照有效期, btn_药品经营范围控制, btn_认证证书有效期,
+            btn_财务部签字, btn_质保协议有效期, btn_质量管理部签字, btn_质量负责人签字, btn_销售部签字;
+        private DateTimeInput dtp_器械许可证有效期, dtp_委托书有效期, dtp_审批签日期, dtp_营业执照有效期, dtp_认证证书有效期, dtp_财务部签日期, dtp_质保协议有效期,
+            dtp_质量管理部签日期, dtp_销售部签日期;
+        private MyComboBox cb_付款方式, cb_客户机构, cb_销售区域, myComboBox1;
+        private Panel panel_头信息, panel_客户信息, panel_许可证信息;
+        private CheckBox cb_品种控制, cb_审核通过;
+        private TabControlPanel tabControlPanel1, tabControlPanel_顾客资料;
+        private TabItem tabItem_客户人员信息, tabItem_顾客;
+        private dgvToolButton dgvToolButton1;
+        private DataGridViewX dgv_Main;
+        private DevComponents.DotNetBar.TabControl tabControl1;
+        private LableLine txt_供应商;
+        private TextBoxLine txt_合计;
+
+        private void FrmD_InputCustomer_P_Load(object sender, EventArgs e)
+        {
+            this.dgv_Main.AutoGenerateColumns = false;
+            // 默认付款方式的列表取小票类别“付款方式”
+            this.cb_付款方式.option = Small_Class.付款方式.ToString();
+            this.cb_付款方式.ContentType = EnumContentType.SmallDoc;
+
+            ShowTexts();
+            this.cb_客户机构_SelectedIndexChanged(null, null);
+
+            if (this.is_窗口只读 || this._strOperatorType == "查看")
+            {
+                CommonFunction.setReadOnly(this.tabControlPanel_顾客资料, false, null);
+                this.btn_Close.Visible = true;
+                this.panel_Bottom.Visible = false;
+
+                // 客户人员只在只读窗口中显示
+                this.tabItem_客户人员信息.Visible = true;
+                this.RefreshData_客户人员();
+            }
+        }
+
+        private void FrmD_InputCustomer_Shown(object sender, EventArgs e)
+        {
+            this.txt_顾客名称.SelectAll();
+            this.txt_顾客名称.Focus();
+        }
+
+        private void ShowTexts()
+        {
+            if (_strOperatorType.Trim() == "")
+            {
+                lb_Caption.Text = "用户调用此窗体的操作类型为空,进入查看方式!";
+                panel_Main.Enabled = false;
+                return;
+            }
+            lb_Caption.Text = _strOperatorType + _strObjectName;
+            this.txt_药品经营范围控制.Tag = "";
+            if (_oCustomer_P == null) return;
+
+            o_Customer_P o = _oCustomer_P;
+            // 名称改变时会重新生成拼音码，所以存过的拼音码在名称之后再显示
+            txt_顾客名称.Text = o.顾客名称;
+            txt_拼音码.Text = o.拼音码;
+            txt_审核编号.Text = o.审核编号;
+            txt_客户档案编号.Text = o.客户档案编号;
+            txt_税号.Text = o.税号;
+            cb_客户机构.Text = o.客户机构;
+            cb_品种控制.Checked = o.品种控制 == 1;
+            cb_审核通过.Checked = o.审核通过 == 1;
+
+            txt_帐号.Text = o.帐号;
+            txt_许可证注册地址.Text = o.许可证注册地址;
+            txt_详细地址.Text = o.详细地址;
+            txt_负责人.Text = o.负责人;
+            txt_联系人.Text = o.联系人;
+            txt_联系电话.Text = o.联系电话;
+            txt_开户行.Text = o.开户行;
+            cb_销售区域.Text = o.所属区域;
+            txt_营业执照法人.Text = o.营业执照法人;
+            txt_营业执照注册资金.Text = o.营业执照注册资金;
+            txt_营业执照经营方式.Text = o.营业执照经营方式;
+
+            txt_许可证号.Text = o.许可证号;
+            txt_许可证发证机关.Text = o.许可证发证机关;
+            txt_营业执照注册号.Text = o.营业执照注册号;
+            txt_营业执照发照机关.Text = o.营业执照发照机关;
+            txt_备案凭证编号.Text = o.备案凭证编号;
+            txt_住所.Text = o.住所;
+            txt_公司电话.Text = o.公司电话;
+            txt_传真.Text = o.传真;
+            txt_邮政编码.Text = o.邮政编码;
+            txt_电子邮件.Text = o.电子邮件;
+            txt_填报人.Text = o.填报人;
+            cb_付款方式.Text = o.默认付款方式;
+            dtp_器械许可证有效期.Value = o.器械许可证有效期;
+            dtp_营业执照有效期.Value = o.营业执照有效期;
+            dtp_认证证书有效期.Value = o.认证证书有效期;
+            dtp_委托书有效期.Value = o.委托书有效期;
+            dtp_质保协议有效期.Value = o.质保协议有效期;
+            // Text 显示科目名称，Tag 保存科目ID
+            txt_药品经营范围控制.Text = FrmD_医疗器械经营科目_多选.return_经营科目名称s(o.药品分类IDs);
+            txt_药品经营范围控制.Tag = o.药品分类IDs;
+            txt_医疗机构诊疗科目.Text = o.医疗机构诊疗科目;
+
+            txt_销售部审核意见.Text = o.销售部审核意见;
+            txt_销售部签名.Text = o.销售部签名;
+            dtp_销售部签日期.Value = o.销售部签日期;
+            txt_质量管理部意见.Text = o.质量管理部意见;
+            txt_质量管理部签名.Text = o.质量管理部签名;
+            dtp_质量管理部签日期.Value = o.质量管理部签日期;
+            txt_财务部审核意见.Text = o.财务部审核意见;
+            txt_财务部签名.Text = o.财务部签名;
+            dtp_财务部签日期.Value = o.财务部签日期;
+            txt_审批意见.Text = o.审批意见;
+            txt_审批签名.Text = o.审批签名;
+            dtp_审批签日期.Value = o.审批签日期;
+            // 已有签字的客户，修改时可回撤签字重新提交
+            btn_回撤.Visible = (_strOperatorType == "修改" && o.销售部签名 != "");
+
+            txt_应付额.Text = o.应付额.ToString();
+            txt_应收额.Text = o.应收额.ToString();
+            txt_预收款.Text = o.预收款.ToString();
+            txt_付款预警天数.Text = o.付款预警天数.ToString();
+            txt_信用额度.Text = o.信用额度.ToString();
+        }
+
+        private void btn_Ok_Click(object sender, EventArgs e)
+        {
+            // 焦点移到确定按钮，正在编辑的控件先结束输入
+            btn_Ok.Focus();
+            if (Save() == false) return;
+
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        /// <summary>
+        /// 保存之前检查：客户名称必填且不能重名
+        /// </summary>
+        private bool checkOk_保存前()
+        {
+            if (!is保存数据) return true;
+
+            if (txt_顾客名称.Text.Trim() == "")
+            {
+                MessageBox.Show("请填写客户名称!", "输入信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                txt_顾客名称.Focus();
+                return false;
+            }
+            // 修改时不和自己比
+            int int_顾客ID = _oCustomer_P == null ? 0 : _oCustomer_P.顾客ID;
+            object o = base_db.dbFunction.ExecuteScalar("select count(*) from Customer_P where 顾客名称=@p0 and 顾客ID<>@p1",
+                txt_顾客名称.Text.Trim(), int_顾客ID);
+            if (DataType.int_from_obj(o) > 0)
+            {
+                MessageBox.Show("输入的客户名称已存在!", "输入信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                txt_顾客名称.Focus();
+                return false;
+            }
+            return true;
+        }
+
+        private bool Save()
+        {
+            if (!checkOk_保存前()) return false;
+
+            if (_oCustomer_P == null) _oCustomer_P = new o_Customer_P();
+            o_Customer_P o = _oCustomer_P;
+
+            o.顾客名称 = txt_顾客名称.Text.Trim();
+            o.拼音码 = txt_拼音码.Text;
+            o.审核编号 = txt_审核编号.Text;
+            o.客户档案编号 = txt_客户档案编号.Text;
+            o.税号 = txt_税号.Text;
+            o.客户机构 = cb_客户机构.Text;
+            o.品种控制 = cb_品种控制.Checked ? 1 : 0;
+            o.审核通过 = cb_审核通过.Checked ? 1 : 0;
+
+            o.帐号 = txt_帐号.Text;
+            o.许可证注册地址 = txt_许可证注册地址.Text;
+            o.详细地址 = txt_详细地址.Text;
+            o.负责人 = txt_负责人.Text;
+            o.联系人 = txt_联系人.Text;
+            o.联系电话 = txt_联系电话.Text;
+            o.开户行 = txt_开户行.Text;
+            o.所属区域 = cb_销售区域.Text;
+            o.营业执照法人 = txt_营业执照法人.Text;
+            o.营业执照注册资金 = txt_营业执照注册资金.Text;
+            o.营业执照经营方式 = txt_营业执照经营方式.Text;
+
+            o.许可证号 = txt_许可证号.Text;
+            o.许可证发证机关 = txt_许可证发证机关.Text;
+            o.营业执照注册号 = txt_营业执照注册号.Text;
+            o.营业执照发照机关 = txt_营业执照发照机关.Text;
+            o.备案凭证编号 = txt_备案凭证编号.Text;
+            o.住所 = txt_住所.Text;
+            o.公司电话 = txt_公司电话.Text;
+            o.传真 = txt_传真.Text;
+            o.邮政编码 = txt_邮政编码.Text;
+            o.电子邮件 = txt_电子邮件.Text;
+            o.填报人 = txt_填报人.Text;
+            o.默认付款方式 = cb_付款方式.Text;
+            // 空的日期为 DateTime.MinValue
+            o.器械许可证有效期 = dtp_器械许可证有效期.Value;
+            o.营业执照有效期 = dtp_营业执照有效期.Value;
+            o.认证证书有效期 = dtp_认证证书有效期.Value;
+            o.委托书有效期 = dtp_委托书有效期.Value;
+            o.质保协议有效期 = dtp_质保协议有效期.Value;
+            o.药品分类IDs = DataType.string_from_obj(txt_药品经营范围控制.Tag);
+            o.医疗机构诊疗科目 = txt_医疗机构诊疗科目.Text;
+
+            o.销售部审核意见 = txt_销售部审核意见.Text;
+            o.销售部签名 = txt_销售部签名.Text;
+            o.销售部签日期 = dtp_销售部签日期.Value;
+            o.质量管理部意见 = txt_质量管理部意见.Text;
+            o.质量管理部签名 = txt_质量管理部签名.Text;
+            o.质量管理部签日期 = dtp_质量管理部签日期.Value;
+            o.财务部审核意见 = txt_财务部审核意见.Text;
+            o.财务部签名 = txt_财务部签名.Text;
+            o.财务部签日期 = dtp_财务部签日期.Value;
+            o.审批意见 = txt_审批意见.Text;
+            o.审批签名 = txt_审批签名.Text;
+            o.审批签日期 = dtp_审批签日期.Value;
+
+            // 调用者可以只要录入的内容而不保存
+            if (!is保存数据) return true;
+
+            if (o.顾客ID == 0)
+            {
+                int int_顾客ID = 0;
+                return biz_Customer_P.Add(o, ref int_顾客ID);
+            }
+            return biz_Customer_P.Modify(o);
+        }
+
+        private void txt_名称_Leave(object sender, EventArgs e)
+        {
+            // 由名称生成拼音码
+            txt_拼音码.Text = BizCommon.ShuRuMa(txt_顾客名称.Text, txt_拼音码.MaxLength);
+        }
+
+        #region 证照有效期
+        private void btn_质保协议有效期_Click(object sender, EventArgs e)
+        {
+            this.dtp_质保协议有效期.Value = DateTime.MinValue;
+        }
+        private void btn_委托书有效期_Click(object sender, EventArgs e)
+        {
+            this.dtp_委托书有效期.Value = DateTime.MinValue;
+        }
+        private void btn_认证证书有效期_Click(object sender, EventArgs e)
+        {
+            this.dtp_认证证书有效期.Value = DateTime.MinValue;
+        }
+        private void btn_清空_营业执照有效期_Click(object sender, EventArgs e)
+        {
+            this.dtp_营业执照有效期.Value = DateTime.MinValue;
+        }
+        private void btn_清空_器械许可证有效期_Click(object sender, EventArgs e)
+        {
+            this.dtp_器械许可证有效期.Value = DateTime.MinValue;
+        }
+        #endregion
+
+        private void btn_药品经营范围控制_Click(object sender, EventArgs e)
+        {
+            FrmD_医疗器械经营科目_多选 f = new FrmD_医疗器械经营科目_多选();
+            // 当前的科目作为初始勾选
+            f._str_经营科目IDs = DataType.string_from_obj(txt_药品经营范围控制.Tag);
+            if (f.ShowDialog() != DialogResult.OK) return;
+            txt_药品经营范围控制.Text = f._str_经营科目名称s;
+            txt_药品经营范围控制.Tag = f._str_经营科目IDs;
+        }
+
+        private void btn_医疗机构诊疗科目_Click(object sender, EventArgs e)
+        {
+            Frame.Frm_InputDialog f = new Frame.Frm_InputDialog();
+            f.CaptionText = "请输入医疗机构诊疗科目";
+            f.returnText = txt_医疗机构诊疗科目.Text;
+            if (f.ShowDialog() != DialogResult.OK) return;
+            txt_医疗机构诊疗科目.Text = f.returnText;
+        }
+
+        private void cb_客户机构_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // 诊疗科目只对选了客户机构（医疗机构）的客户填写
+            btn_医疗机构诊疗科目.Enabled = cb_客户机构.Text != "";
+        }
+
+        private void cb_付款方式_KeyDown(object sender, KeyEventArgs e)
+        {
+            // 列表没有空项，Delete 清空默认付款方式
+            if (e.KeyCode == Keys.Delete) { cb_付款方式.SelectedIndex = -1; cb_付款方式.Text = ""; }
+        }
+
+        #region 审核签字
+        private void btn_销售部签字_Click(object sender, EventArgs e)
+        {
+            签字("销售部", null, txt_销售部签名, dtp_销售部签日期, txt_销售部审核意见);
+        }
+        private void btn_质量管理部签字_Click(object sender, EventArgs e)
+        {
+            签字("质量管理部", txt_销售部签名, txt_质量管理部签名, dtp_质量管理部签日期, txt_质量管理部意见);
+        }
+        private void btn_财务部签字_Click(object sender, EventArgs e)
+        {
+            签字("财务部", txt_质量管理部签名, txt_财务部签名, dtp_财务部签日期, txt_财务部审核意见);
+        }
+        private void btn_质量负责人签字_Click(object sender, EventArgs e)
+        {
+            // 质量负责人签过即审核通过
+            if (签字("质量负责人", txt_财务部签名, txt_审批签名, dtp_审批签日期, txt_审批意见))
+                cb_审核通过.Checked = true;
+        }
+
+        /// <summary>
+        /// 上一步签过后，签字人以密码签字：其姓名和数据库日期填入这一步的签名和签日期，这一步的意见可以填写
+        /// </summary>
+        private bool 签字(string str_步骤, TextNumBox txt_上一步签名, TextNumBox txt_签名, DateTimeInput dtp_签日期, TextNumBox txt_意见)
+        {
+            if (txt_上一步签名 != null && txt_上一步签名.Text == "")
+            {
+                MessageBox.Show("请先完成上一步的签字!", str_步骤 + "签字", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return false;
+            }
+            FrmD_密码签字 frmD = new FrmD_密码签字();
+            frmD.lb_Caption.Text = str_步骤 + "签字";
+            frmD._is_允许选择操作员 = true;
+            if (frmD.ShowDialog() != DialogResult.OK) return false;
+
+            txt_签名.Text = frmD._Operator.姓名;
+            dtp_签日期.Value = global_Set.Database_Date.Date;
+            txt_意见.ReadOnly = false;
+            return true;
+        }
+
+        /// <summary>
+        /// 回撤：清除四步的签字、签日期和意见，审核不再通过，由确定保存
+        /// </summary>
+        private void btn_回撤_Click(object sender, EventArgs e)
+        {
+            foreach (TextNumBox t in new TextNumBox[] { txt_销售部签名, txt_销售部审核意见, txt_质量管理部签名, txt_质量管理部意见,
+                txt_财务部签名, txt_财务部审核意见, txt_审批签名, txt_审批意见 })
+            {
+                t.Text = "";
+                t.ReadOnly = true;
+            }
+            foreach (DateTimeInput d in new DateTimeInput[] { dtp_销售部签日期, dtp_质量管理部签日期, dtp_财务部签日期, dtp_审批签日期 })
+                d.Value = DateTime.MinValue;
+            cb_审核通过.Checked = false;
+        }
+        #endregion
+
+        private void lb_Caption_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            // 双击标题在最大高度和最小高度之间切换
+            this.Height = (this.Height < this.MaximumSize.Height) ? this.MaximumSize.Height : this.MinimumSize.Height;
+        }
+
+        private void tabControl1_SelectedTabChanged(object sender, TabStripTabChangedEventArgs e)
+        {
+            if (tabControl1.SelectedTab == this.tabItem_客户人员信息)
+                this.RefreshData_客户人员();
+        }
+
+        private void RefreshData_客户人员()
+        {
+            // 页面显示、并且是已有的客户时才读
+            if (!tabItem_客户人员信息.Visible || _oCustomer_P == null) return;
+
+            DataSet ds = new db_ZiZhi().select_ziZhi管理(_oCustomer_P.顾客ID.ToString(), biz_Customer_P.Customer_P);
+            if (ds != null)
+            {
+                this.dgv_Main.DataSource = ds.Tables[0];
+                this.txt_合计.Text = "共 " + ds.Tables[0].Rows.Count + " 行";
+            }
+            else
+            {
+                this.dgv_Main.DataSource = null;
+                this.txt_合计.Text = "";
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
