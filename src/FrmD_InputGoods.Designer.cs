@@ -170,7 +170,7 @@ namespace Common
             btn_自定义1.Text = btn_自定义2.Text = btn_自定义3.Text = btn_自定义4.Text = "改名";
 
             // 处理程序
-            this.Load += new EventHandler(this.FrmD_InputCustomer_Load);
+            this.Load += new EventHandler(this.FrmD_InputGoods_Load);
             this.Shown += new EventHandler(this.FrmD_InputGoods_Shown);
             this.btn_Ok.Click += new EventHandler(this.btn_Ok_Click);
             this.txt_品名.Leave += new EventHandler(this.txt_名称_Leave);

@@ -156,7 +156,7 @@ namespace Common
             InitializeComponent();
         }
 
-        private void FrmD_InputCustomer_Load(object sender, EventArgs e)
+        private void FrmD_InputGoods_Load(object sender, EventArgs e)
         {
             // This must run before ShowTexts and the read-only check further down, because both
             // branch on the operator type. The flag overrides whatever type the caller passed.
