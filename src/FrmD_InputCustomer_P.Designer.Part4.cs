@@ -617,7 +617,7 @@ namespace Common
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "客户信息/人员 录入";
             this.Load += new System.EventHandler(this.FrmD_InputCustomer_P_Load);
-            this.Shown += new System.EventHandler(this.FrmD_InputCustomer_Shown);
+            this.Shown += new System.EventHandler(this.FrmD_InputCustomer_P_Shown);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);

@@ -82,7 +82,7 @@ namespace Common
             }
         }
 
-        private void FrmD_InputCustomer_Shown(object sender, EventArgs e)
+        private void FrmD_InputCustomer_P_Shown(object sender, EventArgs e)
         {
             this.txt_顾客名称.SelectAll();
             this.txt_顾客名称.Focus();
