@@ -129,7 +129,7 @@ namespace Common
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void FrmD_编辑_经营科目_Load(object sender, EventArgs e)
+        private void FrmD_编辑医疗器械分类_Load(object sender, EventArgs e)
         {
             // Default to the first class, then overwrite from the entry being edited.
             this.cb_管理类别.SelectedIndex = 0;
@@ -145,7 +145,7 @@ namespace Common
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void FrmD_GoodType_KeyDown(object sender, KeyEventArgs e)
+        private void FrmD_编辑医疗器械分类_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {
@@ -154,7 +154,7 @@ namespace Common
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void FrmD_GoodType_Shown(object sender, EventArgs e)
+        private void FrmD_编辑医疗器械分类_Shown(object sender, EventArgs e)
         {
             // Start on the category number, which is first in tab order.
             this.txt_分类编号.Focus();
@@ -330,15 +330,15 @@ namespace Common
             this.txt_行号.Name = "txt_行号";
             this.txt_行号.Size = new Size(0xd7, 0x17);
             this.txt_行号.TabIndex = 8;
-            this.txt_行号.KeyDown += new KeyEventHandler(this.FrmD_GoodType_KeyDown);
+            this.txt_行号.KeyDown += new KeyEventHandler(this.FrmD_编辑医疗器械分类_KeyDown);
             base.ClientSize = new Size(0x221, 370);
             this.Font = new Font("宋体", 10.5f);
             base.KeyPreview = true;
             base.Name = "FrmD_编辑医疗器械分类";
             this.Text = "FrmD_编辑经营科目分类";
-            base.Load += new EventHandler(this.FrmD_编辑_经营科目_Load);
-            base.Shown += new EventHandler(this.FrmD_GoodType_Shown);
-            base.KeyDown += new KeyEventHandler(this.FrmD_GoodType_KeyDown);
+            base.Load += new EventHandler(this.FrmD_编辑医疗器械分类_Load);
+            base.Shown += new EventHandler(this.FrmD_编辑医疗器械分类_Shown);
+            base.KeyDown += new KeyEventHandler(this.FrmD_编辑医疗器械分类_KeyDown);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);
