@@ -197,7 +197,7 @@ namespace Common
             this.MaximizeBox = true;
             this.Name = "FrmD_查询性能设置";
             this.Text = "录入SQL语句";
-            this.Load += new System.EventHandler(this.FrmD_查询性能设置_Load);
+            this.Load += new System.EventHandler(this.FrmD_录入SQL_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Top.ResumeLayout(false);
@@ -218,7 +218,7 @@ namespace Common
         public string _str_SQL = "";
 
 
-        private void FrmD_查询性能设置_Load(object sender, EventArgs e)
+        private void FrmD_录入SQL_Load(object sender, EventArgs e)
         {
             // A non-empty _str_SQL set before showing is loaded for editing.
             if (_str_SQL!="")
