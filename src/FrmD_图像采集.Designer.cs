@@ -95,7 +95,7 @@ namespace Common
             this.cbAutoCut.TabIndex = 97;
             this.cbAutoCut.Text = "自动裁边";
             this.cbAutoCut.UseVisualStyleBackColor = true;
-            this.cbAutoCut.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.cbAutoCut.CheckedChanged += new System.EventHandler(this.cbAutoCut_CheckedChanged);
             // 
             // FrmD_图像采集
             // 

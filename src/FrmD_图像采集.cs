@@ -168,7 +168,7 @@ namespace Common
 
       }
       //10. 图片采集窗口--图像自动裁边
-      private void checkBox1_CheckedChanged(object sender, EventArgs e)
+      private void cbAutoCut_CheckedChanged(object sender, EventArgs e)
       {
           if (cbAutoCut.Checked)
           {
