@@ -39,23 +39,23 @@ namespace Common
         {
             // The SQL boxes are read-only and change only through this editor. Cancelling leaves
             // the text as it was.
-            FrmD_录入SQL nsql = new FrmD_录入SQL {
+            FrmD_录入SQL frmD = new FrmD_录入SQL {
                 _str_SQL = this.txt_参数SQL.Text
             };
-            if (nsql.ShowDialog() == DialogResult.OK)
+            if (frmD.ShowDialog() == DialogResult.OK)
             {
-                this.txt_参数SQL.Text = nsql._str_SQL;
+                this.txt_参数SQL.Text = frmD._str_SQL;
             }
         }
 
         private void btn_明细网格SQL_Click(object sender, EventArgs e)
         {
-            FrmD_录入SQL nsql = new FrmD_录入SQL {
+            FrmD_录入SQL frmD = new FrmD_录入SQL {
                 _str_SQL = this.txt_明细网格SQL.Text
             };
-            if (nsql.ShowDialog() == DialogResult.OK)
+            if (frmD.ShowDialog() == DialogResult.OK)
             {
-                this.txt_明细网格SQL.Text = nsql._str_SQL;
+                this.txt_明细网格SQL.Text = frmD._str_SQL;
             }
         }
 
@@ -85,10 +85,10 @@ namespace Common
                     this._oReport.报表类型 = this.cb_报表类型.Text;
                     this._oReport.创建时间 = DateTime.Now;
                     // An empty string means success. Any other value is the error message to show.
-                    string str = this.do_新增自定义报表记录及报表文件(this._oReport);
-                    if (str != "")
+                    string str_错误 = this.do_新增自定义报表记录及报表文件(this._oReport);
+                    if (str_错误 != "")
                     {
-                        MessageBox.Show(str);
+                        MessageBox.Show(str_错误);
                         return;
                     }
                 }
@@ -127,25 +127,25 @@ namespace Common
                 // The report row, the file row and the report's file id link are written together.
                 // Any failed step throws, so all of them roll back.
                 base_db.dbFunction.BeginTransaction();
-                int num = 0;
-                if (!biz_CustomReport.Add(oReport, ref num))
+                int int_新ID = 0;
+                if (!biz_CustomReport.Add(oReport, ref int_新ID))
                 {
                     throw new Exception("错误：新增符合报表ReportDefine记录时出现异常，操作失败！");
                 }
-                oReport.ReportID = num;
-                o_Files files = new o_Files {
+                oReport.ReportID = int_新ID;
+                o_Files oFile = new o_Files {
                     关联类型 = "自定义报表",
                     文件名称 = oReport.报表名称,
                     数据 = File.ReadAllBytes(path),
                     文件格式 = "未指定"
                 };
-                num = 0;
-                if (!Parameters.biz_Files.Add(files, ref num))
+                int_新ID = 0;
+                if (!Parameters.biz_Files.Add(oFile, ref int_新ID))
                 {
                     throw new Exception("错误：新增报表文件记录时出现异常，操作失败！");
                 }
-                files.FileID = num;
-                oReport.FileID = files.FileID.ToString();
+                oFile.FileID = int_新ID;
+                oReport.FileID = oFile.FileID.ToString();
                 if (!biz_CustomReport.Modify(oReport, "FileID"))
                 {
                     throw new Exception("错误：设置自定义报表记录文件ID字段失败！");
