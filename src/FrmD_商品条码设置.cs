@@ -65,17 +65,17 @@ namespace Common
         {
             // Tests the rule as currently typed, without touching the str_规则 field, so testing
             // never changes what OK returns.
-            string str = get_条码规则();
+            string str_测试规则 = get_条码规则();
             lb_条码.Text = "";
-            string str_批号 = biz_Goods.get_条码批号(str, txt_条码.Text);
+            string str_批号 = biz_Goods.get_条码批号(str_测试规则, txt_条码.Text);
             if (str_批号 != "")
                 lb_条码.Text += "批号：" + str_批号;
-            DateTime date_有效期 = biz_Goods.get_条码有效期(str, txt_条码.Text);
+            DateTime date_有效期 = biz_Goods.get_条码有效期(str_测试规则, txt_条码.Text);
             // The date is shown only when it is not DateTime.MinValue; MinValue is read as "no
             // date found".
             if (date_有效期 != DateTime.MinValue)
                 lb_条码.Text += "   有效期：" + date_有效期.ToString("yyyy-MM-dd");
-            DateTime date_生产日 = biz_Goods.get_条码生产日期(str, txt_条码.Text);
+            DateTime date_生产日 = biz_Goods.get_条码生产日期(str_测试规则, txt_条码.Text);
             if (date_生产日 != DateTime.MinValue)
                 lb_条码.Text += "   生产日期：" + date_生产日.ToString("yyyy-MM-dd");
         }

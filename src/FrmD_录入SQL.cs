@@ -227,9 +227,9 @@ namespace Common
 
         private void btn_Ok_Click(object sender, EventArgs e)
         {
-            string str= txt_SQL.Text.Trim();
+            string str_测试SQL= txt_SQL.Text.Trim();
             // Blank input skips the test run and clears the stored query.
-            if (str=="")
+            if (str_测试SQL=="")
             {
                 _str_SQL = "";
                 DialogResult = DialogResult.OK;
@@ -240,15 +240,15 @@ namespace Common
                 try
                 {
                     // Placeholders become today's date as yyyy-MM-dd for the test run only.
-                    str = str.Replace("当前日期", DateTime.Now.ToString("yyyy-MM-dd"));
-                    str = str.Replace("Currentdate", DateTime.Now.ToString("yyyy-MM-dd"));
-                    str = str.Replace("\\n", "zy_lineend");
-                    str = str.Replace("#", "");
+                    str_测试SQL = str_测试SQL.Replace("当前日期", DateTime.Now.ToString("yyyy-MM-dd"));
+                    str_测试SQL = str_测试SQL.Replace("Currentdate", DateTime.Now.ToString("yyyy-MM-dd"));
+                    str_测试SQL = str_测试SQL.Replace("\\n", "zy_lineend");
+                    str_测试SQL = str_测试SQL.Replace("#", "");
 
                     // Turn zy_line markers from a stored query loaded into the box back into line
                     // breaks before the test run.
-                    str = str.Replace("zy_line", "\r\n");
-                    Frame.Database.base_db.dbFunction.GetDataSet_throw( str);
+                    str_测试SQL = str_测试SQL.Replace("zy_line", "\r\n");
+                    Frame.Database.base_db.dbFunction.GetDataSet_throw( str_测试SQL);
                 }
                 catch (Exception ex)
                 {

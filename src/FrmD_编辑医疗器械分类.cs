@@ -84,14 +84,14 @@ namespace Common
                     {
                         // On the add path the typed row number is replaced: with a highest row
                         // number of 12 the new entry gets 13, and with an empty table it gets 1.
-                        o_ApparatusKeMu ku = biz_ApparatusKeMu.Query_oByCond("1=1 order by 序号 desc");
-                        if (ku == null)
+                        o_ApparatusKeMu o_序号最大 = biz_ApparatusKeMu.Query_oByCond("1=1 order by 序号 desc");
+                        if (o_序号最大 == null)
                         {
                             this._oGoodsType.序号 = 1;
                         }
                         else
                         {
-                            this._oGoodsType.序号 = ku.序号 + 1;
+                            this._oGoodsType.序号 = o_序号最大.序号 + 1;
                         }
                         if (!biz_ApparatusKeMu.Add(this._oGoodsType))
                         {
