@@ -30,7 +30,7 @@ namespace Common
                 if (oPic.明细类型 == my_明细类型)
                 {
                     pic_图片.Size = oPic.数据.Size;
-                    pic_图片.Image = (Image)oPic.数据;
+                    pic_图片.Image = oPic.数据;
                     pic_图片.Tag = oPic;
                 }
             }
