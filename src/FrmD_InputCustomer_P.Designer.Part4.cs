@@ -115,7 +115,7 @@ namespace Common
             this.txt_顾客名称.Name = "txt_顾客名称";
             this.txt_顾客名称.Size = new System.Drawing.Size(347, 21);
             this.txt_顾客名称.TabIndex = 3;
-            this.txt_顾客名称.TextChanged += new System.EventHandler(this.txt_名称_Leave);
+            this.txt_顾客名称.TextChanged += new System.EventHandler(this.txt_顾客名称_TextChanged);
             // 
             // tabItem_顾客
             // 

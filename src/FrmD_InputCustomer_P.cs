@@ -276,7 +276,7 @@ namespace Common
             return biz_Customer_P.Modify(o);
         }
 
-        private void txt_名称_Leave(object sender, EventArgs e)
+        private void txt_顾客名称_TextChanged(object sender, EventArgs e)
         {
             // 由名称生成拼音码
             txt_拼音码.Text = BizCommon.ShuRuMa(txt_顾客名称.Text, txt_拼音码.MaxLength);
