@@ -173,7 +173,7 @@ namespace Common
             this.Load += new EventHandler(this.FrmD_InputGoods_Load);
             this.Shown += new EventHandler(this.FrmD_InputGoods_Shown);
             this.btn_Ok.Click += new EventHandler(this.btn_Ok_Click);
-            this.txt_品名.Leave += new EventHandler(this.txt_名称_Leave);
+            this.txt_品名.Leave += new EventHandler(this.txt_品名_Leave);
             this.txt_商品说明.KeyDown += new KeyEventHandler(this.txt_商品说明_KeyDown);
             this.btn_生成.Click += new EventHandler(this.btn_生成_Click);
             this.btn_多条码.Click += new EventHandler(this.btn_多条码_Click);

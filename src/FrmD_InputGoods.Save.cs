@@ -189,7 +189,7 @@ namespace Common
         /// <summary>
         /// Unlike Save, this always filters the name, even when an input code already exists.
         /// </summary>
-        private void txt_名称_Leave(object sender, EventArgs e)
+        private void txt_品名_Leave(object sender, EventArgs e)
         {
             if (txt_输入码.Text == "")
             {
