@@ -36,12 +36,12 @@ namespace Common
 
         private void FrmD_选择门店_Load(object sender, EventArgs e)
         {
-            List<o_Shop> al = new List<o_Shop>();
-            al.Add(new o_Shop { 门店ID = 0, 名称 = "所有门店" });
+            List<o_Shop> list_可选门店 = new List<o_Shop>();
+            list_可选门店.Add(new o_Shop { 门店ID = 0, 名称 = "所有门店" });
             os_Shop os = biz_Shop.Query_osByCond("1=1 order by 门店ID");
-            if (os != null) al.AddRange(os.objs);
+            if (os != null) list_可选门店.AddRange(os.objs);
 
-            lst_门店.DataSource = al;
+            lst_门店.DataSource = list_可选门店;
             lst_门店.DisplayMember = "名称";
             lst_门店.ValueMember = "门店ID";
             lst_门店.SelectedValue = DataType.strToInt(str_选择门店ID);
